@@ -275,4 +275,35 @@ namespace FaceRecogMgr
         }
     }
 
+    /// <summary>
+    /// 入退室記録と端末の画像を扱う。記録の切り出し画像と端末のロゴをファイルに保存する。
+    /// </summary>
+    public class CDoorPersonOperate
+    {
+        private NetHandle netHandle = null;
+
+        public CDoorPersonOperate(NetHandle handle)
+        {
+            netHandle = handle;
+        }
+
+        /// <summary>
+        /// 記録番号 recordId の切り出し画像を saveFile に保存する。
+        /// </summary>
+        public bool GetDoorPersonCutImage(int channel, uint recordId, string saveFile)
+        {
+            if (netHandle == null || netHandle.LoginID == 0) return false;
+            return NetClient.Net_GetAccessRecordImage(netHandle.LoginID, channel, recordId, saveFile);
+        }
+
+        /// <summary>
+        /// 端末のロゴ画像を fileName に保存する。
+        /// </summary>
+        public bool GetLogo(ref string fileName)
+        {
+            if (netHandle == null || netHandle.LoginID == 0) return false;
+            return NetClient.Net_GetLogo(netHandle.LoginID, fileName);
+        }
+    }
+
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using System.Windows.Interop;
 using sdk.cs.netmanager;
 using sdk.cs.playmanager;
 
@@ -514,6 +513,30 @@ namespace FaceRecogMgr
 		public void FileEndCallBack(int port, System.IntPtr user)
 		{
 			StopLocalPlayback();
+		}
+		/// <summary>
+		/// 設定ファイル書き出しの進捗。downLoadSize が負なら終了(-1 完了、-2 失敗)で、cfgFilePos に残す。
+		/// </summary>
+		public void ExportCfg_LoadPosCallBack(uint playHandle, int totalSize, int downLoadSize, System.IntPtr user)
+		{
+			cfgFilePos = downLoadSize;
+			if (0 > downLoadSize)
+			{
+				NetClient.Net_StopExportCfgFile(playHandle);
+				exportHandle = 0;
+			}
+		}
+		/// <summary>
+		/// 設定ファイル取り込みの進捗。書き出しと同じく負の値で終了を表す。
+		/// </summary>
+		public void ImportCfg_LoadPosCallBack(uint playHandle, int totalSize, int downLoadSize, System.IntPtr user)
+		{
+			cfgFilePos = downLoadSize;
+			if (0 > downLoadSize)
+			{
+				NetClient.Net_StopImportCfgFile(playHandle);
+				importHandle = 0;
+			}
 		}
 		public void MultiFileDownLoadPosCallBack(uint downLoadHandle, uint fileID, uint fileTotalSize, uint downLoadSize, int nError,
 			System.IntPtr user, System.IntPtr reserved)

@@ -23,6 +23,15 @@ namespace FaceRecogMgr
         }
 
         /// <summary>
+        /// 顔検索の前に、サーバーは検索インスタンスを用意する。
+        /// </summary>
+        public bool PreFindFaceInfo(ref uint findInstance)
+        {
+            if (LoginID == 0) return false;
+            return NetClient.Net_PreFindFaceInfo(loginID, ref findInstance);
+        }
+
+        /// <summary>
         /// サーバーとのセッション開始処理
         /// </summary>
         public bool StartFindFaceInfo(ref STU_FACE_INFO_FIND_IN_PARAM inParam, ref STU_FACE_INFO_FIND_OUT_PARAM outParam)
@@ -295,6 +304,167 @@ namespace FaceRecogMgr
             // The buffer is an input here even though it is named outBuffer. It has to hold the
             // configuration to write, outBufferSize bytes long.
             return NetClient.Net_SetDeviceCfg(loginID, command, channel, outBuffer, outBufferSize, waitTime);
+        }
+        /// <summary>
+        /// 端末の設定一式をファイルに書き出し、終わるまで待つ。
+        /// </summary>
+        public bool ExportConfigFile(string file)
+        {
+            if (LoginID == 0) return false;
+            cfgFilePos = 0;
+            exportHandle = NetClient.Net_ExportConfigFile(loginID, file, _exportcfg_loadpos_callback, IntPtr.Zero);
+            return 0 != exportHandle && WaitCfgFile();
+        }
+
+        /// <summary>
+        /// 書き出した設定ファイルを端末に取り込み、終わるまで待つ。
+        /// </summary>
+        public bool ImportConfigFile(string file)
+        {
+            if (LoginID == 0) return false;
+            cfgFilePos = 0;
+            importHandle = NetClient.Net_ImportConfigFile(loginID, file, _importcfg_loadpos_callback, IntPtr.Zero);
+            return 0 != importHandle && WaitCfgFile();
+        }
+
+        private bool WaitCfgFile()
+        {
+            for (int i = 0; i < 300 && 0 <= cfgFilePos; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            return -1 == cfgFilePos;
+        }
+
+        /// <summary>
+        /// jsonパケットで端末の RPC を呼び、応答を解析して返す。失敗時は null。
+        /// </summary>
+        private dynamic CallRpc(string method, string prms)
+        {
+            string reply;
+            string request = "{\"method\":\"" + method + "\",\"params\":" + prms + ",\"id\":" + sdk.cs.http.Global.GetPacketID() + "}";
+            if (!Net_SendAndRevceive(request, out reply, 65536) || string.IsNullOrEmpty(reply))
+            {
+                return null;
+            }
+            dynamic res = Codeplex.Data.DynamicJson.Parse(reply);
+            return (bool)res["result"] ? res["params"] : null;
+        }
+
+        /// <summary>
+        /// システム情報(シリアル番号、ファームウェアのバージョン)を取得する。失敗時は null。
+        /// </summary>
+        public fr_STU_SYS_INFO config_sysCfg()
+        {
+            dynamic prm = CallRpc("magicBox.getSystemInfo", "null");
+            if (prm == null) return null;
+            fr_STU_SYS_INFO info = new fr_STU_SYS_INFO();
+            info.stuDeviceInfo.szSerialNumber = prm["serialNumber"];
+            info.stuDeviceInfo.szSoftwareVersion = prm["softwareVersion"];
+            return info;
+        }
+
+        public void config_netCfg()
+        {
+            Console.WriteLine("####config_netCfg " + CallRpc("configCentre.getConfig", "{\"name\":\"Network\"}"));
+        }
+
+        public void config_timeCfg()
+        {
+            Console.WriteLine("####config_timeCfg " + CallRpc("global.getTime", "null"));
+        }
+
+        public void config_timeDstCfg()
+        {
+            Console.WriteLine("####config_timeDstCfg " + CallRpc("configCentre.getConfig", "{\"name\":\"Locales\"}"));
+        }
+
+        /// <summary>
+        /// 構造体で受け取る設定の共通処理。端末が対応しない設定は false。
+        /// </summary>
+        private bool GetCfg<T>(EM_CFGFUN command, ref T cfg) where T : struct
+        {
+            int size = Marshal.SizeOf(typeof(T));
+            IntPtr outPtr = Marshal.AllocHGlobal(size);
+            IntPtr nLenRet = Marshal.AllocHGlobal(sizeof(int));
+            try
+            {
+                if (!GetDeviceCfg((uint)command, 0, outPtr, (uint)size, nLenRet))
+                {
+                    return false;
+                }
+                cfg = (T)Marshal.PtrToStructure(outPtr, typeof(T));
+                return true;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(outPtr);
+                Marshal.FreeHGlobal(nLenRet);
+            }
+        }
+
+        public bool config_intelliRuleFaceDetectStatCfg(ref STU_CFG_INTELLI_RULE_FACE_STATISTIC cfg)
+        {
+            return GetCfg(EM_CFGFUN.INTELLI_RULE_FACE_STATISTIC, ref cfg);
+        }
+
+        public bool config_encodeCfg(ref STU_CFG_ENCODE_PARAM cfg)
+        {
+            return GetCfg(EM_CFGFUN.ENCODE, ref cfg);
+        }
+
+        public bool config_videoInDayNightModeCfg(ref STU_CFG_VIDEOIN_DAY_NIGHT_MODE cfg)
+        {
+            return GetCfg(EM_CFGFUN.VIDEOIN_DAY_NIGHT_MODE, ref cfg);
+        }
+
+        /// <summary>
+        /// 体温測定設定(TempDetectConfig)を取得する。失敗時は null。
+        /// </summary>
+        public fr_STU_DOOR_CFG_TEMPERATURE_DETECT config_GetDoorTemperatureDetect()
+        {
+            dynamic prm = CallRpc("configCentre.getConfig", "{\"name\":\"TempDetectConfig\"}");
+            if (prm == null) return null;
+            dynamic c = prm["content"];
+            fr_STU_DOOR_CFG_TEMPERATURE_DETECT td = new fr_STU_DOOR_CFG_TEMPERATURE_DETECT();
+            td.bEnable = c["Enable"];
+            td.nDetectMode = c["DetectMode"];
+            td.fNormalMinimum = c["ValueRange"][0];
+            td.fNormalMaximum = c["ValueRange"][1];
+            td.fCorrection = c["Correction"];
+            td.stNormalTips = GetTempTips(c["Normal"]);
+            td.stAbnormalTips = GetTempTips(c["Abnormal"]);
+            return td;
+        }
+
+        private static fr_STU_TEMP_TIPS GetTempTips(dynamic tips)
+        {
+            fr_STU_TEMP_TIPS t = new fr_STU_TEMP_TIPS();
+            t.bShowEnable = tips["ShowEnable"] ?? false;
+            t.bVoiceEnable = tips["VoiceEnable"] ?? false;
+            t.szShowTips = tips["ShowTips"] ?? "";
+            t.szVoiceTips = tips["VoiceTips"] ?? "";
+            return t;
+        }
+
+        /// <summary>
+        /// SDK と端末のエラーコードを表示用の文に直す。
+        /// </summary>
+        public static string GetErrInfo(uint errorCode)
+        {
+            switch (errorCode)
+            {
+                case 0: return "正常";
+                case 0xEC0004A1: return "タイムアウト";
+                case 0x80000004: return "ログインしていません";
+                case 0x80000064: return "ユーザ名またはパスワードが違います";
+                case 0x8000004F: return "端末が対応していない機能です";
+                case 0x10000001: return "同じIDのユーザが登録済みです";
+                case 0x10000002: return "ユーザが見つかりません";
+                case 0x10000003: return "顔画像が使えません";
+                case 0x10000005: return "記録がありません";
+                default: return string.Format("0x{0:X8}", errorCode);
+            }
         }
         #endregion
 

@@ -11,12 +11,94 @@ using sdk.cs.netmanager;
 using sdk.cs.playmanager;
 using System.Drawing;
 using System.Xml.Serialization;
-using System.Data.SQLite;
 
 namespace FaceRecogMgr
 {
     public partial class NetHandle
     {
+        #region 型定義
+
+        /// <summary>
+        /// 通行の結果。
+        /// </summary>
+        public enum DOOR_ACCESS
+        {
+            Unknown = 0,
+            Pass,
+            FailOffHour,
+            FailNoAuthority,
+            FailOutOfTerm,
+            FailBlackList,
+            FailAuthenticate,
+            PassAlways,
+            FailAlways,
+            FailStranger,
+            FailFever,
+            FailNoMask,
+        }
+
+        /// <summary>
+        /// 体温の判定。
+        /// </summary>
+        public enum TEMP_ALARM
+        {
+            Unknown = 0,
+            Normal = 1,
+            Alarm = 2,
+        }
+
+        /// <summary>
+        /// マスクの着用状態。値はデータベースの MASKDETECT と同じ(1 着用、2 未着用)。
+        /// </summary>
+        public enum WEAR_STATUS
+        {
+            Unknown = 0,
+            Wear = 1,
+            TakeOff = 2,
+        }
+
+        /// <summary>
+        /// 体温測定時に端末が表示・発声する案内。
+        /// </summary>
+        public struct fr_STU_TEMP_TIPS
+        {
+            public bool bShowEnable;
+            public bool bVoiceEnable;
+            public string szShowTips;
+            public string szVoiceTips;
+        }
+
+        /// <summary>
+        /// 端末の体温測定設定(TempDetectConfig)。
+        /// </summary>
+        public class fr_STU_DOOR_CFG_TEMPERATURE_DETECT
+        {
+            public bool bEnable;
+            /// <summary>0 認識のみ、1 異常時は通行拒否</summary>
+            public int nDetectMode;
+            public float fNormalMinimum;
+            public float fNormalMaximum;
+            public float fCorrection;
+            public fr_STU_TEMP_TIPS stNormalTips;
+            public fr_STU_TEMP_TIPS stAbnormalTips;
+        }
+
+        public struct fr_STU_DEVICE_INFO
+        {
+            public string szSerialNumber;
+            public string szSoftwareVersion;
+        }
+
+        /// <summary>
+        /// 端末のシステム情報。
+        /// </summary>
+        public class fr_STU_SYS_INFO
+        {
+            public fr_STU_DEVICE_INFO stuDeviceInfo;
+        }
+
+        #endregion
+
         /// <summary>
         /// Stores the channel and the shared parameters, registers the callbacks, then initialises
         /// the network library.
@@ -843,6 +925,72 @@ namespace FaceRecogMgr
         # region Play_Realped - Start/Stop function
 
         /// <summary>
+        /// 顔認識画像のリアルタイム受信を開始する。端末からの通知は SubscribeDataCallBack が受け、
+        /// 画像表示スレッドが保存して sl_ShowRealLoadFaceImageCb に渡す。
+        /// </summary>
+        public bool StartRealLoad()
+        {
+            if (0 == loginID)
+            {
+                return false;
+            }
+            StopRealLoad();
+            StartShowRealLoadPicThread();
+            realLoadID = NetClient.Net_RealLoadPicture(loginID, 0, _real_analyzeDataCallBack, IntPtr.Zero);
+            if (0 == realLoadID)
+            {
+                StopShowRealLoadPicThread();
+                return false;
+            }
+            return true;
+        }
+
+        public void StopRealLoad()
+        {
+            if (0 != realLoadID)
+            {
+                NetClient.Net_StopLoadPic(realLoadID);
+                realLoadID = 0;
+            }
+            StopShowRealLoadPicThread();
+        }
+
+        public void StopOfflineLoad()
+        {
+            if (0 != offlineLoadID)
+            {
+                NetClient.Net_StopLoadPic(offlineLoadID);
+                offlineLoadID = 0;
+            }
+            StopShowOfflineLoadPicThread();
+        }
+
+        public void StopRealLoadCloud()
+        {
+            StopShowCloudRealLoadPicThread();
+        }
+
+        public void StopRecord()
+        {
+            isRecord = false;
+        }
+
+        public void StopLocalPlayback()
+        {
+            if (0 < playPort_localplayback)
+            {
+                PlayClient.PlayMS_Stop(playPort_localplayback);
+                PlayClient.PlayMS_CloseStream(playPort_localplayback);
+                playPort_localplayback = 0;
+            }
+        }
+
+        public void StopDownloadMultiFiles()
+        {
+            downloadHandle = 0;
+        }
+
+        /// <summary>
         /// Stop runs first so that only one worker serves this queue at a time.
         /// </summary>
         private void StartShowOfflineLoadPicThread()
@@ -1146,6 +1294,10 @@ namespace FaceRecogMgr
         public uint offlineLoadID = 0;
         public uint exportHandle = 0;
         public uint importHandle = 0;
+        /// <summary>
+        /// 設定ファイルの書き出し・取り込みの進捗。-1 完了、-2 失敗。
+        /// </summary>
+        public int cfgFilePos = 0;
 
         /// <summary>
         /// Each worker pairs a thread with a run flag. The Start and Stop methods set the flag and

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Specialized;
 using System.IO;
-using sdk.cs.common;
 using sdk.cs.netmanager;
 using FaceRecogMgr;
 using System.Data.SQLite;

@@ -1,5 +1,4 @@
 using System;
-using static facetPlus.MainForm;
 
 namespace facetPlus
 {

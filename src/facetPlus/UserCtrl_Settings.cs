@@ -1,5 +1,5 @@
 using FaceRecogMgr;
-using FaceRecogMgr.NetHandle;
+using static FaceRecogMgr.NetHandle;
 using FaceRecogMgr.SDK;
 using facetPlus.Properties;
 using System;

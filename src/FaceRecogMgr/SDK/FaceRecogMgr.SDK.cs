@@ -4,7 +4,6 @@ using System.IO.Compression;
 using System.Security.Cryptography;
 
 using Codeplex.Data;
-using sdk.cs;
 using sdk.cs.http;
 using sdk.cs.playmanager;
 using sdk.cs.netmanager;

@@ -1,6 +1,6 @@
 using System;
 
-using NetHandle;
+using static FaceRecogMgr.NetHandle;
 namespace FaceRecogMgr.SDK
 {
     public partial class Test

@@ -14,7 +14,7 @@ namespace FaceRecogMgr.SDK
 		{
 			Console.WriteLine("参照");
 			MyHttpClient httpClient = new MyHttpClient(ch);
-			httpClient.TryDigest(this.m_ip, this.m_httpPort, this.m_userName, this.m_password, this.getNewSessionID());
+			httpClient.TryDigest(this.m_ip, this.m_httpPort, this.m_userName, this.m_password, getNewSessionID());
 
 			string text = "{\"method\":\"accessRecord.find\",\"params\":{\"Condition\":{\"AccessType\":\"Face\",\"StartTime\":" + startDateTime.ToString() + ",\"EndTime\":" + endDateTime.ToString() + ",\"Offset\":0,\"Limit\":1000}},\"id\":" + Global.GetPacketID().ToString() + "}";
 			string text2 = httpClient.Rpc(text);

@@ -1,7 +1,6 @@
 using Codeplex.Data;
 using Microsoft.VisualBasic.Logging;
 using sdk.cs.http;
-using sdk.cs.netmgr;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -11,7 +10,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using System.Security.Cryptography;
-using static FaceRecogMgr.Main2;
 using System.Net.NetworkInformation;
 
 using System.Speech.Synthesis;

@@ -4,7 +4,7 @@ using System;
 
 namespace FaceRecogMgr.SDK
 {
-    public class Test
+    public partial class Test
     {
         private NetHandle m_netHandle;
         private int m_ch;
