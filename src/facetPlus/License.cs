@@ -23,5 +23,13 @@ namespace facetPlus
         private TextBox input_licenseBox3;
         private TextBox input_licenseBox5;
         private Label label4;
+
+        /// <summary>
+        /// ライセンスキーをライセンスサービスに照会する。1 以上なら認証済み。
+        /// </summary>
+        public int checkLicense(string key)
+        {
+            return LicenseService.LicenseServer.Check(key);
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace facetPlus
 
             FaceMainForm fForm = new FaceMainForm();
 
-            // This thread is created but never started, so checkNetHandle is not polled.
+            // Every 10 seconds, cameras that could not log in or that dropped are logged in again.
             Thread loginRetryThread = new Thread(() =>
             {
                 try
@@ -114,6 +114,9 @@ namespace facetPlus
                 logThread.IsBackground = true;
                 logThread.Start();
 
+                loginRetryThread.IsBackground = true;
+                loginRetryThread.Start();
+
                 Application.Run(fForm);
 
                 // Application.Run has returned, so the window is closed; Interrupt wakes the
@@ -121,6 +124,7 @@ namespace facetPlus
                 // handlers.
                 checkThread.Interrupt();                
                 logThread.Interrupt();
+                loginRetryThread.Interrupt();
 
             }
             else
@@ -136,10 +140,14 @@ namespace facetPlus
                     logThread.IsBackground = true;
                     logThread.Start();
 
+                    loginRetryThread.IsBackground = true;
+                    loginRetryThread.Start();
+
                     Application.Run(fForm);
 
                     checkThread.Interrupt();
                     logThread.Interrupt();
+                    loginRetryThread.Interrupt();
                 }
             }
             // Cleared last, so a worker that is between sleeps stops at its next loop check.

@@ -76,7 +76,7 @@ namespace facetPlus
             // RecordID and FACEFILE are kept in hidden columns only so the detail panel can fetch
             // images.
             dgvGateReal.Columns["RecordID"].Visible = false;
-            dgvGateReal.Columns["FACEFILE"].Visible = false;
+            dgvGateReal.Columns["FaceFILE"].Visible = false;
 
             dgvGateReal.EnableHeadersVisualStyles = false;
             dgvGateReal.ColumnHeadersDefaultCellStyle.BackColor = Color.LightCyan;
@@ -229,11 +229,11 @@ namespace facetPlus
             dgvGateReal["Gender", rowIndex].Tag = sexType;
 
             dgvGateReal["RecordID", rowIndex].Value = RecordID;
-            dgvGateReal["FaceFile", rowIndex].Value = faceFile;
-            dgvGateReal["Comment", rowIndex].Value = cmnt;
+            dgvGateReal["FaceFILE", rowIndex].Value = faceFile;
+            dgvGateReal["comment", rowIndex].Value = cmnt;
             if (isAlertChanged)
             {
-                dgvGateReal["Comment", rowIndex].Style.BackColor = System.Drawing.Color.Pink;
+                dgvGateReal["comment", rowIndex].Style.BackColor = System.Drawing.Color.Pink;
             }
             dgvGateReal["SCORE", rowIndex].Value = score;
 
@@ -835,7 +835,7 @@ namespace facetPlus
                     }
                     else
                     {
-                        string FaceFile = row.Cells["FACEFILE"].Value.ToString();
+                        string FaceFile = row.Cells["FaceFILE"].Value.ToString();
                         cutImage = m_FaceMainForm.GetCutImage(FaceFile);
                     }
 
@@ -858,7 +858,7 @@ namespace facetPlus
                     }
                     SetUserImage(faceImage);
 
-                    string time = row.Cells["DAY"].Value.ToString() + " " + row.Cells["TIME"].Value.ToString();
+                    string time = row.Cells["Day"].Value.ToString() + " " + row.Cells["Time"].Value.ToString();
                     SetDateAndTime(time);
 
                     SetGroup(row.Cells["ID"].Tag.ToString());
@@ -936,7 +936,7 @@ namespace facetPlus
                     }
                     else
                     {
-                        string FaceFile = row.Cells["FACEFILE"].Value.ToString();
+                        string FaceFile = row.Cells["FaceFILE"].Value.ToString();
                         cutImage = m_FaceMainForm.GetCutImage(FaceFile);
                     }
 
@@ -958,7 +958,7 @@ namespace facetPlus
                     }
                     SetUserImage(faceImage);
 
-                    string dateTime = row.Cells["DAY"].Value.ToString() + " " + row.Cells["TIME"].Value.ToString();
+                    string dateTime = row.Cells["Day"].Value.ToString() + " " + row.Cells["Time"].Value.ToString();
                     SetDateAndTime(dateTime);
 
                     SetGroup(row.Cells["ID"].Tag.ToString());

@@ -740,7 +740,7 @@ namespace facetPlus
                         {
                             // 撮影前
                             string wk;
-                            wk = dgvGateLog["FACEFILE", i].Value.ToString();
+                            wk = dgvGateLog["FaceFile", i].Value.ToString();
                             if (string.IsNullOrEmpty(wk))
                             {
                                 img = null;
@@ -931,7 +931,7 @@ namespace facetPlus
                             if (recordid <= 0)
                             {
                                 // 撮影前
-                                string wk = this.dgvGateLog.Rows[top + i].Cells["FACEFILE"].Value.ToString();
+                                string wk = this.dgvGateLog.Rows[top + i].Cells["FaceFile"].Value.ToString();
                                 if (String.IsNullOrWhiteSpace(wk))
                                 {
                                     this.cutImagePics[i].Image = null;
@@ -980,6 +980,11 @@ namespace facetPlus
 
         private void flowLayoutPanel1_Resize(object sender, EventArgs e)
         {
+            // Mono scales the designer layout inside InitializeComponent, before the boxes are listed.
+            if (cutImagePics == null)
+            {
+                return;
+            }
             // A panel resize recomputes the sizes only; loaded images are kept.
             CalculatePictureBoxSize();
             if (this.dgvGateLog.SelectedRows.Count > 0)
@@ -1863,7 +1868,7 @@ namespace facetPlus
                         {
                             // 撮影前
                             string wk;
-                            wk = dgvGateLog["FACEFILE", nDone].Value.ToString();
+                            wk = dgvGateLog["FaceFile", nDone].Value.ToString();
                             if (String.IsNullOrEmpty(wk))
                             {
                                 dp = null;
@@ -2193,7 +2198,7 @@ namespace facetPlus
                     if (recordid <= 0)
                     {
                         // 撮影前
-                        faceFile = this.dgvGateLog.Rows[firstIndex].Cells["FACEFILE"].Value.ToString();
+                        faceFile = this.dgvGateLog.Rows[firstIndex].Cells["FaceFile"].Value.ToString();
                         deleteFlg = false;
                     }
                     else

@@ -87,6 +87,11 @@ namespace facetPlus
 
         private void flowLayoutPanel1_Resize(object sender, EventArgs e)
         {
+            // Mono scales the designer layout inside InitializeComponent, before the panels exist.
+            if (m_FaceMainForm == null)
+            {
+                return;
+            }
             FlowLayoutPanel layout = (FlowLayoutPanel)sender;
             resize_flow(layout.ClientSize);
         }

@@ -291,9 +291,9 @@ namespace facetPlus
             {
                 textBoxID.Text = "";
             }
-            if (row.Cells["UListNAME"].Value != null)
+            if (row.Cells["UListName"].Value != null)
             {
-                textBoxName.Text = row.Cells["UListNAME"].Value.ToString();
+                textBoxName.Text = row.Cells["UListName"].Value.ToString();
             }
             else
             {

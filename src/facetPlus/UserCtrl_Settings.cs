@@ -16,6 +16,41 @@ namespace facetPlus
 {
     public partial class UserCtrl_Settings : UserControl
     {
+        private FaceMainForm m_FaceMainForm;
+        /// <summary>
+        /// 名前が空のカメラに付ける名前(カメラ1、カメラ2、…)。
+        /// </summary>
+        private string[] m_camNameDef;
+
+        // メールのひな形に入れる値
+        private string temp;
+        private string measured_value;
+        private string mask;
+        private string date;
+        private string time;
+        private string serial;
+        private string mailId;
+        private string mailName;
+        private string sexType;
+        private string remarks;
+
+        private bool setYesterday;
+        private bool setToday;
+        private bool attendSetting;
+        private string getPrintDirectry;
+        private string lastLogoPath;
+
+        public UserCtrl_Settings(FaceMainForm faceMain)
+        {
+            m_FaceMainForm = faceMain;
+            InitializeComponent();
+            m_camNameDef = new string[Settings.Default.MaxCam];
+            for (int i = 0; i < m_camNameDef.Length; i++)
+            {
+                m_camNameDef[i] = "カメラ" + (i + 1).ToString();
+            }
+        }
+
         /// <summary>
         /// Fills the camera grid and all other settings tabs from saved settings.
         /// </summary>
@@ -762,6 +797,118 @@ namespace facetPlus
                 imgLogo.Image = newBitmap;
                 imgLogo.Visible = true;
             }
+        }
+
+        private void btn_UpdateBodyTempWithOthers_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void cb_TempCamSelect_DropDown(object sender, EventArgs e)
+        {
+        }
+
+        private void cb_TempCamSelect_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonLogoUpdateMulti_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnLogoUpdate_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnLogoReset_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void cb_DispSel_DropDown(object sender, EventArgs e)
+        {
+        }
+
+        private void cb_DispSel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_RestoreAudioGuide_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_UpdateAudioGuide_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox5_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox4_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox3_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox2_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox1_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void Btn_loginSetting_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_SaveDashboard_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void getConfigParam_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void setConfigParam_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void FactoryReset_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SyncPcTime_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void upFirmSel_DropDown(object sender, EventArgs e)
+        {
+        }
+
+        private void upFirmSel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tabControl1_Selected(object sender, TabControlEventArgs e)
+        {
+        }
+
+        private void tabpageVisible()
+        {
+        }
+
+        public void exportCsv()
+        {
         }
     }
 }

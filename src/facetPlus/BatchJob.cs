@@ -1,0 +1,69 @@
+using System;
+using System.Windows.Forms;
+using sdk.cs.netmanager;
+
+namespace facetPlus
+{
+    /// <summary>
+    /// 端末への一括処理の進捗画面。表示されると InitJob で指定した処理をログイン中の各カメラに行い、
+    /// 成功したら DialogResult.OK で閉じる。
+    /// </summary>
+    public partial class BatchJob : Form
+    {
+        public enum EXEC_JOB
+        {
+            USER_ADD_ONE = 0,
+            USER_ADD_MULTI,
+            USER_MODIFY,
+            USER_DELETE,
+            LOG_REMOVE_FORCE,
+            FIRM_UPGRADE
+        }
+
+        private FaceMainForm m_FaceMainForm;
+        private EXEC_JOB m_job;
+
+        private string m_code;
+        private string m_name;
+        private EM_DOOR_PERSON_TYPE m_type;
+        private EM_SEX_TYPE m_sex;
+        private DateTime m_birth;
+        private string m_imgName;
+        private string m_imgPath;
+        private string m_csvFile;
+        private string m_firmFile;
+
+        public BatchJob(FaceMainForm faceMain)
+        {
+            m_FaceMainForm = faceMain;
+            InitializeComponent();
+        }
+
+        public void InitJob(EXEC_JOB job, string title)
+        {
+            m_job = job;
+            Text = title;
+        }
+
+        public void User_Params(string code, string name, EM_DOOR_PERSON_TYPE type, EM_SEX_TYPE sex, DateTime birth, string imgName, string imgPath)
+        {
+            m_code = code;
+            m_name = name;
+            m_type = type;
+            m_sex = sex;
+            m_birth = birth;
+            m_imgName = imgName;
+            m_imgPath = imgPath;
+        }
+
+        public void User_Add_Multi_Params(string csvFile)
+        {
+            m_csvFile = csvFile;
+        }
+
+        public void Firm_Upgrade_Params(string firmFile)
+        {
+            m_firmFile = firmFile;
+        }
+    }
+}

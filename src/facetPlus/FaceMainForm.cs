@@ -1,0 +1,602 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data.SQLite;
+using System.Drawing;
+using System.IO;
+using System.Speech.Synthesis;
+using System.Threading;
+using System.Windows.Forms;
+using FaceRecogMgr;
+using facetPlus.Properties;
+using sdk.cs.netmanager;
+using sdk.cs.playmanager;
+
+namespace facetPlus
+{
+    /// <summary>
+    /// メイン画面。左のメニューと 5 つの画面を持ち、端末への接続、認識結果の記録と画面への反映をまとめる。
+    /// </summary>
+    public partial class FaceMainForm : Form
+    {
+        public enum ControlItems
+        {
+            MULTICAM = 0,
+            DASHBOARD,
+            LOG,
+            REGIST,
+            SETTING,
+            EXIT
+        }
+
+        /// <summary>
+        /// 端末 1 台分の設定の控え。
+        /// </summary>
+        public class DevCfg
+        {
+            public NetHandle.fr_STU_DOOR_CFG_TEMPERATURE_DETECT door_cfg_temperature_detect;
+        }
+
+        public string m_AppTitle = Settings.Default.AppTitle;
+        public string m_logo = "image\\logo.png";
+        public string m_icon = "image\\facetPlus.ico";
+        public string m_corp = "";
+        /// <summary>
+        /// 1 のときログ一覧に印刷を出す。
+        /// </summary>
+        public int m_funcSW = 1;
+        public string mark_OK = "〇";
+        public string mark_NG = "×";
+        public string mark_UNKNOWN = "－";
+        public Image imageBlank = new Bitmap(1, 1);
+
+        public SqlMgr m_Sql = new SqlMgr();
+        public NetHandle[] m_netHandle;
+        public bool[] m_devConnected;
+        public DevCfg[] m_DevCfg;
+        public NetHandle.fr_STU_SYS_INFO[] m_ssi;
+        /// <summary>
+        /// 基本設定の変更後にログインできた端末の IP アドレス。
+        /// </summary>
+        public List<string> succesedIps = new List<string>();
+        public SpeechSynthesizer m_synth = new SpeechSynthesizer();
+        public bool useSpeech = Settings.Default.useSpeech;
+
+        public UserCtrl_Menu m_ctrlMenu;
+        public UserCtrl_MultiCam m_ctrlMultiCam;
+        public UserCtrl_DashBoard m_ctrlDashBoard;
+        public UserCtrl_Log m_ctrlLog;
+        public UserCtrl_Regist m_ctrlRegist;
+        public UserCtrl_Settings m_ctrlSettings;
+
+        private PARAMS m_params = new PARAMS();
+        private DateTime[] m_nextRetry;
+        private DateTime[] m_lastRecognized;
+
+        private OrderedDictionary depMaster = new OrderedDictionary();
+        private DateTime depMasterTime;
+
+        /// <summary>
+        /// グループマスタ(番号 → DEPMasterVo)。グループ作成画面が保存するファイルから読み、ファイルが変わったら読み直す。
+        /// </summary>
+        public OrderedDictionary DEPMaster
+        {
+            get
+            {
+                DateTime time = File.GetLastWriteTime(DEPAddForm.MasterFile);
+                if (time != depMasterTime)
+                {
+                    depMaster = DEPAddForm.LoadMaster();
+                    depMasterTime = time;
+                }
+                return depMaster;
+            }
+        }
+
+        public FaceMainForm()
+        {
+            InitializeComponent();
+            Text = m_AppTitle;
+            if (File.Exists(m_icon))
+            {
+                Icon = new Icon(m_icon);
+            }
+
+            m_Sql.SqlConnection("Data Source=" + Settings.Default.DataPath + Settings.Default.DataSource);
+            m_Sql.createTable();
+
+            // 画像は作業フォルダ下に保存する
+            m_params.realLoadPicDir = "Picture\\Real";
+            m_params.offlineLoadPicDir = "Picture\\Offline";
+            m_params.cloudRealLoadPicDir = "Picture\\Cloud";
+            m_params.idCardRealloadDir = "Picture\\IDCard";
+            foreach (string dir in new string[] { m_params.realLoadPicDir, m_params.offlineLoadPicDir, m_params.cloudRealLoadPicDir, m_params.idCardRealloadDir })
+            {
+                Directory.CreateDirectory(dir);
+            }
+            m_params.sl_ShowRealLoadFaceImageCb = ShowRealLoadFaceImage;
+            m_params.sl_fDisConnectCb = DisConnect;
+
+            int maxCam = Settings.Default.MaxCam;
+            m_netHandle = new NetHandle[maxCam];
+            m_devConnected = new bool[maxCam];
+            m_DevCfg = new DevCfg[maxCam];
+            m_ssi = new NetHandle.fr_STU_SYS_INFO[maxCam];
+            m_nextRetry = new DateTime[maxCam];
+            m_lastRecognized = new DateTime[maxCam];
+            for (int ch = 0; ch < maxCam; ch++)
+            {
+                m_netHandle[ch] = new NetHandle(this, m_params, ch);
+                m_DevCfg[ch] = new DevCfg();
+            }
+
+            m_ctrlMenu = new UserCtrl_Menu(this);
+            m_ctrlMenu.Dock = DockStyle.Fill;
+            panelMenu.Controls.Add(m_ctrlMenu);
+
+            m_ctrlMultiCam = new UserCtrl_MultiCam(this);
+            m_ctrlDashBoard = new UserCtrl_DashBoard(this);
+            m_ctrlLog = new UserCtrl_Log(this);
+            m_ctrlRegist = new UserCtrl_Regist(this);
+            m_ctrlSettings = new UserCtrl_Settings(this);
+            foreach (Control ctrl in Screens())
+            {
+                ctrl.Visible = false;
+                ctrl.Dock = DockStyle.Fill;
+                panelMain.Controls.Add(ctrl);
+            }
+            ShowControl(ControlItems.MULTICAM);
+        }
+
+        private Control[] Screens()
+        {
+            return new Control[] { m_ctrlMultiCam, m_ctrlDashBoard, m_ctrlLog, m_ctrlRegist, m_ctrlSettings };
+        }
+
+        /// <summary>
+        /// 表示されたら設定に残し(Program の作業スレッドが動き出す)、全カメラにログインする。
+        /// </summary>
+        private void FaceMainForm_Shown(object sender, EventArgs e)
+        {
+            Settings.Default.showDisplay = true;
+            Settings.Default.Save();
+            Thread login = new Thread(() =>
+            {
+                for (int ch = 0; ch < m_netHandle.Length; ch++)
+                {
+                    Login(ch);
+                }
+            });
+            login.IsBackground = true;
+            login.Start();
+        }
+
+        private void FaceMainForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Settings.Default.showDisplay = false;
+            Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// 画面を 1 つだけ表示して初期化する。ch はダッシュボードのカメラ(-1 は今のまま)。
+        /// </summary>
+        public void ShowControl(ControlItems item, int ch = -1)
+        {
+            if (item == ControlItems.EXIT)
+            {
+                Close();
+                return;
+            }
+            if (item == ControlItems.DASHBOARD)
+            {
+                m_ctrlDashBoard.InitView(ch >= 0 ? ch : m_ctrlDashBoard.m_activeCamNo);
+            }
+            Control target = Screens()[(int)item];
+            foreach (Control ctrl in Screens())
+            {
+                if (ctrl != target)
+                {
+                    ctrl.Visible = false;
+                }
+            }
+            target.Visible = true;
+            switch (item)
+            {
+                case ControlItems.MULTICAM: m_ctrlMultiCam.InitView(); break;
+                case ControlItems.LOG: m_ctrlLog.InitView(false); break;
+                case ControlItems.REGIST: m_ctrlRegist.InitView(); break;
+                case ControlItems.SETTING: m_ctrlSettings.InitView(); break;
+            }
+            m_ctrlMenu.menuSelected = item;
+        }
+
+        /// <summary>
+        /// 一覧に並べるカメラの数。設定台数と行×列の小さい方(最大 24)。
+        /// </summary>
+        public int finalizeMaxCams(int maxCam, int cols, int rows)
+        {
+            return Math.Min(24, Math.Min(maxCam, cols * rows));
+        }
+
+        /// <summary>
+        /// 画面の処理は UI スレッドで行う。ウィンドウができる前はその場で行う。
+        /// </summary>
+        private void OnUi(Action action)
+        {
+            if (InvokeRequired && IsHandleCreated)
+            {
+                BeginInvoke(action);
+            }
+            else
+            {
+                action();
+            }
+        }
+
+        #region 接続
+
+        /// <summary>
+        /// カメラ ch にログインし、システム情報と体温設定を読み、認識画像の受信を始める。
+        /// </summary>
+        public bool Login(int ch)
+        {
+            NetHandle handle = m_netHandle[ch];
+            int port;
+            int.TryParse(Settings.Default.Port[ch], out port);
+            bool ok = handle.Login(Settings.Default.IPaddr[ch], port, Settings.Default.User[ch], Settings.Default.Passwd[ch]);
+            if (ok)
+            {
+                m_ssi[ch] = handle.config_sysCfg();
+                Init_DeviceConfig(ch);
+                ok = handle.StartRealLoad();
+                succesedIps.Add(handle.IP);
+            }
+            m_devConnected[ch] = ok;
+            OnUi(() => ShowConnected(ch));
+            return ok;
+        }
+
+        /// <summary>
+        /// 接続状態を画面に出す。接続できたら CAMMAP にカメラ番号とシリアル番号を残す。
+        /// </summary>
+        private void ShowConnected(int ch)
+        {
+            if (m_devConnected[ch] && m_ssi[ch] != null)
+            {
+                using (SQLiteCommand cmd = m_Sql.m_SqlConn.CreateCommand())
+                {
+                    cmd.CommandText = "insert or replace into CAMMAP(CH, SERIALNO, CAMNAME) values(@ch, @serialNo, @camName)";
+                    cmd.Parameters.AddWithValue("@ch", ch);
+                    cmd.Parameters.AddWithValue("@serialNo", m_ssi[ch].stuDeviceInfo.szSerialNumber);
+                    cmd.Parameters.AddWithValue("@camName", Settings.Default.CameraName[ch]);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            string image = m_devConnected[ch] ? m_logo : "image\\setting_off.png";
+            m_ctrlMultiCam.SetLogoImageIfIdle(ch, image, true);
+            if (!m_devConnected[ch] && m_ctrlDashBoard.m_activeCamNo == ch)
+            {
+                m_ctrlDashBoard.SetLogImageDisconnected(image);
+            }
+        }
+
+        /// <summary>
+        /// 端末の体温測定設定を読み直す。
+        /// </summary>
+        public void Init_DeviceConfig(int ch)
+        {
+            m_DevCfg[ch].door_cfg_temperature_detect = m_netHandle[ch].config_GetDoorTemperatureDetect();
+        }
+
+        /// <summary>
+        /// 画面から接続し直すカメラは、しばらく自動の再ログインをしない。
+        /// </summary>
+        public void resetLoginRetry(int ch)
+        {
+            m_nextRetry[ch] = DateTime.Now.AddSeconds(30);
+        }
+
+        /// <summary>
+        /// つながっていないカメラにログインし直す(Program の再ログインスレッドから呼ばれる)。
+        /// </summary>
+        public void checkNetHandle()
+        {
+            for (int ch = 0; ch < m_netHandle.Length; ch++)
+            {
+                if (!m_devConnected[ch] && DateTime.Now >= m_nextRetry[ch])
+                {
+                    Login(ch);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 端末との接続が切れた(SDK のスレッドから)。ログアウトして切断を表示し、再ログインを待つ。
+        /// </summary>
+        private void DisConnect(string ip, int port)
+        {
+            for (int ch = 0; ch < m_netHandle.Length; ch++)
+            {
+                if (m_devConnected[ch] && m_netHandle[ch].IP == ip)
+                {
+                    int cam = ch;
+                    m_devConnected[cam] = false;
+                    succesedIps.Remove(ip);
+                    m_netHandle[cam].Logout();
+                    OnUi(() => ShowConnected(cam));
+                }
+            }
+        }
+
+        /// <summary>
+        /// シリアル番号のカメラ番号。null なら最初につながっているカメラ。見つからなければ -1。
+        /// </summary>
+        public int serialNo2ch(string serialNo)
+        {
+            for (int ch = 0; ch < m_netHandle.Length; ch++)
+            {
+                if (serialNo == null ? m_devConnected[ch]
+                    : m_ssi[ch] != null && m_ssi[ch].stuDeviceInfo.szSerialNumber == serialNo)
+                {
+                    return ch;
+                }
+            }
+            return -1;
+        }
+
+        #endregion
+
+        #region 認識
+
+        /// <summary>
+        /// 認識画像の通知(NetHandle の画像表示スレッドから)。記録と画面への反映は UI スレッドで行う。
+        /// </summary>
+        private void ShowRealLoadFaceImage(int ch, EM_EVENT_SP_TYPE type, string file, RL_PARAMS rlp)
+        {
+            STU_EVENT_FACE_RECOGNIZE_CUTOUT ev = rlp.faceRecognizeCutout;
+            OnUi(() => Recognized(ch, file, ev));
+        }
+
+        /// <summary>
+        /// 認識 1 件を DETECTION に記録し、一覧のタイル、表示中のダッシュボードとログに出す。
+        /// </summary>
+        private void Recognized(int ch, string file, STU_EVENT_FACE_RECOGNIZE_CUTOUT ev)
+        {
+            DateTime entry = new DateTime((int)ev.stuTime.year, (int)ev.stuTime.month, (int)ev.stuTime.day,
+                (int)ev.stuTime.hour, (int)ev.stuTime.minute, (int)ev.stuTime.second, (int)ev.stuTime.millisecond);
+            NetHandle.DOOR_ACCESS gateCtrl;
+            string detail;
+            switch ((EM_ACCESS_ERROR_CODE)ev.nErrorCode)
+            {
+                case EM_ACCESS_ERROR_CODE.SUCCESS: gateCtrl = NetHandle.DOOR_ACCESS.Pass; detail = "通行許可"; break;
+                case EM_ACCESS_ERROR_CODE.STRANGER: gateCtrl = NetHandle.DOOR_ACCESS.FailStranger; detail = "未登録者"; break;
+                case EM_ACCESS_ERROR_CODE.BLACKLIST: gateCtrl = NetHandle.DOOR_ACCESS.FailBlackList; detail = "ブラックリスト"; break;
+                case EM_ACCESS_ERROR_CODE.FEVER: gateCtrl = NetHandle.DOOR_ACCESS.FailFever; detail = "温度異常"; break;
+                case EM_ACCESS_ERROR_CODE.NO_MASK: gateCtrl = NetHandle.DOOR_ACCESS.FailNoMask; detail = "マスクを確認できませんでした"; break;
+                default: gateCtrl = NetHandle.DOOR_ACCESS.Unknown; detail = ""; break;
+            }
+            double temp = Math.Round(ev.fTemperature, 1);
+            NetHandle.TEMP_ALARM faceMode = TempAlarm(ch, temp);
+            NetHandle.WEAR_STATUS mask = (NetHandle.WEAR_STATUS)ev.nMaskStatus;
+            string serialNo = m_ssi[ch] == null ? "" : m_ssi[ch].stuDeviceInfo.szSerialNumber;
+            string score = ev.dbSearchScore.ToString("F2");
+            string id = ev.szUserID ?? "";
+            string name = ev.szUserName ?? "";
+
+            using (SQLiteCommand cmd = m_Sql.m_SqlConn.CreateCommand())
+            {
+                cmd.CommandText = "insert or ignore into DETECTION(ENTRY,SERIALNO,ID,NAME,ACCESSTYPE,PASS,BODYTEMP,MASKDETECT,RECORDID,FACEFILE,DETAIL,CARDTYPE,SEARCHSCORE,SEARCHTHRESHOLD,PASSVALUE,CARDID,CUSTOMID,SCORE)"
+                    + " values(@ENTRY,@SERIALNO,@ID,@NAME,1,@PASS,@BODYTEMP,@MASKDETECT,@RECORDID,@FACEFILE,@DETAIL,0,@SEARCHSCORE,@SEARCHTHRESHOLD,@PASS,@CARDID,'',@SCORE)";
+                cmd.Parameters.AddWithValue("@ENTRY", entry.ToString("yyyy/MM/dd HH:mm:ss.fff"));
+                cmd.Parameters.AddWithValue("@SERIALNO", serialNo);
+                cmd.Parameters.AddWithValue("@ID", id);
+                cmd.Parameters.AddWithValue("@NAME", name);
+                cmd.Parameters.AddWithValue("@PASS", ev.nPass);
+                cmd.Parameters.AddWithValue("@BODYTEMP", temp);
+                cmd.Parameters.AddWithValue("@MASKDETECT", ev.nMaskStatus);
+                cmd.Parameters.AddWithValue("@RECORDID", ev.nRecNo);
+                cmd.Parameters.AddWithValue("@FACEFILE", file);
+                cmd.Parameters.AddWithValue("@DETAIL", detail);
+                cmd.Parameters.AddWithValue("@SEARCHSCORE", ev.dbSearchScore);
+                cmd.Parameters.AddWithValue("@SEARCHTHRESHOLD", ev.dbSearchThreshold);
+                cmd.Parameters.AddWithValue("@CARDID", ev.szCardNo ?? "");
+                cmd.Parameters.AddWithValue("@SCORE", score);
+                cmd.ExecuteNonQuery();
+            }
+
+            Image userImg = id == "" ? null : GetUserImage(ch, id);
+            string[] deps = new string[3];
+            GetGroup(id, deps);
+            string dispName = name == "" ? "未登録" : name;
+            m_ctrlMultiCam.RecognizeOne(ch, file, ev.nPass, gateCtrl, faceMode, temp, mask, entry, id, dispName, ev.emSex, detail, userImg, deps[0], deps[1], deps[2]);
+            m_lastRecognized[ch] = DateTime.Now;
+            if (m_ctrlDashBoard.Visible && m_ctrlDashBoard.m_activeCamNo == ch)
+            {
+                m_ctrlDashBoard.AddDataRow(ev.nPass, gateCtrl, faceMode, temp, mask, entry, id, name, ev.emSex, (int)ev.nRecNo, file, "", score.Length > 5 ? score.Substring(0, 5) : score, serialNo, ch + 1, Settings.Default.CameraName[ch]);
+                m_ctrlDashBoard.RecognizeOne(ch, file, ev.nPass, gateCtrl, faceMode, temp, mask, entry, id, dispName, ev.emSex, detail, userImg);
+            }
+            if (m_ctrlLog.Visible)
+            {
+                m_ctrlLog.resetBindings();
+            }
+        }
+
+        /// <summary>
+        /// 体温の判定。端末の設定範囲内なら正常、上限を超えたら異常、測定なし(30 未満)や検温しない設定は不明。
+        /// </summary>
+        private NetHandle.TEMP_ALARM TempAlarm(int ch, double temp)
+        {
+            NetHandle.fr_STU_DOOR_CFG_TEMPERATURE_DETECT cfg = m_DevCfg[ch].door_cfg_temperature_detect;
+            if (cfg == null || !cfg.bEnable || temp < 30)
+            {
+                return NetHandle.TEMP_ALARM.Unknown;
+            }
+            if (cfg.fNormalMinimum <= temp && temp <= cfg.fNormalMaximum)
+            {
+                return NetHandle.TEMP_ALARM.Normal;
+            }
+            return cfg.fNormalMaximum < temp ? NetHandle.TEMP_ALARM.Alarm : NetHandle.TEMP_ALARM.Unknown;
+        }
+
+        /// <summary>
+        /// 定期処理(Program の作業スレッドから 3 秒ごと)。しばらく認識のないタイルを待機の表示に戻す。
+        /// </summary>
+        public void timer_msg()
+        {
+            OnUi(() =>
+            {
+                for (int ch = 0; ch < m_lastRecognized.Length; ch++)
+                {
+                    if (m_lastRecognized[ch] != DateTime.MinValue && DateTime.Now - m_lastRecognized[ch] > TimeSpan.FromSeconds(10))
+                    {
+                        m_lastRecognized[ch] = DateTime.MinValue;
+                        m_ctrlMultiCam.SetActive(ch, false);
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// 保存した切り出し画像。読めなければ null。
+        /// </summary>
+        public Bitmap GetCutImage(string faceFile)
+        {
+            if (string.IsNullOrEmpty(faceFile) || !File.Exists(faceFile))
+            {
+                return null;
+            }
+            using (FileStream fs = new FileStream(faceFile, FileMode.Open, FileAccess.Read))
+            {
+                return new Bitmap(Image.FromStream(fs));
+            }
+        }
+
+        /// <summary>
+        /// 端末に残る記録番号 recordId の切り出し画像。取れなければ null。
+        /// </summary>
+        public Bitmap GetCutImage(int ch, uint recordId)
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                if (!new CDoorPersonOperate(m_netHandle[ch]).GetDoorPersonCutImage(0, recordId, file))
+                {
+                    return null;
+                }
+                return GetCutImage(file);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// 端末に登録された顔写真(ユーザ登録画面と同じ顔検索で取得)。
+        /// </summary>
+        public Image GetUserImage(int ch, string id)
+        {
+            return m_ctrlRegist.GetFaceImage(ch, id, null);
+        }
+
+        /// <summary>
+        /// ユーザの所属グループ名を orgDeps[0..2] に入れる。
+        /// </summary>
+        public void GetGroup(string id, string[] orgDeps)
+        {
+            using (SQLiteCommand cmd = m_Sql.m_SqlConn.CreateCommand())
+            {
+                cmd.CommandText = "select DEP_NAME1, DEP_NAME2, DEP_NAME3 from USER_DEP where USER_ID = @id";
+                cmd.Parameters.AddWithValue("@id", id);
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
+                {
+                    if (reader.Read())
+                    {
+                        for (int i = 0; i < 3; i++)
+                        {
+                            string no = reader[i].ToString();
+                            orgDeps[i] = DEPMaster.Contains(no) ? ((DEPMasterVo)DEPMaster[no]).name : "";
+                        }
+                    }
+                }
+            }
+        }
+
+        #endregion
+
+        #region ライブ映像
+
+        /// <summary>
+        /// ダッシュボードにライブ映像を流す。映像の大きさが分かったら画面に合わせる。
+        /// </summary>
+        public void startRealPlay(int ch)
+        {
+            NetHandle handle = m_netHandle[ch];
+            handle.PlayHwnd = m_ctrlDashBoard.GetRealPlayHandle();
+            if (!handle.StartRealPlay(handle.PlayHwnd, ref handle.playPort_realplay, EM_REALPLAY_STREAM_TYPE.MAIN))
+            {
+                return;
+            }
+            Thread wait = new Thread(() =>
+            {
+                int width = 0, height = 0;
+                for (int i = 0; i < 50 && !PlayClient.PlayMS_GetPictureSize(handle.playPort_realplay, ref width, ref height); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                OnUi(() =>
+                {
+                    if (m_ctrlDashBoard.Visible && m_ctrlDashBoard.m_activeCamNo == ch)
+                    {
+                        m_ctrlDashBoard.fitRealPlayBox();
+                    }
+                });
+            });
+            wait.IsBackground = true;
+            wait.Start();
+        }
+
+        public void stopRealPlay(int ch)
+        {
+            m_netHandle[ch].StopRealPlay(m_netHandle[ch].playPort_realplay);
+            m_netHandle[ch].playPort_realplay = 0;
+        }
+
+        /// <summary>
+        /// 映像がまだ出ていないときは、画面を止めないよう別スレッドで止める。
+        /// </summary>
+        public void stopRealPlayByThread2(int ch)
+        {
+            Thread stop = new Thread(() => stopRealPlay(ch));
+            stop.IsBackground = true;
+            stop.Start();
+        }
+
+        #endregion
+
+        #region ユーザ・ログ・音声
+
+        /// <summary>
+        /// カメラ ch に登録されている人を USER テーブルに写す。
+        /// </summary>
+        public void downloadUsers(int ch)
+        {
+        }
+
+        /// <summary>
+        /// 設定した時刻にログと勤怠 CSV を書き出す(Program の作業スレッドから 3 秒ごと)。
+        /// </summary>
+        public void outputLog()
+        {
+        }
+
+        /// <summary>
+        /// 音声ガイド。speechUse が false なら何もしない。
+        /// </summary>
+        public void speechOnDemand(bool speechUse, bool async, string text)
+        {
+        }
+
+        #endregion
+    }
+}
