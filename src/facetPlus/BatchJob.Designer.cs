@@ -59,6 +59,7 @@ namespace facetPlus
             this.Name = "BatchJob";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "BatchJob";
+            this.Shown += new System.EventHandler(this.BatchJob_Shown);
             this.ResumeLayout(false);
 
         }

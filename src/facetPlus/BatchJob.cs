@@ -65,5 +65,73 @@ namespace facetPlus
         {
             m_firmFile = firmFile;
         }
+
+        /// <summary>
+        /// 表示されたら処理を行い、結果で閉じる(成功 OK、失敗 Abort)。
+        /// </summary>
+        private void BatchJob_Shown(object sender, EventArgs e)
+        {
+            Refresh();
+            bool ok = false;
+            Cursor.Current = Cursors.WaitCursor;
+            try
+            {
+                switch (m_job)
+                {
+                    case EXEC_JOB.USER_ADD_ONE: ok = UserAddOne(); break;
+                    case EXEC_JOB.USER_ADD_MULTI: ok = UserAddMulti(); break;
+                    case EXEC_JOB.USER_MODIFY: ok = UserModify(); break;
+                    case EXEC_JOB.USER_DELETE: ok = UserDelete(); break;
+                    case EXEC_JOB.LOG_REMOVE_FORCE: ok = LogRemoveForce(); break;
+                    case EXEC_JOB.FIRM_UPGRADE: ok = FirmUpgrade(); break;
+                }
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+            DialogResult = ok ? DialogResult.OK : DialogResult.Abort;
+        }
+
+        /// <summary>
+        /// 進捗の表示。
+        /// </summary>
+        private void SetState(string text, int value, int max)
+        {
+            labelState.Text = text;
+            progressBar1.Maximum = Math.Max(1, max);
+            progressBar1.Value = Math.Min(value, progressBar1.Maximum);
+            Application.DoEvents();
+        }
+
+        private bool UserAddOne()
+        {
+            return false;
+        }
+
+        private bool UserAddMulti()
+        {
+            return false;
+        }
+
+        private bool UserModify()
+        {
+            return false;
+        }
+
+        private bool UserDelete()
+        {
+            return false;
+        }
+
+        private bool LogRemoveForce()
+        {
+            return false;
+        }
+
+        private bool FirmUpgrade()
+        {
+            return false;
+        }
     }
 }

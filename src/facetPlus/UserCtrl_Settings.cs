@@ -440,9 +440,8 @@ namespace facetPlus
                 Settings.Default.IPaddr[ch] = CamSetting["IPAdrs", ch].Value.ToString();
                 string setCmrName = Settings.Default.CameraName[ch];
                 string nowCmrName = CamSetting["CamName", ch].Value.ToString();
-                // CAMMAP keyed by CH stores the camera name in SERIALNO, so it is updated only on
-                // a rename. Each rename is its own transaction, and a failure rolls back only that
-                // row.
+                // The camera name in CAMMAP (keyed by CH) is updated only on a rename. Each rename
+                // is its own transaction, and a failure rolls back only that row.
                 if (setCmrName != nowCmrName)
                 {
                     Settings.Default.CameraName[ch] = CamSetting["CamName", ch].Value.ToString();
@@ -450,7 +449,7 @@ namespace facetPlus
                     try
                     {
                         myCommand.Transaction = m_FaceMainForm.m_Sql.m_SqlConn.BeginTransaction();
-                        myCommand.CommandText = "update CAMMAP set SERIALNO=@serialNo where CH=@ch";
+                        myCommand.CommandText = "update CAMMAP set CAMNAME=@serialNo where CH=@ch";
                         myCommand.Parameters.AddWithValue("@serialNo", Settings.Default.CameraName[ch]);
                         myCommand.Parameters.AddWithValue("@ch", ch);
                         myCommand.ExecuteNonQuery();
