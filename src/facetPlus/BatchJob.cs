@@ -131,7 +131,40 @@ namespace facetPlus
 
         private bool FirmUpgrade()
         {
-            return false;
+            // ログイン中のカメラに順にファームウェアを送る。進捗は SDK のスレッドから届き、-1 で完了、-2 で失敗。
+            int sent = 0, failed = 0;
+            for (int ch = 0; ch < m_FaceMainForm.m_netHandle.Length; ch++)
+            {
+                var handle = m_FaceMainForm.m_netHandle[ch];
+                if (handle.LoginID == 0)
+                {
+                    continue;
+                }
+                int total = 0, pos = 0;
+                fLoadPosCallBack callBack = (upgradeHandle, totalSize, sendSize, user) =>
+                {
+                    total = totalSize;
+                    pos = sendSize;
+                };
+                uint upgrade = NetClient.Net_StartUpgrade(handle.LoginID, m_firmFile, callBack, IntPtr.Zero);
+                while (upgrade != 0 && pos >= 0)
+                {
+                    SetState("カメラ" + (ch + 1) + " (" + handle.IP + ") にファームウェアを転送しています", pos, total);
+                    System.Threading.Thread.Sleep(100);
+                }
+                NetClient.Net_StopUpgrade(upgrade);
+                GC.KeepAlive(callBack);
+                sent++;
+                if (upgrade == 0 || pos != -1)
+                {
+                    failed++;
+                    continue;
+                }
+                // アップグレード後のバージョンを読み直す
+                m_FaceMainForm.m_ssi[ch] = handle.config_sysCfg();
+            }
+            SetState(failed == 0 ? "アップグレードが完了しました" : "アップグレードに失敗したカメラがあります", 1, 1);
+            return sent > 0 && failed == 0;
         }
     }
 }

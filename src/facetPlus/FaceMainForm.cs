@@ -588,6 +588,13 @@ namespace facetPlus
         /// </summary>
         public void outputLog()
         {
+            // 勤怠CSV: 出力先が設定されていれば、発行時刻の分に一度だけ UI スレッドで書き出す
+            if (Settings.Default.ExcAttend_path != "" && DateTime.Now.Hour == Settings.Default.ExcAttend_hour && DateTime.Now.Minute == Settings.Default.ExcAttend_min
+                && DateTime.Now - m_ctrlSettings.m_attendExported > TimeSpan.FromMinutes(1))
+            {
+                m_ctrlSettings.m_attendExported = DateTime.Now;
+                OnUi(() => m_ctrlSettings.exportCsv());
+            }
         }
 
         /// <summary>

@@ -20,5 +20,16 @@ namespace facetPlus
                 return key == null ? "" : (string)key.GetValue(NAME, "");
             }
         }
+
+        /// <summary>
+        /// ログインパスワードを変える。"" にするとログイン画面を出さない。
+        /// </summary>
+        public static void setValue(string value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(KEY))
+            {
+                key.SetValue(NAME, value);
+            }
+        }
     }
 }

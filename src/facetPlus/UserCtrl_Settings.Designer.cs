@@ -376,7 +376,7 @@ namespace facetPlus
             this.CamSetting.Name = "CamSetting";
             this.CamSetting.RowHeadersVisible = false;
             this.CamSetting.RowHeadersWidth = 51;
-            this.CamSetting.RowTemplate.Height = 21;
+            this.CamSetting.RowTemplate.Height = 30;
             this.CamSetting.Size = new System.Drawing.Size(821, 588);
             this.CamSetting.TabIndex = 7;
             this.CamSetting.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CamSetting_CellContentClick);
@@ -886,7 +886,7 @@ namespace facetPlus
             this.temp_NormLow.Name = "temp_NormLow";
             this.temp_NormLow.Size = new System.Drawing.Size(55, 19);
             this.temp_NormLow.TabIndex = 0;
-            this.temp_NormLow.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.temp_NormLow.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.temp_NormLow.Value = new decimal(new int[] {
             32,
             0,
@@ -916,7 +916,7 @@ namespace facetPlus
             this.temp_NormHigh.Name = "temp_NormHigh";
             this.temp_NormHigh.Size = new System.Drawing.Size(55, 19);
             this.temp_NormHigh.TabIndex = 1;
-            this.temp_NormHigh.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.temp_NormHigh.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.temp_NormHigh.Value = new decimal(new int[] {
             42,
             0,
@@ -966,7 +966,7 @@ namespace facetPlus
             this.tempCompensation.Name = "tempCompensation";
             this.tempCompensation.Size = new System.Drawing.Size(55, 19);
             this.tempCompensation.TabIndex = 2;
-            this.tempCompensation.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tempCompensation.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             // 
             // btn_NormalTempTrial
             // 
@@ -1365,7 +1365,7 @@ namespace facetPlus
             this.dgv_SpeechMsgList.Name = "dgv_SpeechMsgList";
             this.dgv_SpeechMsgList.RowHeadersVisible = false;
             this.dgv_SpeechMsgList.RowHeadersWidth = 51;
-            this.dgv_SpeechMsgList.RowTemplate.Height = 21;
+            this.dgv_SpeechMsgList.RowTemplate.Height = 30;
             this.dgv_SpeechMsgList.Size = new System.Drawing.Size(982, 286);
             this.dgv_SpeechMsgList.TabIndex = 0;
             // 
@@ -3090,6 +3090,7 @@ namespace facetPlus
             // 
             // timer1
             // 
+            this.timer1.Interval = 1000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // notifyIcon1

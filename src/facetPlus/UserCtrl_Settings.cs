@@ -40,6 +40,19 @@ namespace facetPlus
         private string getPrintDirectry;
         private string lastLogoPath;
 
+        /// <summary>
+        /// 保存したメールタイトルが空のときのタイトル。
+        /// </summary>
+        public const string DefaultMailTitle = "[facet] 異常が検知されました。";
+        /// <summary>
+        /// 保存したメールテンプレートが空のときの本文。[ ] の項目は送信時に値に置き換わる。
+        /// </summary>
+        public const string DefaultMailTemplate = "異常が検知されました。\r\n\r\n入場　　　　　：[入場可否]\r\n発熱　　　　　：[発熱有無]\r\n測定値　　　　：[測定値]\r\nマスク　　　　：[マスク]\r\n年月日　　　　：[年月日]\r\n時刻　　　　　：[時刻]\r\nシリアル番号　：[シリアル番号]\r\nID　　　　　　：[ID]\r\n氏名　　　　　　：[氏名]\r\nグループ①　　　　　　：[グループ①]\r\nグループ②　　　　　　：[グループ②]\r\nグループ③　　　　　：[グループ③]\r\n備考　　　　　：[備考]";
+        /// <summary>
+        /// 勤怠CSVを最後に自動で書き出した時刻。発行時刻の分に二度書き出さないために持つ。
+        /// </summary>
+        public DateTime m_attendExported;
+
         public UserCtrl_Settings(FaceMainForm faceMain)
         {
             m_FaceMainForm = faceMain;
@@ -118,7 +131,7 @@ namespace facetPlus
             // An empty saved title or template falls back to the built-in default text.
             if (string.IsNullOrEmpty(Settings.Default.mailTitle))
             {
-                mailTitle.Text = "[facet] 異常が検知されました。";
+                mailTitle.Text = DefaultMailTitle;
             }
             else
             {
@@ -126,7 +139,7 @@ namespace facetPlus
             }
             if (string.IsNullOrEmpty(Settings.Default.mailTemplate))
             {
-                template.Text = "異常が検知されました。\r\n\r\n入場　　　　　：[入場可否]\r\n発熱　　　　　：[発熱有無]\r\n測定値　　　　：[測定値]\r\nマスク　　　　：[マスク]\r\n年月日　　　　：[年月日]\r\n時刻　　　　　：[時刻]\r\nシリアル番号　：[シリアル番号]\r\nID　　　　　　：[ID]\r\n氏名　　　　　　：[グループ①]\r\nグループ①　　　　　　：[グループ②]\r\nグループ②　　　　　　：[グループ③]\r\nグループ③　　　　　：[氏名]\r\n備考　　　　　：[備考]";
+                template.Text = DefaultMailTemplate;
             }
             else
             {
@@ -282,6 +295,7 @@ namespace facetPlus
             InitView_Logo(ch);
             InitView_Dashboard();
             InitView_SelUpdate();
+            timer1.Start();
         }
 
         private void InitView_Dashboard()
@@ -572,7 +586,8 @@ namespace facetPlus
             BatchJob BatchJob1 = new BatchJob(m_FaceMainForm);
             BatchJob1.InitJob(BatchJob.EXEC_JOB.FIRM_UPGRADE, "ファームウェアの一括アップグレード");
             BatchJob1.Firm_Upgrade_Params(desktopBrowseDialog.FileName);
-            BatchJob1.ShowDialog();
+            label_upgradeState.Text = BatchJob1.ShowDialog() == DialogResult.OK ? "アップグレードが完了しました" : "アップグレードに失敗しました";
+            upFirmSel_SelectedIndexChanged(sender, e);
         }
 
         private void tabPage2_DragEnter(object sender, DragEventArgs e)
@@ -665,6 +680,14 @@ namespace facetPlus
             {
                 return;
             }
+            sendTempDetect(ch);
+        }
+
+        /// <summary>
+        /// 画面の体温測定設定をカメラ ch に送る。
+        /// </summary>
+        private void sendTempDetect(int ch)
+        {
             // The form values are written into the shared m_DevCfg entry first, so the cached
             // config matches what was sent to the device.
             m_FaceMainForm.m_DevCfg[ch].door_cfg_temperature_detect.bEnable = this.use_TempDetect.Checked;
@@ -798,116 +821,493 @@ namespace facetPlus
             }
         }
 
+        /// <summary>
+        /// 画面の体温測定設定を、つながっているすべてのカメラに送る。
+        /// </summary>
         private void btn_UpdateBodyTempWithOthers_Click(object sender, EventArgs e)
         {
+            for (int ch = 0; ch < Settings.Default.MaxCam; ch++)
+            {
+                if (m_FaceMainForm.m_devConnected[ch])
+                {
+                    sendTempDetect(ch);
+                }
+            }
         }
 
+        /// <summary>
+        /// 一覧を開くとき、接続状態が変わっていればカメラの一覧を作り直す(3 つの選択で共通)。
+        /// </summary>
         private void cb_TempCamSelect_DropDown(object sender, EventArgs e)
         {
+            InitView_SelUpdate();
         }
 
         private void cb_TempCamSelect_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cb_TempCamSelect.SelectedIndex < 0)
+            {
+                return;
+            }
+            InitView_TempDetect(cbIndexAry[cb_TempCamSelect.SelectedIndex]);
         }
 
         private void buttonLogoUpdateMulti_Click(object sender, EventArgs e)
         {
+            string file = selectLogo();
+            if (file != null)
+            {
+                SendLogo(file, true);
+            }
         }
 
         private void btnLogoUpdate_Click(object sender, EventArgs e)
         {
+            string file = selectLogo();
+            if (file != null)
+            {
+                SendLogo(file, false);
+            }
         }
 
+        /// <summary>
+        /// ロゴにする画像を選ばせ、変更予定として見せて確かめる。やめたときは null。
+        /// </summary>
+        private string selectLogo()
+        {
+            if (cb_DispSel.SelectedIndex < 0)
+            {
+                return null;
+            }
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "画像ファイル(*.png;*.jpg;*.bmp)|*.png;*.jpg;*.jpeg;*.bmp|すべてのファイル(*.*)|*.*";
+            dialog.Title = "ロゴにする画像を選択してください";
+            if (dialog.ShowDialog() != DialogResult.OK)
+            {
+                return null;
+            }
+            using (FileStream fileStream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read))
+            {
+                afterLogo.Image = new Bitmap(Image.FromStream(fileStream));
+            }
+            label_afterLogo.Visible = true;
+            afterLogo.Visible = true;
+            if (MessageBox.Show("ロゴを変更します。よろしいですか？", "ロゴの変更", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+            {
+                InitView_Logo(cbIndexAry[cb_DispSel.SelectedIndex]);
+                return null;
+            }
+            return dialog.FileName;
+        }
+
+        /// <summary>
+        /// 画像 file を選択中のカメラ(all なら、つながっているすべてのカメラ)のロゴにし、選択中のカメラのロゴを読み直す。
+        /// </summary>
+        private void SendLogo(string file, bool all)
+        {
+            int sel = cbIndexAry[cb_DispSel.SelectedIndex];
+            bool ok = true;
+            for (int ch = 0; ch < Settings.Default.MaxCam; ch++)
+            {
+                if (ch == sel || (all && m_FaceMainForm.m_devConnected[ch]))
+                {
+                    ok &= sdk.cs.netmanager.NetClient.Net_SetLogo(m_FaceMainForm.m_netHandle[ch].LoginID, file);
+                }
+            }
+            InitView_Logo(sel);
+            if (!ok)
+            {
+                MessageBox.Show("ロゴを変更できませんでした。", Settings.Default.AppTitle);
+            }
+        }
+
+        /// <summary>
+        /// 選択中のカメラのロゴを端末の元のロゴに戻す。
+        /// </summary>
         private void btnLogoReset_Click(object sender, EventArgs e)
         {
+            if (cb_DispSel.SelectedIndex < 0)
+            {
+                return;
+            }
+            int ch = cbIndexAry[cb_DispSel.SelectedIndex];
+            sdk.cs.netmanager.NetClient.Net_ResetLogo(m_FaceMainForm.m_netHandle[ch].LoginID);
+            InitView_Logo(ch);
         }
 
         private void cb_DispSel_DropDown(object sender, EventArgs e)
         {
+            InitView_SelUpdate();
         }
 
         private void cb_DispSel_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cb_DispSel.SelectedIndex < 0)
+            {
+                return;
+            }
+            InitView_Logo(cbIndexAry[cb_DispSel.SelectedIndex]);
         }
 
+        /// <summary>
+        /// すべての音声ガイドを既定の文言に戻して保存する。
+        /// </summary>
         private void btn_RestoreAudioGuide_Click(object sender, EventArgs e)
         {
+            dgv_SpeechMsgList.EndEdit();
+            foreach (DataGridViewRow row in dgv_SpeechMsgList.Rows)
+            {
+                row.Cells["value"].Value = row.Cells["def"].Value;
+                row.Cells["use"].Value = true;
+            }
+            SaveSpeaking();
         }
 
         private void btn_UpdateAudioGuide_Click(object sender, EventArgs e)
         {
+            dgv_SpeechMsgList.EndEdit();
+            SaveSpeaking();
         }
 
+        /// <summary>
+        /// ライセンスキーの欄が 4 文字で埋まったら次の欄(最後の欄なら変更ボタン)へ移る。
+        /// </summary>
         private void input_licenseBox5_TextChanged(object sender, EventArgs e)
         {
+            if (input_licenseBox5.TextLength == input_licenseBox5.MaxLength)
+            {
+                btn_licenseOK.Focus();
+            }
         }
 
         private void input_licenseBox4_TextChanged(object sender, EventArgs e)
         {
+            if (input_licenseBox4.TextLength == input_licenseBox4.MaxLength)
+            {
+                input_licenseBox5.Focus();
+            }
         }
 
         private void input_licenseBox3_TextChanged(object sender, EventArgs e)
         {
+            if (input_licenseBox3.TextLength == input_licenseBox3.MaxLength)
+            {
+                input_licenseBox4.Focus();
+            }
         }
 
         private void input_licenseBox2_TextChanged(object sender, EventArgs e)
         {
+            if (input_licenseBox2.TextLength == input_licenseBox2.MaxLength)
+            {
+                input_licenseBox3.Focus();
+            }
         }
 
         private void input_licenseBox1_TextChanged(object sender, EventArgs e)
         {
+            if (input_licenseBox1.TextLength == input_licenseBox1.MaxLength)
+            {
+                input_licenseBox2.Focus();
+            }
         }
 
+        /// <summary>
+        /// 現在のパスワードが合い、新しいパスワードが 2 回同じに入力されたときだけログインパスワードを変える。
+        /// 新しいパスワードが空ならログイン画面を出さなくなる。
+        /// </summary>
         private void Btn_loginSetting_Click(object sender, EventArgs e)
         {
+            if (txt_nowPw.Text != GetRegistry.regValue())
+            {
+                MessageBox.Show("現在のパスワードが違います。", Settings.Default.AppTitle);
+                return;
+            }
+            if (txt_newLogPw.Text != txt_ReLoginPw.Text)
+            {
+                MessageBox.Show("新しいパスワードが再入力と一致しません。", Settings.Default.AppTitle);
+                return;
+            }
+            GetRegistry.setValue(txt_newLogPw.Text);
+            txt_nowPw.Clear();
+            txt_newLogPw.Clear();
+            txt_ReLoginPw.Clear();
+            MessageBox.Show("ログインパスワードを変更しました。", Settings.Default.AppTitle);
         }
 
+        /// <summary>
+        /// 設定画面を表示している間、基本タブのログイン欄を各カメラのログイン状態に合わせる。
+        /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
+            if (!Visible)
+            {
+                timer1.Stop();
+                return;
+            }
+            UpdateLoginColumn();
+        }
+
+        private void UpdateLoginColumn()
+        {
+            for (int i = 0; i < CamSetting.Rows.Count && i < m_FaceMainForm.m_netHandle.Length; i++)
+            {
+                string login = m_FaceMainForm.m_netHandle[i].LoginID > 0U ? "OK" : "Waiting...";
+                if (!login.Equals(CamSetting["Login", i].Value))
+                {
+                    CamSetting["Login", i].Value = login;
+                }
+            }
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (tabControl1.SelectedTab == tabPage_Basic)
+            {
+                UpdateLoginColumn();
+            }
         }
 
         private void btn_SaveDashboard_Click(object sender, EventArgs e)
         {
+            Settings.Default.dspAlert_Face = dspOnAlert_Face.Checked;
+            Settings.Default.dspAlert_Mask = dspOnAlert_Mask.Checked;
+            Settings.Default.dspAlert_Temp = dspOnAlert_Temp.Checked;
+            Settings.Default.dspRecog_Date = dspOnRecog_Date.Checked;
+            Settings.Default.dspRecog_Gate = dspOnRecog_Gate.Checked;
+            Settings.Default.dspRecog_Mask = dspOnRecog_Mask.Checked;
+            Settings.Default.dspRecog_Temp = dspOnRecog_Temp.Checked;
+            Settings.Default.dspRecog_UserName = dspOnRecog_UserName.Checked;
+            Settings.Default.dspRecog_Group = dspOnRecog_Group.Checked;
+            Settings.Default.Save();
         }
 
+        /// <summary>
+        /// 選択中のカメラの設定一式をファイルに書き出す。
+        /// </summary>
         private void getConfigParam_Click(object sender, EventArgs e)
         {
+            if (upFirmSel.SelectedIndex < 0)
+            {
+                return;
+            }
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.FileName = textParamGet.Text;
+            dialog.Filter = "設定ファイル(*.cfg)|*.cfg|すべてのファイル(*.*)|*.*";
+            dialog.Title = "設定パラメータの保存先を選択してください";
+            if (dialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            textParamGet.Text = dialog.FileName;
+            configFile(true, dialog.FileName);
         }
 
+        /// <summary>
+        /// 書き出した設定ファイルを選択中のカメラに取り込む。
+        /// </summary>
         private void setConfigParam_Click(object sender, EventArgs e)
         {
+            if (upFirmSel.SelectedIndex < 0)
+            {
+                return;
+            }
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.FileName = textParamSet.Text;
+            dialog.Filter = "設定ファイル(*.cfg)|*.cfg|すべてのファイル(*.*)|*.*";
+            dialog.Title = "取り込む設定パラメータを選択してください";
+            dialog.CheckFileExists = true;
+            if (dialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            textParamSet.Text = dialog.FileName;
+            configFile(false, dialog.FileName);
         }
 
+        /// <summary>
+        /// 選択中のカメラの設定を file に書き出す(export が false なら file から取り込む)。
+        /// </summary>
+        private void configFile(bool export, string file)
+        {
+            int ch = cbIndexAry[upFirmSel.SelectedIndex];
+            bool ok;
+            Cursor current = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+            try
+            {
+                ok = export ? m_FaceMainForm.m_netHandle[ch].ExportConfigFile(file) : m_FaceMainForm.m_netHandle[ch].ImportConfigFile(file);
+            }
+            finally
+            {
+                Cursor.Current = current;
+            }
+            if (export)
+            {
+                MessageBox.Show(ok ? "設定パラメータを読み出しました。" : "設定パラメータを読み出せませんでした。", Settings.Default.AppTitle);
+                return;
+            }
+            // 取り込んだ設定で体温の判定をする
+            m_FaceMainForm.Init_DeviceConfig(ch);
+            MessageBox.Show(ok ? "設定パラメータを取り込みました。" : "設定パラメータを取り込めませんでした。", Settings.Default.AppTitle);
+        }
+
+        /// <summary>
+        /// 確かめてから、選択中のカメラを工場出荷設定に戻す。
+        /// </summary>
         private void FactoryReset_Click(object sender, EventArgs e)
         {
+            if (upFirmSel.SelectedIndex < 0)
+            {
+                return;
+            }
+            if (MessageBox.Show("工場出荷設定に戻すと、カメラの設定はすべて初期値になります。\r\n本当によろしいですか? ", "警告！", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            {
+                return;
+            }
+            int ch = cbIndexAry[upFirmSel.SelectedIndex];
+            string reply;
+            bool ok = m_FaceMainForm.m_netHandle[ch].Net_SendAndRevceive("{\"method\":\"magicBox.resetSystem\",\"params\":null,\"id\":" + sdk.cs.http.Global.GetPacketID() + "}", out reply, 1024)
+                && (bool)Codeplex.Data.DynamicJson.Parse(reply)["result"];
+            m_FaceMainForm.Init_DeviceConfig(ch);
+            upFirmSel_SelectedIndexChanged(sender, e);
+            MessageBox.Show(ok ? "工場出荷設定に戻しました。" : "工場出荷設定に戻せませんでした。", Settings.Default.AppTitle);
         }
 
+        /// <summary>
+        /// 選択中のカメラの時計を PC の時刻に合わせる(タイムゾーンはカメラのまま)。
+        /// </summary>
         private void SyncPcTime_Click(object sender, EventArgs e)
         {
+            if (upFirmSel.SelectedIndex < 0)
+            {
+                return;
+            }
+            if (!newTest(cbIndexAry[upFirmSel.SelectedIndex]).SetDeviceTime(DateTime.Now, label_TimeZone.Text))
+            {
+                MessageBox.Show("カメラの時刻を設定できませんでした。", Settings.Default.AppTitle);
+            }
+            upFirmSel_SelectedIndexChanged(sender, e);
         }
 
         private void upFirmSel_DropDown(object sender, EventArgs e)
         {
+            InitView_SelUpdate();
         }
 
+        /// <summary>
+        /// 選択したカメラのファームウェアのバージョンと時計を出す。
+        /// </summary>
         private void upFirmSel_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (upFirmSel.SelectedIndex < 0)
+            {
+                return;
+            }
+            int ch = cbIndexAry[upFirmSel.SelectedIndex];
+            fr_STU_SYS_INFO info = m_FaceMainForm.m_netHandle[ch].config_sysCfg();
+            lblVerInfo.Text = "Version: " + (info == null ? "" : info.stuDeviceInfo.szSoftwareVersion);
+            string tmz;
+            label_time.Text = newTest(ch).GetDeviceTime(out tmz);
+            label_TimeZone.Text = tmz;
         }
 
+        /// <summary>
+        /// カメラ ch の接続設定で端末の JSON 呼び出しを作る。
+        /// </summary>
+        private Test newTest(int ch)
+        {
+            return new Test(ch, m_FaceMainForm.m_netHandle[ch], Settings.Default.IPaddr[ch], Convert.ToInt32(Settings.Default.Port[ch]),
+                Convert.ToInt32(Settings.Default.httpPort[ch]), Settings.Default.User[ch], Settings.Default.Passwd[ch]);
+        }
+
+        /// <summary>
+        /// カメラを扱うタブを開いたら、カメラの一覧を合わせ、選択中のカメラの内容を読み直す。
+        /// </summary>
         private void tabControl1_Selected(object sender, TabControlEventArgs e)
         {
+            if (e.TabPage == tabPage_UpFirm || e.TabPage == tabPage_Fever || e.TabPage == tabPage_Disp)
+            {
+                InitView_SelUpdate();
+            }
+            if (e.TabPage == tabPage_UpFirm)
+            {
+                upFirmSel_SelectedIndexChanged(sender, e);
+            }
+            else if (e.TabPage == tabPage_Fever)
+            {
+                cb_TempCamSelect_SelectedIndexChanged(sender, e);
+            }
+            else if (e.TabPage == tabPage_Disp)
+            {
+                cb_DispSel_SelectedIndexChanged(sender, e);
+            }
         }
 
+        /// <summary>
+        /// 読み込みで埋まらないタブ(音声ガイド、警告灯)に保存した内容を出す。
+        /// 警告灯のコマンドと優先順位は、一度保存されるまで画面の既定値のまま。
+        /// </summary>
         private void tabpageVisible()
         {
+            FillSpeaking();
+
+            chkBox_light.Checked = Settings.Default.light_use;
+            chkBox_buzzerGateOpen.Checked = Settings.Default.light_buzzerGateOpen;
+            chkBox_buzzerGateClose.Checked = Settings.Default.light_buzzerGateClose;
+            chkBox_buzzerStranger.Checked = Settings.Default.light_buzzerStranger;
+            chkBox_buzzerNoMask.Checked = Settings.Default.light_buzzerNoMask;
+            chkBox_buzzerFever.Checked = Settings.Default.light_buzzerFever;
+            chkBox_buzzerBlackList.Checked = Settings.Default.light_buzzerBlackList;
+            chkBox_voiceGateOpen.Checked = Settings.Default.light_voiceGateOpen;
+            chkBox_voiceGateClose.Checked = Settings.Default.light_voiceGateClose;
+            chkBox_voiceStranger.Checked = Settings.Default.light_voiceStranger;
+            chkBox_voiceNoMask.Checked = Settings.Default.light_voiceNoMask;
+            chkBox_voiceFever.Checked = Settings.Default.light_voiceFever;
+            chkBox_voiceBlackList.Checked = Settings.Default.light_voiceBlackList;
+            if (Settings.Default.light_IPAddr != "")
+            {
+                txt_lightIPAddrr.Text = Settings.Default.light_IPAddr;
+                txt_buzzerGateOpen.Text = Settings.Default.lightCmd_buzzerGateOpen;
+                txt_buzzerGateClose.Text = Settings.Default.lightCmd_buzzerGateClose;
+                txt_buzzerStranger.Text = Settings.Default.lightCmd_buzzerStranger;
+                txt_buzzerNoMask.Text = Settings.Default.lightCmd_buzzerNoMask;
+                txt_buzzerFever.Text = Settings.Default.lightCmd_buzzerFever;
+                txt_buzzerBlackList.Text = Settings.Default.lightCmd_buzzerBlackList;
+                txt_voiceGateOpen.Text = Settings.Default.lightCmd_voiceGateOpen;
+                txt_voiceGateClose.Text = Settings.Default.lightCmd_voiceGateClose;
+                txt_voiceStranger.Text = Settings.Default.lightCmd_voiceStranger;
+                txt_voiceNoMask.Text = Settings.Default.lightCmd_voiceNoMask;
+                txt_voiceFever.Text = Settings.Default.lightCmd_voiceFever;
+                txt_voiceBlackList.Text = Settings.Default.lightCmd_voiceBlackList;
+                txt_alertOrder.Text = Settings.Default.lightAlert_order;
+            }
         }
 
+        /// <summary>
+        /// 保存した勤怠連携の設定で、本日か昨日の認識(ID のある人)を勤怠連携CSV として出力先に書き出す。
+        /// 1 行は ID、氏名、年月日、時刻、勤務区分、例外コード。
+        /// </summary>
         public void exportCsv()
         {
+            DateTime day = Settings.Default.rdobtn_ytd ? DateTime.Today.AddDays(-1) : DateTime.Today;
+            string filePath = Path.Combine(Settings.Default.ExcAttend_path, Settings.Default.ExcAttend_fileName);
+            using (StreamWriter file = new StreamWriter(filePath, false, System.Text.Encoding.GetEncoding("shift_jis")))
+            using (SQLiteCommand cmd = m_FaceMainForm.m_Sql.m_SqlConn.CreateCommand())
+            {
+                file.Write("ID,氏名,年月日,時刻,勤務区分,例外コード\r\n");
+                cmd.CommandText = "select ENTRY, ID, NAME from DETECTION where substr(ENTRY, 1, 10) = @day and ID <> '' order by ENTRY";
+                cmd.Parameters.AddWithValue("@day", day.ToString("yyyy/MM/dd"));
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        string entry = reader["ENTRY"].ToString();
+                        file.Write(reader["ID"] + "," + reader["NAME"] + "," + entry.Substring(0, 10) + "," + entry.Substring(11, 8) + ","
+                            + Settings.Default.ExcAttend_workClass + "," + Settings.Default.ExcAttend_exception + "\r\n");
+                    }
+                }
+            }
         }
     }
 }
