@@ -376,7 +376,7 @@ namespace facetPlus
             this.CamSetting.Name = "CamSetting";
             this.CamSetting.RowHeadersVisible = false;
             this.CamSetting.RowHeadersWidth = 51;
-            this.CamSetting.RowTemplate.Height = 21;
+            this.CamSetting.RowTemplate.Height = 30;
             this.CamSetting.Size = new System.Drawing.Size(821, 588);
             this.CamSetting.TabIndex = 7;
             this.CamSetting.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CamSetting_CellContentClick);
@@ -1365,7 +1365,7 @@ namespace facetPlus
             this.dgv_SpeechMsgList.Name = "dgv_SpeechMsgList";
             this.dgv_SpeechMsgList.RowHeadersVisible = false;
             this.dgv_SpeechMsgList.RowHeadersWidth = 51;
-            this.dgv_SpeechMsgList.RowTemplate.Height = 21;
+            this.dgv_SpeechMsgList.RowTemplate.Height = 30;
             this.dgv_SpeechMsgList.Size = new System.Drawing.Size(982, 286);
             this.dgv_SpeechMsgList.TabIndex = 0;
             // 
