@@ -741,14 +741,15 @@ namespace FaceRecogMgr
         {
             while (is_realload_showpic_thread_run)
             {
+                // The wait is outside the lock, so the SDK's callback can queue while the list is
+                // empty.
+                if (rlParamsList.Count == 0)
+                {
+                    Thread.Sleep(20);
+                    continue;
+                }
                 lock (rlParamsList)
                 {
-                    if (rlParamsList.Count == 0)
-                    {
-                        Thread.Sleep(20);
-                        continue;
-                    }
-
                     int len = 0;
                     // Drains the queue in arrival order while holding the lock.
                     while (0 < (len = rlParamsList.Count))
