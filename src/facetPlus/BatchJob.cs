@@ -106,22 +106,120 @@ namespace facetPlus
 
         private bool UserAddOne()
         {
-            return false;
+            int done = 0, failed = 0;
+            for (int ch = 0; ch < m_FaceMainForm.m_netHandle.Length; ch++)
+            {
+                if (!m_FaceMainForm.m_devConnected[ch]) continue;
+                SetState((ch + 1) + " " + Properties.Settings.Default.CameraName[ch] + " に登録中...", ch, m_FaceMainForm.m_netHandle.Length);
+                FormAddPerson form = new FormAddPerson(m_FaceMainForm, ch, 1, m_FaceMainForm.m_netHandle[ch], FormAddPerson.ADD_MODE.ADD_SINGLE);
+                if (form.AddPerson(null, m_code, m_name, m_type, m_sex, m_birth, "", m_imgPath, m_imgName)) done++; else failed++;
+            }
+            return done > 0 && failed == 0;
         }
 
         private bool UserAddMulti()
         {
-            return false;
+            string[] lines = System.IO.File.ReadAllLines(m_csvFile, System.Text.Encoding.GetEncoding("shift_jis"));
+            string[] header = lines[0].Split(',');
+            int colId = Array.IndexOf(header, "個人ID"), colType = Array.IndexOf(header, "登録者タイプ"), colName = Array.IndexOf(header, "名前"),
+                colSex = Array.IndexOf(header, "性別"), colBirth = Array.IndexOf(header, "生年月日"), colPhoto = Array.IndexOf(header, "顔写真1");
+            if (colId < 0 || colType < 0 || colName < 0 || colSex < 0 || colBirth < 0 || colPhoto < 0)
+            {
+                MessageBox.Show(this, "CSVファイルからユーザ情報を読み込めません。", Text);
+                return false;
+            }
+            // 登録はログイン中の各カメラに行い、進捗は一括登録モードの追加画面に出す
+            System.Collections.Generic.List<FormAddPerson> forms = new System.Collections.Generic.List<FormAddPerson>();
+            for (int ch = 0; ch < m_FaceMainForm.m_netHandle.Length; ch++)
+            {
+                if (m_FaceMainForm.m_devConnected[ch])
+                {
+                    forms.Add(new FormAddPerson(m_FaceMainForm, ch, 1, m_FaceMainForm.m_netHandle[ch], FormAddPerson.ADD_MODE.ADD_MULTI));
+                }
+            }
+            if (forms.Count == 0) return false;
+            FormAddPerson view = forms[0];
+            view.Show(this);
+
+            // 1 行目は項目名
+            string[] rows = Array.FindAll(lines, l => l.Trim() != "");
+            int total = rows.Length - 1, processed = 0, failed = 0;
+            for (int r = 1; r <= total; r++)
+            {
+                if (view.IsDisposed) break;   // 進捗画面のキャンセルで中止
+                string[] items = rows[r].Split(',');
+                DateTime birth;
+                int type;
+                if (items.Length < header.Length || !DateTime.TryParse(items[colBirth], out birth))
+                {
+                    failed++;
+                    continue;
+                }
+                string id = items[colId];
+                string name = items[colName];
+                EM_DOOR_PERSON_TYPE personType = int.TryParse(items[colType], out type) ? (EM_DOOR_PERSON_TYPE)type : EM_DOOR_PERSON_TYPE.NORMAL;
+                EM_SEX_TYPE sex = items[colSex] == "male" ? EM_SEX_TYPE.MALE : EM_SEX_TYPE.FEMALE;
+                string imgPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(m_csvFile), items[colPhoto]);
+
+                view.setProgress(total, processed, failed, id, personType, name, sex, birth, System.IO.File.Exists(imgPath) ? imgPath : null);
+                SetState(id + " " + name, processed + failed, total);
+                bool ok = true;
+                foreach (FormAddPerson form in forms)
+                {
+                    ok = form.AddPerson(null, id, name, personType, sex, birth, "", imgPath, items[colPhoto]) && ok;
+                }
+                if (ok) processed++; else failed++;
+            }
+            if (!view.IsDisposed) view.Close();
+            MessageBox.Show(this, m_csvFile + " から " + processed + " / " + total + " 人登録しました。(登録失敗: " + failed + ")", Text);
+            return failed == 0;
         }
 
         private bool UserModify()
         {
-            return false;
+            int done = 0, failed = 0;
+            for (int ch = 0; ch < m_FaceMainForm.m_netHandle.Length; ch++)
+            {
+                if (!m_FaceMainForm.m_devConnected[ch]) continue;
+                SetState((ch + 1) + " " + Properties.Settings.Default.CameraName[ch] + " を修正中...", ch, m_FaceMainForm.m_netHandle.Length);
+                FormAddPerson form = new FormAddPerson(m_FaceMainForm, ch, 1, m_FaceMainForm.m_netHandle[ch], FormAddPerson.ADD_MODE.ADD_SINGLE);
+                // このカメラに登録されていない人は飛ばす
+                STU_FACE_INFO_FIND_RESULT_OUT_PARAM found = form.GetPersonID(m_code);
+                if (found.nPersonFaceInfoArrSize <= 0) continue;
+                bool ok = form.ModPerson(m_code, m_name, m_type, m_sex, m_birth, found.stPersonFaceInfoArr[0].stPersonInfo.szGroupName);
+                // 書き出した写真を顔として登録し直す
+                if (ok && System.IO.File.Exists(m_imgPath))
+                {
+                    sdk.cs.http.MyHttpClient client = new sdk.cs.http.MyHttpClient(ch);
+                    client.TryDigest(Properties.Settings.Default.IPaddr[ch], int.Parse(Properties.Settings.Default.httpPort[ch]),
+                        Properties.Settings.Default.User[ch], Properties.Settings.Default.Passwd[ch], FaceRecogMgr.SDK.Test.getNewSessionID());
+                    dynamic ret = client.SendReq_FaceInfoUpdate_AddFace(m_code, m_name, m_sex == EM_SEX_TYPE.MALE ? "male" : "female", m_birth, m_imgName, m_imgPath, 1);
+                    ok = ret != null && ret["result"] == true;
+                }
+                if (ok) done++; else failed++;
+            }
+            return done > 0 && failed == 0;
         }
 
         private bool UserDelete()
         {
-            return false;
+            int failed = 0;
+            for (int ch = 0; ch < m_FaceMainForm.m_netHandle.Length; ch++)
+            {
+                if (!m_FaceMainForm.m_devConnected[ch]) continue;
+                SetState((ch + 1) + " " + Properties.Settings.Default.CameraName[ch] + " から削除中...", ch, m_FaceMainForm.m_netHandle.Length);
+                FormAddPerson form = new FormAddPerson(m_FaceMainForm, ch, 1, m_FaceMainForm.m_netHandle[ch], FormAddPerson.ADD_MODE.ADD_SINGLE);
+                STU_FACE_INFO_FIND_RESULT_OUT_PARAM found = form.GetPersonID(m_code);
+                if (found.nPersonFaceInfoArrSize <= 0) continue;
+                // 顔を消してから人を消す
+                sdk.cs.http.MyHttpClient client = new sdk.cs.http.MyHttpClient(ch);
+                client.TryDigest(Properties.Settings.Default.IPaddr[ch], int.Parse(Properties.Settings.Default.httpPort[ch]),
+                    Properties.Settings.Default.User[ch], Properties.Settings.Default.Passwd[ch], FaceRecogMgr.SDK.Test.getNewSessionID());
+                client.SendReq_FaceInfoUpdate_deletePerson(found.stPersonFaceInfoArr[0].stPersonInfo.nPersonID, 1);
+                client.SendReq_PersonManager_removePerson(m_code);
+                if (form.GetPersonID(m_code).nPersonFaceInfoArrSize > 0) failed++;
+            }
+            return failed == 0;
         }
 
         private bool LogRemoveForce()

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Text;
@@ -43,6 +44,37 @@ namespace facetPlus
         public DEPAddForm()
         {
             InitializeComponent();
+            foreach (DEPMasterVo vo in LoadMaster().Values)
+            {
+                dgvDEP.Rows.Add(vo.no, vo.name, vo.address);
+            }
+        }
+
+        /// <summary>
+        /// 一覧をグループマスタに保存して閉じる。番号のない行は保存しない。番号が重複していたら保存しない。
+        /// </summary>
+        private void buttonOK_Click(object sender, System.EventArgs e)
+        {
+            List<string> lines = new List<string>();
+            List<string> nos = new List<string>();
+            foreach (DataGridViewRow row in dgvDEP.Rows)
+            {
+                string no = (row.Cells["colNo"].Value ?? "").ToString().Trim();
+                if (row.IsNewRow || no == "")
+                {
+                    continue;
+                }
+                if (nos.Contains(no))
+                {
+                    MessageBox.Show("番号 " + no + " が重複しています。", Text);
+                    return;
+                }
+                nos.Add(no);
+                lines.Add(no + "," + row.Cells["colName"].Value + "," + row.Cells["colAddress"].Value);
+            }
+            File.WriteAllLines(MasterFile, lines, Encoding.UTF8);
+            DialogResult = DialogResult.OK;
+            Close();
         }
     }
 }

@@ -581,6 +581,82 @@ namespace facetPlus
         /// </summary>
         public void downloadUsers(int ch)
         {
+            if (!m_devConnected[ch])
+            {
+                return;
+            }
+            NetHandle handle = m_netHandle[ch];
+            uint findInstance = 0;
+            if (!handle.PreFindFaceInfo(ref findInstance))
+            {
+                return;
+            }
+            List<STU_PERSON_INFO> people = new List<STU_PERSON_INFO>();
+            IntPtr ptr = IntPtr.Zero;
+            try
+            {
+                // 条件なしで全員を検索し、64 人ずつ受け取る
+                STU_FACE_INFO_FIND_IN_PARAM inParam = new STU_FACE_INFO_FIND_IN_PARAM();
+                STU_FACE_INFO_FIND_OUT_PARAM outParam = new STU_FACE_INFO_FIND_OUT_PARAM();
+                inParam.nFindInstance = findInstance;
+                inParam.nGroupID = 1;
+                uint total = 0;
+                if (!handle.StartFindFaceInfo(ref inParam, ref outParam) || !handle.GetPersonCount(findInstance, ref total))
+                {
+                    return;
+                }
+                ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(typeof(STU_FACE_INFO_FIND_RESULT_OUT_PARAM)));
+                for (uint offset = 0; offset < total; offset += 64)
+                {
+                    STU_FACE_INFO_FIND_RESULT_IN_PARAM resultIn = new STU_FACE_INFO_FIND_RESULT_IN_PARAM();
+                    resultIn.nFindInstance = findInstance;
+                    resultIn.nOffset = (ushort)offset;
+                    resultIn.nCount = (ushort)Math.Min(64, total - offset);
+                    System.Runtime.InteropServices.Marshal.StructureToPtr(new STU_FACE_INFO_FIND_RESULT_OUT_PARAM(), ptr, false);
+                    if (!handle.GetFaceInfoFindResult(ref resultIn, ptr))
+                    {
+                        return;
+                    }
+                    STU_FACE_INFO_FIND_RESULT_OUT_PARAM result = (STU_FACE_INFO_FIND_RESULT_OUT_PARAM)System.Runtime.InteropServices.Marshal.PtrToStructure(ptr, typeof(STU_FACE_INFO_FIND_RESULT_OUT_PARAM));
+                    if (result.nError != 0)
+                    {
+                        return;
+                    }
+                    for (int i = 0; i < result.nPersonFaceInfoArrSize; i++)
+                    {
+                        people.Add(result.stPersonFaceInfoArr[i].stPersonInfo);
+                    }
+                }
+            }
+            finally
+            {
+                handle.CloseFindFaceInfo(ref findInstance);
+                if (ptr != IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+            }
+
+            // このカメラの行を入れ替える
+            string serialNo = m_ssi[ch].stuDeviceInfo.szSerialNumber;
+            using (SQLiteTransaction transaction = m_Sql.m_SqlConn.BeginTransaction())
+            using (SQLiteCommand cmd = m_Sql.m_SqlConn.CreateCommand())
+            {
+                cmd.CommandText = "delete from USER where SERIALNO = @SERIALNO";
+                cmd.Parameters.AddWithValue("@SERIALNO", serialNo);
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "insert or replace into USER(SERIALNO,ID,NAME,SEX,BIRTHDAY,GROUPNAME,TYPE) values(@SERIALNO,@ID,@NAME,@SEX,@BIRTHDAY,@GROUPNAME,@TYPE)";
+                foreach (STU_PERSON_INFO person in people)
+                {
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue("@SERIALNO", serialNo);
+                    cmd.Parameters.AddWithValue("@ID", person.szID);
+                    cmd.Parameters.AddWithValue("@NAME", person.szName);
+                    cmd.Parameters.AddWithValue("@SEX", person.emSexType == EM_SEX_TYPE.MALE ? "male" : person.emSexType == EM_SEX_TYPE.FEMALE ? "female" : "");
+                    cmd.Parameters.AddWithValue("@BIRTHDAY", person.szBirthday);
+                    cmd.Parameters.AddWithValue("@GROUPNAME", person.szGroupName);
+                    cmd.Parameters.AddWithValue("@TYPE", (int)person.emType);
+                    cmd.ExecuteNonQuery();
+                }
+                transaction.Commit();
+            }
         }
 
         /// <summary>

@@ -272,10 +272,6 @@ namespace facetPlus
                 if (!m_netHandle.GetPersonCount(faceFindInstance, ref totalCnt)) return outparam;
                 if (totalCnt <= 0) return outparam;
 
-                Int32 faceCnt = -1;
-                if (!m_netHandle.GetFaceCount(faceFindInstance, ref faceCnt)) return outparam;
-                if (faceCnt <= 0) return outparam;
-
                 STU_FACE_INFO_FIND_RESULT_IN_PARAM result_in_param = new STU_FACE_INFO_FIND_RESULT_IN_PARAM();
                 STU_FACE_INFO_FIND_RESULT_OUT_PARAM result_out_param = new STU_FACE_INFO_FIND_RESULT_OUT_PARAM();
                 result_in_param.nFindInstance = faceFindInstance;
@@ -297,11 +293,9 @@ namespace facetPlus
                     return outparam;
                 }
                 result_out_param = (STU_FACE_INFO_FIND_RESULT_OUT_PARAM)System.Runtime.InteropServices.Marshal.PtrToStructure(ptr, typeof(STU_FACE_INFO_FIND_RESULT_OUT_PARAM));
-                // A result counts only if its first entry has at least one face image. A person
-                // without a face gives the empty result.
+                // A person without a face counts too, so a half-made person can be removed.
                 if (result_out_param.nError != 0
-                    || result_out_param.nPersonFaceInfoArrSize <= 0
-                    || result_out_param.stPersonFaceInfoArr[0].nFaceImageCount <= 0)
+                    || result_out_param.nPersonFaceInfoArrSize <= 0)
                 {
                     return outparam;
                 }

@@ -114,7 +114,10 @@ namespace facetPlus
                 // Values must follow the designer's column order: SERIALNO, Index, ID, UListName,
                 // Gender, Birthday, then the three groups. Index is the row position, not a stored
                 // value.
-                dgvUsers.Rows.Add(new object[] {
+                // The row gets its values before it is added: Mono adds a row first and fills it
+                // afterwards, and the selection handler already reads the first row in between.
+                DataGridViewRow newRow = new DataGridViewRow();
+                newRow.CreateCells(dgvUsers, new object[] {
                     userList.Rows[i]["SERIALNO"].ToString(),
                     i,
                     userList.Rows[i]["ID"].ToString(),
@@ -124,7 +127,8 @@ namespace facetPlus
                     getName(depMaster, userList.Rows[i]["DEP_NAME1"].ToString()),
                     getName(depMaster, userList.Rows[i]["DEP_NAME2"].ToString()),
                     getName(depMaster, userList.Rows[i]["DEP_NAME3"].ToString()),
-                }) ;
+                });
+                dgvUsers.Rows.Add(newRow);
             }
 
             //ウエイト・カーソルを元に戻す
@@ -991,7 +995,7 @@ namespace facetPlus
             Cursor.Current = Cursors.WaitCursor;
             // The timestamp is precise to the second, so two exports to the same folder within one
             // second write to the same file.
-            string filePath = fbd.SelectedPath + "\\PersonelInformation_" + DateTime.Now.ToString("yyyy-MM-dd-HHmmss") + ".csv";
+            string filePath = System.IO.Path.Combine(fbd.SelectedPath, "PersonelInformation_" + DateTime.Now.ToString("yyyy-MM-dd-HHmmss") + ".csv");
             try
             {
                 //************************************************************
@@ -1059,7 +1063,7 @@ namespace facetPlus
                         writer_csv.Write("" + ",");
 
                     //顔写真保存場所
-                    string photopath = fbd.SelectedPath + "\\" + id + ".jpg";
+                    string photopath = System.IO.Path.Combine(fbd.SelectedPath, id + ".jpg");
                     // Only the file written as a side effect is needed here. GetFaceImage writes
                     // it because the path ends in ".jpg", and the file is saved as <ID>.jpg in the
                     // chosen folder.
@@ -1201,7 +1205,10 @@ namespace facetPlus
             DataTable userList = GetData(sqlCommand, sqlParams.ToArray());
             for (int i = 0; i < userList.Rows.Count; i++)
             {
-                dgvUsers.Rows.Add(new object[] {
+                // The row gets its values before it is added: Mono adds a row first and fills it
+                // afterwards, and the selection handler already reads the first row in between.
+                DataGridViewRow newRow = new DataGridViewRow();
+                newRow.CreateCells(dgvUsers, new object[] {
                     userList.Rows[i]["SERIALNO"].ToString(),
                     i,
                     userList.Rows[i]["ID"].ToString(),
@@ -1212,6 +1219,7 @@ namespace facetPlus
                     getName(m_FaceMainForm.DEPMaster, userList.Rows[i]["DEP_NAME2"].ToString()),
                     getName(m_FaceMainForm.DEPMaster, userList.Rows[i]["DEP_NAME3"].ToString()),
                 });
+                dgvUsers.Rows.Add(newRow);
             }
         }
 

@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace facetPlus.Tests
+{
+    /// <summary>
+    /// The user registration screen with every camera logged in: each job through the screen's handlers.
+    /// </summary>
+    public class RegistTests : ProgramTests
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly UserCtrl_Regist regist;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "regist_" + Guid.NewGuid().ToString("N"));
+
+        public RegistTests()
+        {
+            Directory.CreateDirectory(folder);
+            regist = form.m_ctrlRegist;
+            form.Show();
+            Assert.True(Wait(() => form.m_devConnected.All(c => c)));
+            form.ShowControl(FaceMainForm.ControlItems.REGIST);
+        }
+
+        [Fact]
+        public void AddedPersonWithoutIdGetsAnAutoCodeAndShowsWithItsPhoto()
+        {
+            FormAddPerson dlg = Add("", "自動 太郎", LibraryTests.Jpeg(Path.Combine(folder, "auto.jpg")));
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.StartsWith("AUTOCODE_", dlg.m_RegId);
+            Assert.True(OnTerminal(0, dlg.m_RegId) && OnTerminal(3, dlg.m_RegId));
+            DataGridViewRow row = Row(dlg.m_RegId);
+            Assert.Equal("自動 太郎", row.Cells["UListName"].Value);
+            Select(row);
+            Assert.Equal(new System.Drawing.Size(64, 64), Field<PictureBox>(regist, "pictureBox1").Image.Size);
+        }
+
+        [Fact]
+        public void AddWithABrokenPhotoLeavesNoPersonBehind()
+        {
+            string photo = Path.Combine(folder, "broken.jpg");
+            File.WriteAllText(photo, "not a picture");
+            Assert.Equal(DialogResult.Abort, Add("R5002", "壊れ 写真", photo).DialogResult);
+            Assert.False(OnTerminal(0, "R5002"));
+            Assert.Null(Row("R5002"));
+        }
+
+        [Fact]
+        public void ChangedNameAndBirthdayShowAfterOk()
+        {
+            Add("R5003", "変更 前", LibraryTests.Jpeg(Path.Combine(folder, "R5003.jpg")));
+            Select(Row("R5003"));
+            Field<TextBox>(regist, "textBoxName").Text = "変更 後";
+            Field<DateTimePicker>(regist, "dateTimePickerBirth").Value = new DateTime(1985, 4, 5);
+            Click(regist, "modify_Click");
+            DataGridViewRow row = Row("R5003");
+            Assert.Equal("変更 後", row.Cells["UListName"].Value);
+            Assert.Equal("1985-04-05", row.Cells["Birthday"].Value);
+            Assert.True(OnTerminal(2, "R5003"));
+        }
+
+        [Fact]
+        public void DeleteAsksThenRemovesThePerson()
+        {
+            Add("R5004", "削除 対象", LibraryTests.Jpeg(Path.Combine(folder, "R5004.jpg")));
+            Select(Row("R5004"));
+            List<string> asked = Answer(null, () => Click(regist, "delOne_Click"));
+            Assert.Equal(new[] { "「削除 対象」さんを削除しますか？" }, asked);
+            Assert.Null(Row("R5004"));
+            Assert.False(OnTerminal(0, "R5004") || OnTerminal(3, "R5004"));
+        }
+
+        [Fact]
+        public void ExportedListIsRegisteredAgainFromItsFolder()
+        {
+            Add("R5005", "一括 登録", LibraryTests.Jpeg(Path.Combine(folder, "photo.jpg")));
+            Answer(folder, () => Click(regist, "saveToCSV_Click"));
+            string csv = Directory.GetFiles(folder, "PersonelInformation_*.csv").Single();
+            Assert.Contains(File.ReadAllLines(csv, System.Text.Encoding.GetEncoding("shift_jis")), l => l.StartsWith("R5005,,1,一括 登録,male,"));
+            Assert.True(File.Exists(Path.Combine(folder, "R5005.jpg")));
+
+            BatchJob del = new BatchJob(form);
+            del.InitJob(BatchJob.EXEC_JOB.USER_DELETE, "ユーザの一括削除");
+            del.User_Params("R5005", "", sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.Unknown, sdk.cs.netmanager.EM_SEX_TYPE.Unknown, new DateTime(), "", "");
+            Assert.Equal(DialogResult.OK, del.ShowDialog());
+            Assert.Null(Row("R5005"));
+
+            List<string> said = Answer(folder, () => Click(regist, "regUserByCSV_Click"));
+            Assert.StartsWith(csv + " から ", said.Single());
+            Assert.Equal("一括 登録", Row("R5005").Cells["UListName"].Value);
+            Assert.True(OnTerminal(1, "R5005"));
+        }
+
+        [Fact]
+        public void GroupCsvImportSkipsTheBadRowAndTheGroupIsExported()
+        {
+            Add("R5006", "グループ 員", LibraryTests.Jpeg(Path.Combine(folder, "R5006.jpg")));
+            File.Delete(DEPAddForm.MasterFile);
+            DEPAddForm dep = new DEPAddForm();
+            Field<DataGridView>(dep, "dgvDEP").Rows.Add("51", "営業部", "東京");
+            Click(dep, "buttonOK_Click");
+            Assert.Equal("営業部", ((DEPMasterVo)form.DEPMaster["51"]).name);
+
+            string import = Path.Combine(folder, "groups.csv");
+            File.WriteAllLines(import, new[] { "ID,グループ1,グループ2,グループ3", "R5006,営業部,,", "R5006,無い部,," }, System.Text.Encoding.GetEncoding("shift_jis"));
+            List<string> said = Answer(import, () => Click(regist, "AddGroupByCSV_Click"));
+            Assert.Equal(import + " から 1 / 2 人登録しました。", said[0]);
+            Assert.StartsWith("2行目、ID R5006にて存在しないグループ名", said[1]);
+            Assert.Equal("営業部", Row("R5006").Cells["DEP_NAME1"].Value);
+
+            said = Answer(folder, () => Click(regist, "GroupCSVOutButton_Click"));
+            string export = said.Single().Replace("に保存しました。", "");
+            Assert.Contains("R5006,グループ 員,営業部,,,", File.ReadAllLines(export, System.Text.Encoding.GetEncoding("shift_jis")));
+        }
+
+        [Fact]
+        public void GroupCsvWithAnotherHeaderIsRefused()
+        {
+            string import = Path.Combine(folder, "wrong.csv");
+            File.WriteAllText(import, "ユーザID,氏名,グループ①\n", System.Text.Encoding.GetEncoding("shift_jis"));
+            Assert.Equal(new[] { "CSVファイルからユーザ情報を読み込めません。" }, Answer(import, () => Click(regist, "AddGroupByCSV_Click")));
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            Type t = o.GetType();
+            while (t.GetField(name, Private) == null)
+            {
+                t = t.BaseType;
+            }
+            return (T)t.GetField(name, Private).GetValue(o);
+        }
+
+        private static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, Private).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs click while a timer answers what it opens: a folder or file dialog gets path, a message box OK.
+        /// Returns the message box texts.
+        /// </summary>
+        private static List<string> Answer(string path, Action click)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    FieldInfo owner = f.GetType().GetField("owner", Private);
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add(Field<string>(f, "msgbox_text"));
+                    }
+                    else if (owner != null && owner.GetValue(f) is FolderBrowserDialog)
+                    {
+                        ((FolderBrowserDialog)owner.GetValue(f)).SelectedPath = path;
+                    }
+                    else if (owner != null)
+                    {
+                        Field<ComboBox>(owner.GetValue(f), "fileNameComboBox").Text = path;
+                        Field<Button>(owner.GetValue(f), "openSaveButton").PerformClick();
+                        continue;
+                    }
+                    else
+                    {
+                        continue;
+                    }
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            click();
+            timer.Stop();
+            return texts;
+        }
+
+        /// <summary>
+        /// The add dialog's OK with code, name and photo, then the list shown again as after 新規; returns the dialog.
+        /// </summary>
+        private FormAddPerson Add(string code, string name, string photo)
+        {
+            FormAddPerson dlg = new FormAddPerson(form, 0, 1, form.m_netHandle[0], FormAddPerson.ADD_MODE.ADD_SINGLE);
+            Field<TextBox>(dlg, "textBox_code").Text = code;
+            Field<TextBox>(dlg, "textBox_name").Text = name;
+            // as the photo picker leaves them (without the preview, which a broken file would not give)
+            dlg.GetType().GetField("m_imgPath", Private).SetValue(dlg, photo);
+            dlg.GetType().GetField("m_imgName", Private).SetValue(dlg, Path.GetFileName(photo));
+            Click(dlg, "button_ok_Click");
+            regist.ShowPersons();
+            return dlg;
+        }
+
+        private DataGridViewRow Row(string id)
+        {
+            regist.ShowPersons();
+            return Field<DataGridView>(regist, "dgvUsers").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells["ID"].Value == id);
+        }
+
+        private bool OnTerminal(int ch, string id)
+        {
+            FormAddPerson probe = new FormAddPerson(form, ch, 1, form.m_netHandle[ch], FormAddPerson.ADD_MODE.ADD_SINGLE);
+            return probe.GetPersonID(id).nPersonFaceInfoArrSize > 0;
+        }
+
+        private void Select(DataGridViewRow row)
+        {
+            row.DataGridView.ClearSelection();
+            row.Selected = true;
+        }
+    }
+}
