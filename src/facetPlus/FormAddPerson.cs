@@ -422,8 +422,8 @@ namespace facetPlus
             if (String.IsNullOrEmpty(code))
             {
                 code = "AUTOCODE_" + (DateTime.Now.ToString("yyyyMMddHHmmss_fff")) + "12345";
-
-
+                // addPersonDEP stores the groups under the code in this box.
+                textBox_code.Text = code;
             }
 
             String converted = null;

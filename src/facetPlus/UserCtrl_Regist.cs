@@ -116,7 +116,7 @@ namespace facetPlus
                 // value.
                 // The row gets its values before it is added: Mono adds a row first and fills it
                 // afterwards, and the selection handler already reads the first row in between.
-                DataGridViewRow newRow = new DataGridViewRow();
+                DataGridViewRow newRow = (DataGridViewRow)dgvUsers.RowTemplate.Clone();
                 newRow.CreateCells(dgvUsers, new object[] {
                     userList.Rows[i]["SERIALNO"].ToString(),
                     i,
@@ -1207,7 +1207,7 @@ namespace facetPlus
             {
                 // The row gets its values before it is added: Mono adds a row first and fills it
                 // afterwards, and the selection handler already reads the first row in between.
-                DataGridViewRow newRow = new DataGridViewRow();
+                DataGridViewRow newRow = (DataGridViewRow)dgvUsers.RowTemplate.Clone();
                 newRow.CreateCells(dgvUsers, new object[] {
                     userList.Rows[i]["SERIALNO"].ToString(),
                     i,
@@ -1651,7 +1651,7 @@ namespace facetPlus
 
 
             Cursor.Current = Cursors.WaitCursor;
-            string filePath = fbd.SelectedPath + "\\GroupInformation_" + DateTime.Now.ToString("yyyy-MM-dd-HHmmss") + ".csv";
+            string filePath = System.IO.Path.Combine(fbd.SelectedPath, "GroupInformation_" + DateTime.Now.ToString("yyyy-MM-dd-HHmmss") + ".csv");
             try
             {
                 //************************************************************

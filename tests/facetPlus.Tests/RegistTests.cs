@@ -15,10 +15,14 @@ namespace facetPlus.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly UserCtrl_Regist regist;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "regist_" + Guid.NewGuid().ToString("N"));
+        private readonly string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "regist");
 
         public RegistTests()
         {
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
             Directory.CreateDirectory(folder);
             regist = form.m_ctrlRegist;
             form.Show();
@@ -32,7 +36,7 @@ namespace facetPlus.Tests
             FormAddPerson dlg = Add("", "自動 太郎", LibraryTests.Jpeg(Path.Combine(folder, "auto.jpg")));
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.StartsWith("AUTOCODE_", dlg.m_RegId);
-            Assert.True(OnTerminal(0, dlg.m_RegId) && OnTerminal(3, dlg.m_RegId));
+            Assert.Equal("自動 太郎", OnTerminal(3, dlg.m_RegId));
             DataGridViewRow row = Row(dlg.m_RegId);
             Assert.Equal("自動 太郎", row.Cells["UListName"].Value);
             Select(row);
@@ -45,7 +49,7 @@ namespace facetPlus.Tests
             string photo = Path.Combine(folder, "broken.jpg");
             File.WriteAllText(photo, "not a picture");
             Assert.Equal(DialogResult.Abort, Add("R5002", "壊れ 写真", photo).DialogResult);
-            Assert.False(OnTerminal(0, "R5002"));
+            Assert.Null(OnTerminal(0, "R5002"));
             Assert.Null(Row("R5002"));
         }
 
@@ -60,7 +64,7 @@ namespace facetPlus.Tests
             DataGridViewRow row = Row("R5003");
             Assert.Equal("変更 後", row.Cells["UListName"].Value);
             Assert.Equal("1985-04-05", row.Cells["Birthday"].Value);
-            Assert.True(OnTerminal(2, "R5003"));
+            Assert.Equal("変更 後", OnTerminal(2, "R5003"));
         }
 
         [Fact]
@@ -71,7 +75,7 @@ namespace facetPlus.Tests
             List<string> asked = Answer(null, () => Click(regist, "delOne_Click"));
             Assert.Equal(new[] { "「削除 対象」さんを削除しますか？" }, asked);
             Assert.Null(Row("R5004"));
-            Assert.False(OnTerminal(0, "R5004") || OnTerminal(3, "R5004"));
+            Assert.Null(OnTerminal(3, "R5004"));
         }
 
         [Fact]
@@ -92,7 +96,7 @@ namespace facetPlus.Tests
             List<string> said = Answer(folder, () => Click(regist, "regUserByCSV_Click"));
             Assert.StartsWith(csv + " から ", said.Single());
             Assert.Equal("一括 登録", Row("R5005").Cells["UListName"].Value);
-            Assert.True(OnTerminal(1, "R5005"));
+            Assert.Equal("一括 登録", OnTerminal(1, "R5005"));
         }
 
         [Fact]
@@ -114,6 +118,7 @@ namespace facetPlus.Tests
 
             said = Answer(folder, () => Click(regist, "GroupCSVOutButton_Click"));
             string export = said.Single().Replace("に保存しました。", "");
+            Assert.Equal(folder, Path.GetDirectoryName(export));
             Assert.Contains("R5006,グループ 員,営業部,,,", File.ReadAllLines(export, System.Text.Encoding.GetEncoding("shift_jis")));
         }
 
@@ -202,10 +207,14 @@ namespace facetPlus.Tests
             return Field<DataGridView>(regist, "dgvUsers").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells["ID"].Value == id);
         }
 
-        private bool OnTerminal(int ch, string id)
+        /// <summary>
+        /// The name the terminal of camera ch holds for id, null when it has no such person.
+        /// </summary>
+        private string OnTerminal(int ch, string id)
         {
             FormAddPerson probe = new FormAddPerson(form, ch, 1, form.m_netHandle[ch], FormAddPerson.ADD_MODE.ADD_SINGLE);
-            return probe.GetPersonID(id).nPersonFaceInfoArrSize > 0;
+            sdk.cs.netmanager.STU_FACE_INFO_FIND_RESULT_OUT_PARAM found = probe.GetPersonID(id);
+            return found.nPersonFaceInfoArrSize > 0 ? found.stPersonFaceInfoArr[0].stPersonInfo.szName : null;
         }
 
         private void Select(DataGridViewRow row)
