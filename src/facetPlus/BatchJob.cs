@@ -126,7 +126,32 @@ namespace facetPlus
 
         private bool LogRemoveForce()
         {
-            return false;
+            // ソフトのログ(DETECTION)を消し、ログイン中の各カメラの認識記録を消す。ログインしていないカメラは消さない。
+            int max = m_FaceMainForm.m_netHandle.Length;
+            bool ok = true;
+            SetState("ソフトのログを消去中", 0, max + 1);
+            using (System.Data.SQLite.SQLiteCommand cmd = m_FaceMainForm.m_Sql.m_SqlConn.CreateCommand())
+            {
+                cmd.CommandText = "delete from DETECTION";
+                cmd.ExecuteNonQuery();
+            }
+            for (int ch = 0; ch < max; ch++)
+            {
+                if (!m_FaceMainForm.m_devConnected[ch])
+                {
+                    continue;
+                }
+                SetState(facetPlus.Properties.Settings.Default.CameraName[ch] + " のログを消去中", ch + 1, max + 1);
+                string reply;
+                string req = "{\"method\":\"accessRecord.removeAll\",\"params\":null,\"id\":" + sdk.cs.http.Global.GetPacketID() + "}";
+                if (!m_FaceMainForm.m_netHandle[ch].Net_SendAndRevceive(req, out reply, 4096) || string.IsNullOrEmpty(reply)
+                    || !(bool)Codeplex.Data.DynamicJson.Parse(reply)["result"])
+                {
+                    ok = false;
+                }
+            }
+            SetState("ログを消去しました", max + 1, max + 1);
+            return ok;
         }
 
         private bool FirmUpgrade()

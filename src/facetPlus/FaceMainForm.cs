@@ -584,10 +584,43 @@ namespace facetPlus
         }
 
         /// <summary>
+        /// ログを自動出力した日(1 日 1 回)。
+        /// </summary>
+        private DateTime m_logOutputDay;
+
+        /// <summary>
         /// 設定した時刻にログと勤怠 CSV を書き出す(Program の作業スレッドから 3 秒ごと)。
         /// </summary>
         public void outputLog()
         {
+            // ログ出力: 毎日 log_outputHour:log_outputMin に、今日または昨日(log_outputDate)のログを log_exportDirectry に書き出す。
+            // 出力先が空なら出力しない。画面のログ一覧はそのままに、バックグラウンド用のログ一覧で期間だけ絞って出す。
+            {
+                DateTime now = DateTime.Now;
+                string folder = Settings.Default.log_exportDirectry;
+                if (!string.IsNullOrEmpty(folder) && now.Hour == Settings.Default.log_outputHour && now.Minute == Settings.Default.log_outputMin
+                    && m_logOutputDay != now.Date)
+                {
+                    m_logOutputDay = now.Date;
+                    OnUi(() =>
+                    {
+                        Settings.Default.log_background = true;
+                        try
+                        {
+                            using (UserCtrl_Log log = new UserCtrl_Log(this))
+                            {
+                                log.BindingContext = BindingContext;
+                                log.InitView(true);
+                                log.csvOutput(folder, false);
+                            }
+                        }
+                        finally
+                        {
+                            Settings.Default.log_background = false;
+                        }
+                    });
+                }
+            }
         }
 
         /// <summary>

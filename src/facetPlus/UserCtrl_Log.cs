@@ -524,12 +524,13 @@ namespace facetPlus
                     if (filter__ != "") filter__ += " AND ";
                     string r1 = search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup1.Text);
                     // Example: numbers 3 and 5 give "'3' OR DEP_NAME1 = '5'", and the line below
-                    // puts "DEP_NAME1 = " in front. The column holds DEPMaster keys, not names
-                    // (CellFormatting translates them), so it is matched by number.
+                    // puts "(DEP_NAME1 = " in front and ")" after, so the ORs stay inside the AND. The
+                    // column holds DEPMaster keys, not names (CellFormatting translates them), so it
+                    // is matched by number.
                     string j1 = string.Join(" OR DEP_NAME1 = ", distinctList1);
                     if (!string.IsNullOrEmpty(this.textBoxGroup1.Text) && j1 != "")
                     {
-                        filter__ += "DEP_NAME1 = " + j1;
+                        filter__ += "(DEP_NAME1 = " + j1 + ")";
                     }
                     else
                     {
@@ -548,7 +549,7 @@ namespace facetPlus
                     string j2 = string.Join(" OR DEP_NAME2 = ", distinctList2);
                     if (!string.IsNullOrEmpty(this.textBoxGroup2.Text) && j2 != "")
                     {
-                        filter__ += "DEP_NAME2 = " + j2;
+                        filter__ += "(DEP_NAME2 = " + j2 + ")";
                     }
                     else
                     {
@@ -567,7 +568,7 @@ namespace facetPlus
                     string j3 = string.Join(" OR DEP_NAME3 = ", distinctList3);
                     if (!string.IsNullOrEmpty(this.textBoxGroup3.Text) && j3 != "")
                     {
-                        filter__ += "DEP_NAME3 = " + j3;
+                        filter__ += "(DEP_NAME3 = " + j3 + ")";
                     }
                     else
                     {
@@ -667,10 +668,10 @@ namespace facetPlus
             }
 
             string dtFlag = DateTime.Now.ToString("yyyy-MM-dd-HHmmss");     // フォルダ名の付加コード
-            string upDirPath = folderPath + @"\" + "DetectionLog_" + dtFlag;
+            string upDirPath = Path.Combine(folderPath, "DetectionLog_" + dtFlag);
             System.IO.Directory.CreateDirectory(upDirPath);
 
-            string filePath = upDirPath + @"\DetectionLog_" + dtFlag + ".csv";
+            string filePath = Path.Combine(upDirPath, "DetectionLog_" + dtFlag + ".csv");
             try
             {
                 // Fields are written without quoting, so a value containing a comma or line break
@@ -772,7 +773,7 @@ namespace facetPlus
                         // Row number plus the export start time keeps names unique within one
                         // export; for example, row 12 gives "12_" followed by that time.
                         string fileName = (i + 1).ToString() + "_" + dt.ToString("yyyyMMdd_HHmmss") + ".jpg";
-                        string pathName = upDirPath + @"\" + fileName;
+                        string pathName = Path.Combine(upDirPath, fileName);
                         if (File.Exists(pathName))
                         {
                             File.Delete(pathName);
@@ -1421,7 +1422,9 @@ namespace facetPlus
                 return;
             }
 
-            // Selecting raises SelectionChanged, which redraws the slots around the new row.
+            // Selecting raises SelectionChanged, which redraws the slots around the new row. Mono
+            // keeps the old row selected too (MultiSelect off notwithstanding), so it is cleared first.
+            this.dgvGateLog.ClearSelection();
             this.dgvGateLog.Rows[(int)p.Tag].Selected = true;
         }
 
@@ -1664,7 +1667,10 @@ namespace facetPlus
             {
                 try
                 {
-                    this.dgvGateLog.Rows[selectRowIndex + 1].Selected = true;
+                    // Mono keeps the old row selected too, so the selection is cleared first.
+                    DataGridViewRow row = this.dgvGateLog.Rows[selectRowIndex + 1];
+                    this.dgvGateLog.ClearSelection();
+                    row.Selected = true;
                 }
                 catch (ArgumentOutOfRangeException)
                 {
@@ -1695,8 +1701,11 @@ namespace facetPlus
             pd.DefaultPageSettings = pd.PrinterSettings.DefaultPageSettings;
 
 
-            // Preselects this printer; the dialog below can change it.
-            pd.PrinterSettings.PrinterName = "Microsoft Print to PDF";
+            // Preselects this printer where it is installed; the dialog below can change it.
+            if (PrinterSettings.InstalledPrinters.Cast<string>().Contains("Microsoft Print to PDF"))
+            {
+                pd.PrinterSettings.PrinterName = "Microsoft Print to PDF";
+            }
             pd.PrinterSettings.PrintToFile = false;
 
             // PrintPageイベントハンドラの追加
