@@ -22,6 +22,10 @@ namespace facetPlus
 
         private FaceMainForm m_FaceMainForm;
         private EXEC_JOB m_job;
+        /// <summary>
+        /// 失敗した端末の最後のエラーコード。
+        /// </summary>
+        public uint lastError;
 
         private string m_code;
         private string m_name;
@@ -112,7 +116,7 @@ namespace facetPlus
                 if (!m_FaceMainForm.m_devConnected[ch]) continue;
                 SetState((ch + 1) + " " + Properties.Settings.Default.CameraName[ch] + " に登録中...", ch, m_FaceMainForm.m_netHandle.Length);
                 FormAddPerson form = new FormAddPerson(m_FaceMainForm, ch, 1, m_FaceMainForm.m_netHandle[ch], FormAddPerson.ADD_MODE.ADD_SINGLE);
-                if (form.AddPerson(null, m_code, m_name, m_type, m_sex, m_birth, "", m_imgPath, m_imgName)) done++; else failed++;
+                if (form.AddPerson(null, m_code, m_name, m_type, m_sex, m_birth, "", m_imgPath, m_imgName)) done++; else { failed++; lastError = form.lastError; }
             }
             return done > 0 && failed == 0;
         }

@@ -145,7 +145,24 @@ namespace facetPlus
                 ctrl.Dock = DockStyle.Fill;
                 panelMain.Controls.Add(ctrl);
             }
+            UseControlColor(panelMain);
             ShowControl(ControlItems.MULTICAM);
+        }
+
+        /// <summary>
+        /// Mono draws a button that takes the visual-style back color in its parent's color, black on
+        /// these screens, so the caption could not be read; such buttons get the control color.
+        /// </summary>
+        private static void UseControlColor(Control parent)
+        {
+            foreach (Control ctrl in parent.Controls)
+            {
+                if (ctrl is Button && ((Button)ctrl).UseVisualStyleBackColor)
+                {
+                    ctrl.BackColor = SystemColors.Control;
+                }
+                UseControlColor(ctrl);
+            }
         }
 
         private Control[] Screens()

@@ -477,6 +477,7 @@ namespace facetPlus
                 }
                 else
                 {
+                    lastError = job.lastError;
                     this.DialogResult = DialogResult.Abort;
                 }
 

@@ -307,7 +307,7 @@ namespace facetPlus.Tests
             return message;
         }
 
-        [Fact(Skip = "needs BatchJob USER_ADD_ONE (issue 5)")]
+        [Fact]
         public void RegisteringAnUnknownFaceNamesTheRow()
         {
             Start();
@@ -323,7 +323,7 @@ namespace facetPlus.Tests
         {
             Start();
             LibraryTests.Register(form.m_netHandle[0].IP, "L6T", "ログ次郎");
-            Assert.StartsWith("登録できませんでした。Error=", RegisterFromThumbnail("L6T", "ログ三郎"));
+            Assert.Equal("登録できませんでした。Error=同じIDのユーザが登録済みです", RegisterFromThumbnail("L6T", "ログ三郎"));
             Assert.Equal("", Grid["NAME", 0].Value);
         }
 
