@@ -367,11 +367,6 @@ namespace facetPlus.Tests
             SimTerminal.Get("127.0.7.2").SetOnline(false);
             try
             {
-                // The library's logout may wait long for its picture thread's lock.
-                for (int i = 0; i < 12 && form.m_netHandle[1].LoginID != 0; i++)
-                {
-                    Wait(() => form.m_netHandle[1].LoginID == 0);
-                }
                 Assert.True(Wait(() => "Waiting...".Equals(grid["Login", 1].Value)));
             }
             finally
