@@ -51,9 +51,13 @@ namespace facetPlus.Tests
             s = form.m_ctrlSettings;
         }
 
+        /// <summary>
+        /// Logs the cameras out, so that their picture threads do not slow the tests that follow.
+        /// </summary>
         public new void Dispose()
         {
             answerer.Dispose();
+            System.Threading.Tasks.Parallel.ForEach(form.m_netHandle, h => h.Logout());
             base.Dispose();
         }
 
