@@ -3,9 +3,12 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data.SQLite;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Speech.Synthesis;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using FaceRecogMgr;
 using facetPlus.Properties;
@@ -436,6 +439,7 @@ namespace facetPlus
             {
                 m_ctrlLog.resetBindings();
             }
+            Alert(ch, ev, gateCtrl, faceMode, temp, mask, entry, id, name, deps, serialNo);
         }
 
         /// <summary>
@@ -517,10 +521,11 @@ namespace facetPlus
         }
 
         /// <summary>
-        /// ユーザの所属グループ名を orgDeps[0..2] に入れる。
+        /// ユーザの所属グループの番号 3 つ(ないところは "")。
         /// </summary>
-        public void GetGroup(string id, string[] orgDeps)
+        private string[] GroupNos(string id)
         {
+            string[] nos = { "", "", "" };
             using (SQLiteCommand cmd = m_Sql.m_SqlConn.CreateCommand())
             {
                 cmd.CommandText = "select DEP_NAME1, DEP_NAME2, DEP_NAME3 from USER_DEP where USER_ID = @id";
@@ -531,11 +536,23 @@ namespace facetPlus
                     {
                         for (int i = 0; i < 3; i++)
                         {
-                            string no = reader[i].ToString();
-                            orgDeps[i] = DEPMaster.Contains(no) ? ((DEPMasterVo)DEPMaster[no]).name : "";
+                            nos[i] = reader[i].ToString();
                         }
                     }
                 }
+            }
+            return nos;
+        }
+
+        /// <summary>
+        /// ユーザの所属グループ名を orgDeps[0..2] に入れる。
+        /// </summary>
+        public void GetGroup(string id, string[] orgDeps)
+        {
+            string[] nos = GroupNos(id);
+            for (int i = 0; i < 3; i++)
+            {
+                orgDeps[i] = DEPMaster.Contains(nos[i]) ? ((DEPMasterVo)DEPMaster[nos[i]]).name : "";
             }
         }
 
@@ -724,10 +741,147 @@ namespace facetPlus
         }
 
         /// <summary>
-        /// 音声ガイド。speechUse が false なら何もしない。
+        /// 音声ガイド。speechUse が false か文が空なら何もしない。英数字だけの文は en-US、それ以外は ja-JP の声で話す。
+        /// async なら別スレッドで話す(画面を止めない)。
         /// </summary>
         public void speechOnDemand(bool speechUse, bool async, string text)
         {
+            if (!speechUse || string.IsNullOrEmpty(text))
+            {
+                return;
+            }
+            ThreadStart speak = () =>
+            {
+                lock (m_synth)
+                {
+                    string culture = Regex.IsMatch(text, "[^a-zA-Z0-9- _,.%]") ? "ja-JP" : "en-US";
+                    m_synth.SelectVoiceByHints(VoiceGender.Female, VoiceAge.Adult, 0, new CultureInfo(culture, false));
+                    m_synth.Speak(text);
+                }
+            };
+            if (async)
+            {
+                Thread thread = new Thread(speak);
+                thread.IsBackground = true;
+                thread.Start();
+            }
+            else
+            {
+                speak();
+            }
+        }
+
+        #endregion
+
+        #region アラート
+
+        /// <summary>
+        /// 警告灯の発報条件(番号 1～6 の順: 入場〇、入場×、未登録者、マスク未着用、発熱者、ブラックリスト)。
+        /// </summary>
+        private static readonly string[] LIGHT_KINDS = { "GateOpen", "GateClose", "Stranger", "NoMask", "Fever", "BlackList" };
+
+        /// <summary>
+        /// 認識 1 件のアラート(設定で有効なもの): 音声ガイド、アラートメール、警告灯、入場ラベルの印刷。
+        /// </summary>
+        private void Alert(int ch, STU_EVENT_FACE_RECOGNIZE_CUTOUT ev, NetHandle.DOOR_ACCESS gateCtrl, NetHandle.TEMP_ALARM faceMode, double temp,
+            NetHandle.WEAR_STATUS mask, DateTime entry, string id, string name, string[] deps, string serialNo)
+        {
+            bool fever = faceMode == NetHandle.TEMP_ALARM.Alarm;
+            bool noMask = mask == NetHandle.WEAR_STATUS.TakeOff;
+            bool stranger = gateCtrl == NetHandle.DOOR_ACCESS.FailStranger;
+            bool refused = ev.nPass == 0;
+
+            // 音声ガイド: %C は体温に置き換える(設定画面の試し読みと同じ)
+            string message = UserCtrl_Settings.SpeechMessage(fever ? "fever" : noMask ? "nomask" : stranger ? "stranger" : refused ? "refuse" : "pass");
+            if (message != null && message.IndexOf("%C") >= 0)
+            {
+                bool alphabet = !Regex.IsMatch(message, "[^a-zA-Z0-9- _,.%]");
+                message = temp.ToString("F1") + (alphabet ? " degree " : "度C") + message.Substring(message.IndexOf("%C") + 2);
+            }
+            speechOnDemand(useSpeech, true, message);
+
+            // アラートメール: グループ制御ならユーザのグループの住所に、しなければ送信先アドレスに送る
+            if (Settings.Default.mailCheckBox && ((Settings.Default.tempCheckBox && fever) || (Settings.Default.maskCheckBox && noMask) || (Settings.Default.admissionCheckBox && refused)))
+            {
+                List<string> toList = new List<string>();
+                if (!Settings.Default.depCheckBox)
+                {
+                    toList.Add(Settings.Default.toAddress);
+                }
+                else
+                {
+                    foreach (string no in GroupNos(id))
+                    {
+                        string address = DEPMaster.Contains(no) ? ((DEPMasterVo)DEPMaster[no]).address : "";
+                        if (address != "" && !toList.Contains(address))
+                        {
+                            toList.Add(address);
+                        }
+                    }
+                }
+                // 送信は画面のスレッドを使わない
+                foreach (string to in toList)
+                {
+                    Task.Run(() => new mail_Setting().sendMail(null, fever, noMask, refused, entry.ToString("yyyy/MM/dd HH:mm:ss"), temp.ToString("F1"), serialNo, name, id,
+                        deps[0], deps[1], deps[2], ev.emSex, "", Settings.Default.fromAddress, to, Settings.Default.mailUser, Settings.Default.mailPass,
+                        Settings.Default.mailSmtp, Settings.Default.mailPort)).ContinueWith(t => Console.WriteLine("####sendMail " + t.Result));
+                }
+            }
+
+            // 警告灯: 当てはまる発報条件のうち、優先順位の先のものの指令を送る
+            if (Settings.Default.light_use)
+            {
+                bool[] applies = { !refused, refused, stranger, noMask, fever, gateCtrl == NetHandle.DOOR_ACCESS.FailBlackList };
+                string url = LightUrl(applies);
+                if (url != null)
+                {
+                    Task.Run(() => new LightAlertHttpClient().htmlGet(url)).ContinueWith(t => Console.WriteLine("####light " + url + " " + t.Result));
+                }
+            }
+
+            // 入場ラベルの印刷(印刷できなくても他のアラートは止めない)
+            if (Settings.Default.print_exec && (Settings.Default.print_All || (Settings.Default.print_GateOpen && !refused) || (Settings.Default.print_GateClose && refused)))
+            {
+                try
+                {
+                    new PrintStecker().print(entry.ToString("yyyy/MM/dd HH:mm:ss"), id, name, temp, mask.ToString(), (ch + 1).ToString(), !refused);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("####PrintStecker " + ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 警告灯への指令の URL。当てはまり、表示灯・ブザーか音声再生を選んだ条件のうち、優先順位(lightAlert_order、
+        /// 空なら番号順)で先のもの。送るものがなければ null。
+        /// </summary>
+        private string LightUrl(bool[] applies)
+        {
+            string order = Settings.Default.lightAlert_order == "" ? "123456" : Settings.Default.lightAlert_order;
+            foreach (char c in order)
+            {
+                int i = c - '1';
+                if (i < 0 || i >= LIGHT_KINDS.Length || !applies[i])
+                {
+                    continue;
+                }
+                List<string> prms = new List<string>();
+                if ((bool)Settings.Default["light_buzzer" + LIGHT_KINDS[i]])
+                {
+                    prms.Add("acop=" + Settings.Default["lightCmd_buzzer" + LIGHT_KINDS[i]]);
+                }
+                if ((bool)Settings.Default["light_voice" + LIGHT_KINDS[i]])
+                {
+                    prms.Add("spop=" + Settings.Default["lightCmd_voice" + LIGHT_KINDS[i]]);
+                }
+                if (prms.Count > 0)
+                {
+                    return "http://" + Settings.Default.light_IPAddr + "/api/control?" + string.Join("&", prms);
+                }
+            }
+            return null;
         }
 
         #endregion

@@ -17,7 +17,7 @@ namespace facetPlus.Tests
     /// <summary>
     /// The log screen over the recognitions that cameras 1 and 2 send to the program.
     /// </summary>
-    public class LogTests : ProgramTests
+    public class LogTests : ProgramTestBase
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 

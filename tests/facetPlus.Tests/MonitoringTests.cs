@@ -9,7 +9,7 @@ namespace facetPlus.Tests
     /// <summary>
     /// Terminals connect, and a recognition is stored and shown.
     /// </summary>
-    public class MonitoringTests : ProgramTests
+    public class MonitoringTests : ProgramTestBase
     {
         private object Scalar(string sql)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
 using facetPlus.Properties;
@@ -11,14 +12,20 @@ namespace facetPlus.Tests
     /// <summary>
     /// The program as Program.Main builds it: settings at their defaults, a fresh database.
     /// </summary>
-    public class ProgramTests : IDisposable
+    public abstract class ProgramTestBase : IDisposable
     {
         protected FaceMainForm form;
 
-        public ProgramTests()
+        public ProgramTestBase()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            Settings.Default.Reset();
+            // Every setting back to its default (Mono's Reset keeps what an earlier test saved).
+            foreach (SettingsProperty property in Settings.Default.Properties)
+            {
+                SettingsPropertyValue value = new SettingsPropertyValue(property);
+                value.SerializedValue = property.DefaultValue;
+                Settings.Default[property.Name] = value.PropertyValue;
+            }
             File.Delete(Settings.Default.DataSource);
             form = new FaceMainForm();
         }
@@ -42,6 +49,10 @@ namespace facetPlus.Tests
             return cond();
         }
 
+    }
+
+    public class ProgramTests : ProgramTestBase
+    {
         [Fact]
         public void MainWindowOpensEachScreen()
         {

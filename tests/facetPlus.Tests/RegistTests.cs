@@ -11,7 +11,7 @@ namespace facetPlus.Tests
     /// <summary>
     /// The user registration screen with every camera logged in: each job through the screen's handlers.
     /// </summary>
-    public class RegistTests : ProgramTests
+    public class RegistTests : ProgramTestBase
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly UserCtrl_Regist regist;

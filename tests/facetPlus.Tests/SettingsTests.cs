@@ -20,7 +20,7 @@ namespace facetPlus.Tests
     /// The settings screen's tabs, on terminals 127.0.7.1..4 of their own. Message boxes are
     /// answered by a timer that keeps their texts.
     /// </summary>
-    public class SettingsTests : ProgramTests, IDisposable
+    public class SettingsTests : ProgramTestBase, IDisposable
     {
         private readonly UserCtrl_Settings s;
         private readonly List<string> shown = new List<string>();
@@ -76,7 +76,7 @@ namespace facetPlus.Tests
             Call(handler, null, EventArgs.Empty);
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -219,7 +219,7 @@ namespace facetPlus.Tests
         /// <summary>
         /// A one-mail SMTP sink on 127.0.0.1: keeps what the client sends after DATA.
         /// </summary>
-        private static int SmtpSink(StringBuilder data)
+        internal static int SmtpSink(StringBuilder data)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
