@@ -191,10 +191,18 @@ namespace facetPlus
             login.Start();
         }
 
+        /// <summary>
+        /// 閉じたら端末からログアウトする(終了処理中のファイナライザには残さない)。
+        /// </summary>
         private void FaceMainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             Settings.Default.showDisplay = false;
             Settings.Default.Save();
+            foreach (NetHandle handle in m_netHandle)
+            {
+                handle.Logout();
+                GC.SuppressFinalize(handle);
+            }
         }
 
         /// <summary>
