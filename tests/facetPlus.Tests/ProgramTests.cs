@@ -27,11 +27,15 @@ namespace facetPlus.Tests
                 Settings.Default[property.Name] = value.PropertyValue;
             }
             File.Delete(Settings.Default.DataSource);
+            // Mono's file dialog opens the folder it showed last, which an earlier run may have deleted.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
             form = new FaceMainForm();
         }
 
         public void Dispose()
         {
+            // closed as the user closes it, so it logs out of its terminals
+            form.Close();
             form.m_Sql.Close();
             form.Dispose();
         }

@@ -152,10 +152,12 @@ namespace facetPlus.Tests
         private static List<string> Answer(string path, Action click)
         {
             List<string> texts = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                // each window is answered once: a dialog still closing must not get a second click
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(answered.Add).ToList())
                 {
                     FieldInfo owner = f.GetType().GetField("owner", Private);
                     if (f.GetType().Name == "MessageBoxForm")
@@ -174,6 +176,7 @@ namespace facetPlus.Tests
                     }
                     else
                     {
+                        answered.Remove(f);
                         continue;
                     }
                     f.DialogResult = DialogResult.OK;
