@@ -801,12 +801,7 @@ namespace facetPlus
 
             // 音声ガイド: %C は体温に置き換える(設定画面の試し読みと同じ)
             string message = UserCtrl_Settings.SpeechMessage(fever ? "fever" : noMask ? "nomask" : stranger ? "stranger" : refused ? "refuse" : "pass");
-            if (message != null && message.IndexOf("%C") >= 0)
-            {
-                bool alphabet = !Regex.IsMatch(message, "[^a-zA-Z0-9- _,.%]");
-                message = temp.ToString("F1") + (alphabet ? " degree " : "度C") + message.Substring(message.IndexOf("%C") + 2);
-            }
-            speechOnDemand(useSpeech, true, message);
+            speechOnDemand(useSpeech, true, message == null ? null : UserCtrl_Settings.SpeakText(message, temp.ToString("F1")));
 
             // アラートメール: グループ制御ならユーザのグループの住所に、しなければ送信先アドレスに送る
             if (Settings.Default.mailCheckBox && ((Settings.Default.tempCheckBox && fever) || (Settings.Default.maskCheckBox && noMask) || (Settings.Default.admissionCheckBox && refused)))

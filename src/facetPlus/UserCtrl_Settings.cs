@@ -625,20 +625,13 @@ namespace facetPlus
         /// </summary>
         private void try_speak(string msg)
         {
-            string speakText = msg;
+            // A fixed 36.5 is spoken in place of the measured temperature.
+            string speakText = SpeakText(msg, "36.5");
             
             // The text counts as alphabetic only if every character is an ASCII letter, a digit,
             // or one of space - _ , . %. An empty string also counts as alphabetic.
             bool isAlfabe = !Regex.IsMatch(msg, "[^a-zA-Z0-9- _,.%]");
 
-            // "%C" marks where the measured temperature goes. Text before the marker is dropped
-            // and a fixed 36.5 is spoken in its place. For example, "Check %C thanks" is spoken as
-            // "36.5 degree  thanks".
-            int pos = msg.IndexOf("%C");
-            if (pos >= 0)
-            {
-                speakText = "36.5" + (isAlfabe ? " degree " : "度C") + msg.Substring(pos + 2);
-            }
             // Alphabetic text switches to an en-US voice for this one call, then back to ja-JP, so
             // other speech keeps the Japanese voice. Speak is synchronous, so the switch back
             // happens only after playback ends.
@@ -654,6 +647,21 @@ namespace facetPlus
             }
         }
         
+        /// <summary>
+        /// "%C" marks where the measured temperature goes. Text before the marker is dropped and temp
+        /// is spoken in its place. For example, "Check %C thanks" is spoken as "36.5 degree  thanks".
+        /// </summary>
+        public static string SpeakText(string msg, string temp)
+        {
+            int pos = msg.IndexOf("%C");
+            if (pos < 0)
+            {
+                return msg;
+            }
+            bool isAlfabe = !Regex.IsMatch(msg, "[^a-zA-Z0-9- _,.%]");
+            return temp + (isAlfabe ? " degree " : "度C") + msg.Substring(pos + 2);
+        }
+
         private void btn_NormalTempTrial_Click(object sender, EventArgs e)
         {
             try_speak(text_NormalSpeak.Text);
@@ -972,44 +980,37 @@ namespace facetPlus
         /// <summary>
         /// ライセンスキーの欄が 4 文字で埋まったら次の欄(最後の欄なら変更ボタン)へ移る。
         /// </summary>
+        private static void FocusWhenFull(TextBox box, Control next)
+        {
+            if (box.TextLength == box.MaxLength)
+            {
+                next.Focus();
+            }
+        }
+
         private void input_licenseBox5_TextChanged(object sender, EventArgs e)
         {
-            if (input_licenseBox5.TextLength == input_licenseBox5.MaxLength)
-            {
-                btn_licenseOK.Focus();
-            }
+            FocusWhenFull(input_licenseBox5, btn_licenseOK);
         }
 
         private void input_licenseBox4_TextChanged(object sender, EventArgs e)
         {
-            if (input_licenseBox4.TextLength == input_licenseBox4.MaxLength)
-            {
-                input_licenseBox5.Focus();
-            }
+            FocusWhenFull(input_licenseBox4, input_licenseBox5);
         }
 
         private void input_licenseBox3_TextChanged(object sender, EventArgs e)
         {
-            if (input_licenseBox3.TextLength == input_licenseBox3.MaxLength)
-            {
-                input_licenseBox4.Focus();
-            }
+            FocusWhenFull(input_licenseBox3, input_licenseBox4);
         }
 
         private void input_licenseBox2_TextChanged(object sender, EventArgs e)
         {
-            if (input_licenseBox2.TextLength == input_licenseBox2.MaxLength)
-            {
-                input_licenseBox3.Focus();
-            }
+            FocusWhenFull(input_licenseBox2, input_licenseBox3);
         }
 
         private void input_licenseBox1_TextChanged(object sender, EventArgs e)
         {
-            if (input_licenseBox1.TextLength == input_licenseBox1.MaxLength)
-            {
-                input_licenseBox2.Focus();
-            }
+            FocusWhenFull(input_licenseBox1, input_licenseBox2);
         }
 
         /// <summary>
