@@ -21,11 +21,6 @@ namespace facetPlus.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private T Field<T>(object obj, string name)
-        {
-            return (T)obj.GetType().GetField(name, Private).GetValue(obj);
-        }
-
         private object Call(string name, params object[] args)
         {
             return typeof(UserCtrl_Log).GetMethod(name, Private).Invoke(form.m_ctrlLog, args);

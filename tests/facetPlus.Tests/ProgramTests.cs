@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using facetPlus.Properties;
 using Xunit;
@@ -38,6 +39,19 @@ namespace facetPlus.Tests
             form.Close();
             form.m_Sql.Close();
             form.Dispose();
+        }
+
+        /// <summary>
+        /// A private field of o (or of one of its base classes).
+        /// </summary>
+        protected static T Field<T>(object o, string name)
+        {
+            Type t = o.GetType();
+            while (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+            {
+                t = t.BaseType;
+            }
+            return (T)t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>

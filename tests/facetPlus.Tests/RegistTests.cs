@@ -130,16 +130,6 @@ namespace facetPlus.Tests
             Assert.Equal(new[] { "CSVファイルからユーザ情報を読み込めません。" }, Answer(import, () => Click(regist, "AddGroupByCSV_Click")));
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            Type t = o.GetType();
-            while (t.GetField(name, Private) == null)
-            {
-                t = t.BaseType;
-            }
-            return (T)t.GetField(name, Private).GetValue(o);
-        }
-
         private static void Click(object o, string handler)
         {
             o.GetType().GetMethod(handler, Private).Invoke(o, new object[] { null, EventArgs.Empty });

@@ -39,7 +39,7 @@ namespace facetPlus.Tests
                 {
                     if (f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None)
                     {
-                        shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        shown.Add(Field<string>(f, "msgbox_text"));
                         f.DialogResult = answer;
                     }
                 }
@@ -52,18 +52,17 @@ namespace facetPlus.Tests
         }
 
         /// <summary>
-        /// Logs the cameras out, so that their picture threads do not slow the tests that follow.
+        /// Stops answering message boxes; the base class closes the window, which logs the cameras out.
         /// </summary>
         public new void Dispose()
         {
             answerer.Dispose();
-            System.Threading.Tasks.Parallel.ForEach(form.m_netHandle, h => h.Logout());
             base.Dispose();
         }
 
         private T Ctl<T>(string name)
         {
-            return (T)typeof(UserCtrl_Settings).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s);
+            return Field<T>(s, name);
         }
 
         private void Call(string method, params object[] args)
