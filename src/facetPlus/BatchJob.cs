@@ -90,6 +90,11 @@ namespace facetPlus
                     case EXEC_JOB.FIRM_UPGRADE: ok = FirmUpgrade(); break;
                 }
             }
+            catch (Exception ex)
+            {
+                // 処理中の例外は失敗として閉じる
+                MessageBox.Show(this, ex.Message, Text);
+            }
             finally
             {
                 Cursor.Current = Cursors.Default;
@@ -165,7 +170,15 @@ namespace facetPlus
                 EM_SEX_TYPE sex = items[colSex] == "male" ? EM_SEX_TYPE.MALE : EM_SEX_TYPE.FEMALE;
                 string imgPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(m_csvFile), items[colPhoto]);
 
-                view.setProgress(total, processed, failed, id, personType, name, sex, birth, System.IO.File.Exists(imgPath) ? imgPath : null);
+                try
+                {
+                    view.setProgress(total, processed, failed, id, personType, name, sex, birth, System.IO.File.Exists(imgPath) ? imgPath : null);
+                }
+                catch (ArgumentException)
+                {
+                    failed++;   // 顔写真が画像でない
+                    continue;
+                }
                 SetState(id + " " + name, processed + failed, total);
                 bool ok = true;
                 foreach (FormAddPerson form in forms)

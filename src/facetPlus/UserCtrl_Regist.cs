@@ -571,7 +571,11 @@ namespace facetPlus
                 
                 //追加したユーザを選択状態にする
                 if (dgvUsers.Rows.Count > 1)
+                {
+                    // Mono keeps the old row selected too, so the selection is cleared first.
+                    dgvUsers.ClearSelection();
                     dgvUsers.Rows[this.dgvUsers.Rows.Count - 1].Selected = true;
+                }
 
                 //現在表示されているのはスクロールしなくても最終行が見えているか
                 int i = this.dgvUsers.Rows.Count - 2 - this.dgvUsers.Rows.GetLastRow(DataGridViewElementStates.Displayed);
@@ -649,6 +653,7 @@ namespace facetPlus
                 updatePersonDEP(row);
                 int selected = dgvUsers.SelectedRows[0].Index;
                 ShowPersons();
+                dgvUsers.ClearSelection();
                 dgvUsers.Rows[selected].Selected = true;
             }
 
@@ -750,6 +755,7 @@ namespace facetPlus
                 //表示位置、削除対象が次の行、で選択状態を再現する
                 if (curI >= dgvUsers.Rows.Count) curI--;
                 if (curI >= 0) { 
+                    dgvUsers.ClearSelection();
                     dgvUsers.Rows[curI].Selected = true;
 
                     dgvUsers.FirstDisplayedScrollingRowIndex = curP;
@@ -770,6 +776,7 @@ namespace facetPlus
             ShowPersons();
 
             if(selected < dgvUsers.Rows.Count) { 
+                dgvUsers.ClearSelection();
                 dgvUsers.Rows[selected].Selected = true;
             }
         }

@@ -68,6 +68,25 @@ namespace facetPlus.Tests
         }
 
         [Fact]
+        public void ChangeRightAfterAnAddReachesTheTerminals()
+        {
+            string photo = LibraryTests.Jpeg(Path.Combine(folder, "R5007.jpg"));
+            Answer(null, () => Click(regist, "addNew_Click"), dlg =>
+            {
+                Field<TextBox>(dlg, "textBox_code").Text = "R5007";
+                Field<TextBox>(dlg, "textBox_name").Text = "追加 直後";
+                dlg.setFaceImage(photo);
+                Click(dlg, "button_ok_Click");
+            });
+            DataGridView grid = Field<DataGridView>(regist, "dgvUsers");
+            string id = (string)grid.SelectedRows[0].Cells["ID"].Value;
+            Field<TextBox>(regist, "textBoxName").Text = "追加 変更";
+            Click(regist, "modify_Click");
+            Assert.Equal("追加 変更", OnTerminal(1, id));
+            Assert.Single(grid.SelectedRows);
+        }
+
+        [Fact]
         public void DeleteAsksThenRemovesThePerson()
         {
             Add("R5004", "削除 対象", LibraryTests.Jpeg(Path.Combine(folder, "R5004.jpg")));
@@ -93,8 +112,14 @@ namespace facetPlus.Tests
             Assert.Equal(DialogResult.OK, del.ShowDialog());
             Assert.Null(Row("R5005"));
 
+            // a row whose photo is not a picture, before the good one: counted as failed, the job goes on
+            string[] lines = File.ReadAllLines(csv, System.Text.Encoding.GetEncoding("shift_jis"));
+            string good = lines.Single(l => l.StartsWith("R5005,"));
+            File.WriteAllLines(csv, new[] { lines[0], good.Replace("R5005", "R5008"), good }, System.Text.Encoding.GetEncoding("shift_jis"));
+            File.WriteAllText(Path.Combine(folder, "R5008.jpg"), "not a picture");
             List<string> said = Answer(folder, () => Click(regist, "regUserByCSV_Click"));
-            Assert.StartsWith(csv + " から ", said.Single());
+            Assert.Equal(csv + " から 1 / 2 人登録しました。(登録失敗: 1)", said.Single());
+            Assert.Null(OnTerminal(1, "R5008"));
             Assert.Equal("一括 登録", Row("R5005").Cells["UListName"].Value);
             Assert.Equal("一括 登録", OnTerminal(1, "R5005"));
         }
@@ -136,10 +161,10 @@ namespace facetPlus.Tests
         }
 
         /// <summary>
-        /// Runs click while a timer answers what it opens: a folder or file dialog gets path, a message box OK.
-        /// Returns the message box texts.
+        /// Runs click while a timer answers what it opens: a folder or file dialog gets path, a message box OK,
+        /// the add dialog is filled by add. Returns the message box texts.
         /// </summary>
-        private static List<string> Answer(string path, Action click)
+        private static List<string> Answer(string path, Action click, Action<FormAddPerson> add = null)
         {
             List<string> texts = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
@@ -157,6 +182,11 @@ namespace facetPlus.Tests
                     else if (owner != null && owner.GetValue(f) is FolderBrowserDialog)
                     {
                         ((FolderBrowserDialog)owner.GetValue(f)).SelectedPath = path;
+                    }
+                    else if (f is FormAddPerson && add != null)
+                    {
+                        add((FormAddPerson)f);
+                        continue;
                     }
                     else if (owner != null)
                     {
