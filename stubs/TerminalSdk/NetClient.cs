@@ -369,7 +369,7 @@ namespace sdk.cs.netmanager
             byte[] img = null;
             try { img = SimTerminal.ToJpeg(File.ReadAllBytes(imageFile)); } catch { }
             if (img == null) return Fail(BAD_PARAM);
-            lock (s.T.Sync) s.T.Logo = img;
+            lock (s.T.Sync) { s.T.Logo = img; s.T.Save(); }
             return true;
         }
 
@@ -378,7 +378,7 @@ namespace sdk.cs.netmanager
             Session s = S(loginID);
             if (s == null) return false;
             byte[] logo = SimTerminal.Jpeg(320, 240, Color.SteelBlue, s.T.Ip);
-            lock (s.T.Sync) s.T.Logo = logo;
+            lock (s.T.Sync) { s.T.Logo = logo; s.T.Save(); }
             return true;
         }
 
@@ -424,7 +424,7 @@ namespace sdk.cs.netmanager
         public static uint Net_StartUpgrade(uint loginID, string firmwareFile, fLoadPosCallBack cb, IntPtr user)
         {
             return RunJob(loginID, cb, user, s => (int)Math.Min(new FileInfo(firmwareFile).Length, int.MaxValue),
-                s => { lock (s.T.Sync) s.T.Firmware = Path.GetFileNameWithoutExtension(firmwareFile); });
+                s => { lock (s.T.Sync) { s.T.Firmware = Path.GetFileNameWithoutExtension(firmwareFile); s.T.Save(); } });
         }
 
         public static bool Net_StopUpgrade(uint handle) { return StopJob(handle); }
@@ -456,8 +456,11 @@ namespace sdk.cs.netmanager
             }, s =>
             {
                 lock (s.T.Sync)
+                {
                     foreach (JProperty p in cfg.Properties())
                         if (s.T.Configs[p.Name] != null) s.T.Configs[p.Name] = p.Value.DeepClone();
+                    s.T.Save();
+                }
             });
         }
 

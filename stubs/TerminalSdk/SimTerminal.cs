@@ -1,5 +1,5 @@
 // Stand-in for the terminal SDK, with a simulated terminal behind it: the simulated terminal itself
-// (state, JSON RPC dispatcher, .pass file watcher, generated pictures).
+// (state, kept in <TERMINAL_DIR>/<ip>/state.json, JSON RPC dispatcher, .pass file watcher, generated pictures).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -38,6 +38,7 @@ namespace sdk.cs.netmanager
         public long Unix { get { return new DateTimeOffset(Time).ToUnixTimeSeconds(); } }
     }
 
+    [JsonObject(MemberSerialization.OptIn)]
     public class SimTerminal
     {
         internal const int E_EXISTS = 0x10000001, E_NOPERSON = 0x10000002, E_BADIMAGE = 0x10000003,
@@ -64,14 +65,14 @@ namespace sdk.cs.netmanager
 
         internal readonly object Sync = new object();
         internal readonly string Ip, Serial;
-        internal string Firmware = DefaultFirmware;
-        internal readonly List<Person> People = new List<Person>();
-        internal readonly List<AccessRecord> Records = new List<AccessRecord>();
-        internal JObject Configs;
-        internal TimeSpan ClockOffset;
-        internal byte[] Logo;
-        uint nextPersonId = 1, nextRecNo = 1;
-        int tokenSeq;
+        [JsonProperty] internal string Firmware = DefaultFirmware;
+        [JsonProperty] internal readonly List<Person> People = new List<Person>();
+        [JsonProperty] internal readonly List<AccessRecord> Records = new List<AccessRecord>();
+        [JsonProperty] internal JObject Configs;
+        [JsonProperty] internal TimeSpan ClockOffset;
+        [JsonProperty] internal byte[] Logo;
+        [JsonProperty] uint nextPersonId = 1, nextRecNo = 1;
+        [JsonProperty] int tokenSeq;
         bool online = true, offlineByFile;
 
         SimTerminal(string ip)
@@ -79,6 +80,25 @@ namespace sdk.cs.netmanager
             Ip = ip;
             Serial = "SIM" + string.Concat(ip.Split('.').Select(o => o.PadLeft(3, '0')));
             ResetDefaults();
+            if (File.Exists(StateFile)) JsonConvert.PopulateObject(File.ReadAllText(StateFile), this);
+        }
+
+        static string Root()
+        {
+            string root = Environment.GetEnvironmentVariable("TERMINAL_DIR");
+            return Path.GetFullPath(string.IsNullOrEmpty(root) ? "terminal" : root);
+        }
+
+        string StateFile { get { return Path.Combine(Root(), Ip, "state.json"); } }
+
+        /// <summary>Writes the terminal's state to its folder; called after every change.</summary>
+        internal void Save()
+        {
+            lock (Sync)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(StateFile));
+                File.WriteAllText(StateFile, JsonConvert.SerializeObject(this));
+            }
         }
 
         /// <summary>The terminal at this address (127.0.0.0/8 or localhost), created on first use; null for any other address.</summary>
@@ -151,6 +171,7 @@ namespace sdk.cs.netmanager
                 else r.Pass = 1;
                 r.Image = img ?? (p != null ? p.Face : null) ?? GreyFace();
                 Records.Add(r);
+                Save();
             }
             NetClient.FireRecognize(this, r);
             return r.RecNo;
@@ -211,8 +232,7 @@ namespace sdk.cs.netmanager
 
         static void Scan()
         {
-            string root = Environment.GetEnvironmentVariable("TERMINAL_DIR");
-            root = Path.GetFullPath(string.IsNullOrEmpty(root) ? "terminal" : root);
+            string root = Root();
             if (!Directory.Exists(root)) return;
             foreach (string dir in Directory.GetDirectories(root))
             {
@@ -283,6 +303,7 @@ namespace sdk.cs.netmanager
                                 if (name == null || c == null) return Err(id, E_BADPARAM, "bad parameters");
                                 if (Configs[name] == null) return Err(id, E_UNKNOWN, "unknown config");
                                 Configs[name] = c.DeepClone();
+                                Save();
                                 return Ok(id, null);
                             }
                         case "global.getTime":
@@ -293,6 +314,7 @@ namespace sdk.cs.netmanager
                                 if (!DateTime.TryParseExact((string)p["time"], "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out tm))
                                     return Err(id, E_BADPARAM, "bad time");
                                 ClockOffset = tm - DateTime.Now;
+                                Save();
                                 return Ok(id, null);
                             }
                         case "devDoor.openOnce":
@@ -301,11 +323,13 @@ namespace sdk.cs.netmanager
                             return FindRecords(id, p["Condition"]);
                         case "accessRecord.removeAll":
                             Records.Clear();
+                            Save();
                             return Ok(id, null);
                         case "magicBox.getSystemInfo":
                             return Ok(id, new JObject { ["serialNumber"] = Serial, ["softwareVersion"] = Firmware, ["deviceType"] = "SIM-FACE-TERMINAL" });
                         case "magicBox.resetSystem":
                             ResetDefaults();
+                            Save();
                             return Ok(id, null);
                         case "specific.multicall":
                             {
@@ -369,6 +393,7 @@ namespace sdk.cs.netmanager
                     Birth = birth, Group = group ?? ""
                 };
                 People.Add(p);
+                Save();
                 return Ok(id, new JObject { ["PersonID"] = p.Id });
             }
         }
@@ -384,18 +409,23 @@ namespace sdk.cs.netmanager
                 if (p == null) return Err(id, E_NOPERSON, "person not found");
                 p.Face = img;
                 p.Token = "FT" + Serial + "-" + (++tokenSeq).ToString("D6");
+                Save();
                 return Ok(id, new JObject { ["FaceToken"] = p.Token });
             }
         }
 
         internal void DeleteFaces(uint personId)
         {
-            lock (Sync) foreach (Person p in People.Where(x => x.Id == personId)) { p.Face = null; p.Token = null; }
+            lock (Sync)
+            {
+                foreach (Person p in People.Where(x => x.Id == personId)) { p.Face = null; p.Token = null; }
+                Save();
+            }
         }
 
         internal void RemovePerson(string code)
         {
-            lock (Sync) People.RemoveAll(x => x.Code == code);
+            lock (Sync) { People.RemoveAll(x => x.Code == code); Save(); }
         }
 
         internal int UpdatePerson(string code, string name, int type, string sex, DateTime birth, string group)
@@ -405,6 +435,7 @@ namespace sdk.cs.netmanager
                 Person p = People.FirstOrDefault(x => x.Code == code);
                 if (p == null) return E_NOPERSON;
                 p.Name = name ?? ""; p.Type = (EM_DOOR_PERSON_TYPE)type; p.Sex = ParseSex(sex); p.Birth = birth; p.Group = group ?? "";
+                Save();
                 return 0;
             }
         }

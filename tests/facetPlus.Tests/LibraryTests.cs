@@ -17,6 +17,11 @@ namespace facetPlus.Tests
     /// </summary>
     public class LibraryTests
     {
+        public LibraryTests()
+        {
+            ProgramTestBase.EmptyTerminals();
+        }
+
         private static NetHandle LoggedIn(string ip, PARAMS prm = null)
         {
             NetHandle h = new NetHandle(null, prm ?? new PARAMS(), 0);

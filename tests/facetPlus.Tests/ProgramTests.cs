@@ -28,6 +28,7 @@ namespace facetPlus.Tests
                 Settings.Default[property.Name] = value.PropertyValue;
             }
             File.Delete(Settings.Default.DataSource);
+            EmptyTerminals();
             // Mono's file dialog opens the folder it showed last, which an earlier run may have deleted.
             File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
             form = new FaceMainForm();
@@ -39,6 +40,17 @@ namespace facetPlus.Tests
             form.Close();
             form.m_Sql.Close();
             form.Dispose();
+        }
+
+        /// <summary>
+        /// The simulated terminals keep their state in their folders: none starts with an earlier run's.
+        /// </summary>
+        internal static void EmptyTerminals()
+        {
+            if (Directory.Exists("terminal"))
+            {
+                Directory.Delete("terminal", true);
+            }
         }
 
         /// <summary>
