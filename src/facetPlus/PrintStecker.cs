@@ -133,9 +133,10 @@ namespace facetPlus
             }
             catch (System.NullReferenceException er)
             {
-                // Only NullReferenceException is caught, and it is written to the console, so the
-                // operator sees no message.
+                // Only NullReferenceException is caught; it is written to the console and shown
+                // to the operator, as a failed template open is.
                 Console.WriteLine(er);
+                System.Windows.Forms.MessageBox.Show("ラベルを印刷できませんでした。" + er.Message);
             }
         }
 

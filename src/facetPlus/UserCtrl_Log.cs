@@ -458,8 +458,9 @@ namespace facetPlus
 
                 if (!String.IsNullOrEmpty(textBox1.Text))
                 {
-                    // Substring match. An empty box matches only rows with an empty name.
-                    filter__ += "NAME like '%" + textBox1.Text.Replace("'", "''") + "%'";
+                    // Substring match. An empty box matches only rows with an empty name. The
+                    // LIKE wildcards * and % and the brackets are bracketed so they match as typed.
+                    filter__ += "NAME like '%" + System.Text.RegularExpressions.Regex.Replace(textBox1.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]") + "%'";
                 }
                 else
                 {
@@ -485,8 +486,9 @@ namespace facetPlus
             {
                 // Adds the quoted dep.no of every DEPMaster entry whose name starts with the typed
                 // text to depNoList. The returned string is always empty, so results come only
-                // through depNoList. The outer loop repeats the scan, and Distinct later removes
-                // the duplicates this adds.
+                // through depNoList; groups 2 and 3 clear it first, so each group matches only its
+                // own text. The outer loop repeats the scan, and Distinct later removes the
+                // duplicates this adds.
                 Func<OrderedDictionary, string, string> search = new Func<OrderedDictionary, string, string>((dic, val) =>
                  {
                      if (val == null)
@@ -545,6 +547,7 @@ namespace facetPlus
                     var distinctList2 = depNoList.Distinct();
                     System.Console.WriteLine(depNoList);
                     if (filter__ != "") filter__ += " AND ";
+                    depNoList.Clear();
                     string r2 = search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup2.Text);
                     string j2 = string.Join(" OR DEP_NAME2 = ", distinctList2);
                     if (!string.IsNullOrEmpty(this.textBoxGroup2.Text) && j2 != "")
@@ -564,6 +567,7 @@ namespace facetPlus
                     var distinctList3 = depNoList.Distinct();
                     System.Console.WriteLine(depNoList);
                     if (filter__ != "") filter__ += " AND ";
+                    depNoList.Clear();
                     string r3 = search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup3.Text);
                     string j3 = string.Join(" OR DEP_NAME3 = ", distinctList3);
                     if (!string.IsNullOrEmpty(this.textBoxGroup3.Text) && j3 != "")
@@ -672,11 +676,12 @@ namespace facetPlus
             System.IO.Directory.CreateDirectory(upDirPath);
 
             string filePath = Path.Combine(upDirPath, "DetectionLog_" + dtFlag + ".csv");
+            StreamWriter file = null;
             try
             {
                 // Fields are written without quoting, so a value containing a comma or line break
                 // shifts the columns.
-                StreamWriter file = new StreamWriter(filePath, false, Encoding.GetEncoding("shift_jis"));
+                file = new StreamWriter(filePath, false, Encoding.GetEncoding("shift_jis"));
 
                 // ヘッダー
                 {
@@ -814,8 +819,12 @@ namespace facetPlus
             }
             finally
             {
-                // Runs even after an error, so the progress display is hidden and the cursor
-                // restored.
+                // Runs even after an error, so the file is closed, the progress display hidden and
+                // the cursor restored.
+                if (file != null)
+                {
+                    file.Close();
+                }
                 this.stepping.Visible = false;
                 this.progressBar1.Visible = false;
                 Cursor.Current = oldCsr;
@@ -1751,6 +1760,13 @@ namespace facetPlus
                 //印刷の実行
                 pd.Print();
             }
+            // The fonts serve this print only; the next click makes new ones.
+            printFontN.Dispose();
+            printFontT.Dispose();
+            foreach (Font f in printFont)
+            {
+                f.Dispose();
+            }
         }
 
 
@@ -1894,9 +1910,11 @@ namespace facetPlus
                         else
                         {
                             // The channel comes from the 1-based CamNo column, not from
-                            // serialNo2ch as in the grid.
-                            int ch = int.Parse(dgvGateLog["CamNo", nDone].Value.ToString()) - 1;
-                            dp = this.m_FaceMainForm.GetCutImage(ch, faceStatus);
+                            // serialNo2ch as in the grid. A row whose camera has no mapping (its
+                            // camera now points at another terminal) has no CamNo and prints
+                            // without its image.
+                            int ch;
+                            dp = int.TryParse(dgvGateLog["CamNo", nDone].Value.ToString(), out ch) ? this.m_FaceMainForm.GetCutImage(ch - 1, faceStatus) : null;
                         }
                         // Name goes on the bottom caption line with the ID above it; the third
                         // line is empty.
@@ -1925,6 +1943,8 @@ namespace facetPlus
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + "\r\n" + ex.StackTrace);
+                // The row that failed is passed over, so the next page goes on from the row after it.
+                ++nDone;
             }
 
             // The page count alone decides HasMorePages; _pageNumber returns to 1 after the last
@@ -2042,6 +2062,7 @@ namespace facetPlus
                 g.FillRectangle(bc, x, y + yloc, sy.Width, sy.Height);
                 g.DrawString(b1, printFont[pLayout, 0], Brushes.Black, x, y + yloc);
             }
+            bc.Dispose();
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ namespace facetPlus.Tests
             using (SQLiteCommand cmd = form.m_Sql.m_SqlConn.CreateCommand())
             {
                 cmd.CommandText = "insert into USER(SERIALNO,ID,NAME,SEX) values(@serial,'L6A','ログ一郎','male');"
-                    + "insert into USER_DEP(SERIALNO,USER_ID,DEP_NAME1) values(@serial,'L6A','1')";
+                    + "insert into USER_DEP(SERIALNO,USER_ID,DEP_NAME1,DEP_NAME2) values(@serial,'L6A','1','2')";
                 cmd.Parameters.AddWithValue("@serial", form.m_ssi[0].stuDeviceInfo.szSerialNumber);
                 cmd.ExecuteNonQuery();
             }
@@ -140,6 +140,13 @@ namespace facetPlus.Tests
                 Assert.Equal(3, rows("checkBoxID", "textBoxId", "L6A"));
                 Assert.Equal(3, rows("checkBoxName", "textBox1", "一郎"));
                 Assert.Equal(3, rows("checkBoxGroup1", "textBoxGroup1", "営業"));
+                // group 2 matches its own text only, not group 1's groups as well
+                Field<CheckBox>(form.m_ctrlLog, "checkBoxGroup2").Checked = true;
+                Field<TextBox>(form.m_ctrlLog, "textBoxGroup2").Text = "総務";
+                Assert.Equal(0, rows("checkBoxGroup1", "textBoxGroup1", "営業"));
+                Field<TextBox>(form.m_ctrlLog, "textBoxGroup2").Text = "営業企";
+                Assert.Equal(3, rows("checkBoxGroup1", "textBoxGroup1", "営業"));
+                Field<CheckBox>(form.m_ctrlLog, "checkBoxGroup2").Checked = false;
                 ComboBox cam = Field<ComboBox>(form.m_ctrlLog, "cb_LogCamSelect");
                 cam.SelectedIndex = 2;
                 Assert.Equal(0, Grid.Rows.Count);
@@ -216,6 +223,33 @@ namespace facetPlus.Tests
                     cmd.Parameters.Clear();
                 }
             }
+            Assert.Empty(Print());
+            Assert.Equal(2, Field<int>(form.m_ctrlLog, "max_pages"));
+            Assert.Equal(49, Field<int>(form.m_ctrlLog, "nDone"));
+            Assert.Equal(1, Field<int>(form.m_ctrlLog, "_pageNumber"));
+        }
+
+        [Fact]
+        public void PrintDrawsTheRowsOfACameraNowAtAnotherTerminal()
+        {
+            Start();
+            Pass(1, "");
+            Pass(0, "");
+            // camera 2 now logs in to another terminal, as ShowConnected records it: its earlier row has no camera number
+            using (SQLiteCommand cmd = form.m_Sql.m_SqlConn.CreateCommand())
+            {
+                cmd.CommandText = "insert or replace into CAMMAP(CH, SERIALNO, CAMNAME) values(1, 'SIM127000000005', 'カメラ2')";
+                cmd.ExecuteNonQuery();
+            }
+            Assert.Empty(Print());
+            Assert.Equal(2, Field<int>(form.m_ctrlLog, "nDone"));
+        }
+
+        /// <summary>
+        /// Prints the log screen's list on the printer the print dialog offers; returns any other dialog's text.
+        /// </summary>
+        private List<string> Print()
+        {
             form.ShowControl(FaceMainForm.ControlItems.LOG);
             Assert.True(Field<GroupBox>(form.m_ctrlLog, "groupBox_Print").Visible);
             List<string> others = new List<string>();
@@ -234,10 +268,7 @@ namespace facetPlus.Tests
             {
                 Call("btnPrint_Click", null, EventArgs.Empty);
             }
-            Assert.Empty(others);
-            Assert.Equal(2, Field<int>(form.m_ctrlLog, "max_pages"));
-            Assert.Equal(49, Field<int>(form.m_ctrlLog, "nDone"));
-            Assert.Equal(1, Field<int>(form.m_ctrlLog, "_pageNumber"));
+            return others;
         }
 
         [Fact]
