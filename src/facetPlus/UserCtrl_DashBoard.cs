@@ -135,8 +135,8 @@ namespace facetPlus
             {
                 case FaceRecogMgr.NetHandle.DOOR_ACCESS.Pass: break;
                 case FaceRecogMgr.NetHandle.DOOR_ACCESS.FailOffHour: cmnt = cmnt + "[時間外]"; break;
-                case FaceRecogMgr.NetHandle.DOOR_ACCESS.FailNoAuthority: cmnt = cmnt + "[期間外]"; break;
-                case FaceRecogMgr.NetHandle.DOOR_ACCESS.FailOutOfTerm: cmnt = cmnt + "[権限無し]"; break;
+                case FaceRecogMgr.NetHandle.DOOR_ACCESS.FailNoAuthority: cmnt = cmnt + "[権限無し]"; break;
+                case FaceRecogMgr.NetHandle.DOOR_ACCESS.FailOutOfTerm: cmnt = cmnt + "[期間外]"; break;
                 // Blacklist, authentication errors, unregistered faces and a missing mask turn the
                 // comment cell pink.
                 case FaceRecogMgr.NetHandle.DOOR_ACCESS.FailBlackList: cmnt = cmnt + "ブラックリスト"; isAlertChanged = true; break;
@@ -804,7 +804,6 @@ namespace facetPlus
                         // untouched. The cut image has already been cleared above.
                         if (camNo != activeCamNo)
                         {
-                            pictureBoxThroughImage = null;
                             row = null;
                             return;
                         }
@@ -864,8 +863,9 @@ namespace facetPlus
                     SetGroup(row.Cells["ID"].Tag.ToString());
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine("####catch selectEventWithCh " + ex);
                 string str = NetClient.Net_LastError().ToString();
                 Console.WriteLine("####catch selectEvent 捕捉到的异常errorCode " + str);
                 if (!str.Equals("0"))
@@ -964,8 +964,9 @@ namespace facetPlus
                     SetGroup(row.Cells["ID"].Tag.ToString());
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine("####catch selectEvent " + ex);
                 var errorCode = NetClient.Net_LastError().ToString();
                 if (!errorCode.Equals("0"))
                 {
@@ -1066,9 +1067,11 @@ namespace facetPlus
             Image disconnectImg;
             try
             {
-                FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
-                disconnectImg = Image.FromStream(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read))
+                using (Image fileImage = Image.FromStream(fs))
+                {
+                    disconnectImg = new Bitmap(fileImage);
+                }
             }
             catch (Exception e)
             {
@@ -1126,6 +1129,7 @@ namespace facetPlus
             {
                 gate = -1;
             }
+            Image oldGate = pictureBox_GateOK.Image;
             switch (gate)
             {
                 case 0:
@@ -1147,6 +1151,7 @@ namespace facetPlus
                     panel4.BackColor = Color.AliceBlue;
                     break;
             }
+            oldGate?.Dispose();
             pictureBox_GateOK.Visible = Properties.Settings.Default.dspRecog_Gate;
         }
 
@@ -1174,6 +1179,7 @@ namespace facetPlus
                 maskStyle = FaceRecogMgr.NetHandle.WEAR_STATUS.Unknown;
             }
 
+            Image oldMask = pictureBox_MaskOK.Image;
             switch (maskStyle)
             {
                 case FaceRecogMgr.NetHandle.WEAR_STATUS.Unknown:
@@ -1191,6 +1197,10 @@ namespace facetPlus
                     pictureBox_MaskOK.BackColor = BACKCOLOR_OK;
                     label_wearMask.Text = "着用";
                     break;
+            }
+            if (oldMask != pictureBox_MaskOK.Image)
+            {
+                oldMask?.Dispose();
             }
             pictureBox_MaskOK.Visible = Properties.Settings.Default.dspRecog_Mask;
             label_wearMask.Visible = Properties.Settings.Default.dspRecog_Mask;
@@ -1225,21 +1235,23 @@ namespace facetPlus
             {
                 faceMode = FaceRecogMgr.NetHandle.TEMP_ALARM.Unknown;
             }
+            Image oldMark = pictureBox_TempOK.Image;
             switch (faceMode)
             {
                 case FaceRecogMgr.NetHandle.TEMP_ALARM.Normal:
                     pictureBox_TempOK.Image = new Bitmap(@"Image\circle.png");
                     pictureBox_TempOK.BackColor = BACKCOLOR_OK;
-                    return;
+                    break;
                 case FaceRecogMgr.NetHandle.TEMP_ALARM.Alarm:
                     pictureBox_TempOK.Image = new Bitmap(@"Image\cross.png");
                     pictureBox_TempOK.BackColor = BACKCOLOR_NG;
-                    return;
+                    break;
                 default:
                     pictureBox_TempOK.Image = new Bitmap(1, 1);
                     pictureBox_TempOK.BackColor = BACKCOLOR_DEF;
-                    return;
+                    break;
             }
+            oldMark?.Dispose();
         }
 
         private void SetUserImage(Image img)
@@ -1273,9 +1285,11 @@ namespace facetPlus
             Image faceImage = null;
             try
             {
-                FileStream fs = new FileStream(faceImg, FileMode.Open, FileAccess.Read);
-                faceImage = Image.FromStream(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(faceImg, FileMode.Open, FileAccess.Read))
+                using (Image fileImage = Image.FromStream(fs))
+                {
+                    faceImage = new Bitmap(fileImage);
+                }
                 pictureBox_UserFace.Image = faceImage;
                 // Visibility is updated only when the file loads. On failure the image is just
                 // cleared.

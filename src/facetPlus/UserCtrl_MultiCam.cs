@@ -129,6 +129,8 @@ namespace facetPlus
             }
             catch (DivideByZeroException)
             {
+                flowLayoutPanel1.ResumeLayout();
+                this.ResumeLayout();
             }
         }
     }

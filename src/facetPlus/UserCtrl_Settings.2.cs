@@ -45,6 +45,7 @@ namespace facetPlus
             txt_exCode.Text = exCode;
             // Settings are written only when both codes parse and the folder is non-empty and
             // exists. attendSetting is set true only on that path.
+            attendSetting = false;
             if (isNumWorkClass && isNumExCode && !string.IsNullOrEmpty(outputFolder))
             {
                 if (Directory.Exists(outputFolder))

@@ -268,19 +268,20 @@ namespace facetPlus
             btn_UpdateBodyTemp.Enabled = upFirmSel.Items.Count > 0;
             btn_UpdateBodyTempWithOthers.Enabled = upFirmSel.Items.Count > 0;
 
-            // Only a previously empty picker falls back to the first connected camera.
-            if (selectCam_disp < 0)
+            // A previously empty picker, or one whose index is past the rebuilt list, falls back to
+            // the first connected camera.
+            if (selectCam_disp < 0 || selectCam_disp >= cmrCount)
             {
                 selectCam_disp = connectedCmr;
             }
             cb_DispSel.SelectedIndex = selectCam_disp;
 
-            if (selectCam_temp < 0)
+            if (selectCam_temp < 0 || selectCam_temp >= cmrCount)
             {
                 selectCam_temp = connectedCmr;
             }
             cb_TempCamSelect.SelectedIndex = selectCam_temp;
-            if (selectCam_firm < 0)
+            if (selectCam_firm < 0 || selectCam_firm >= cmrCount)
             {
                 selectCam_firm = connectedCmr;
             }
@@ -471,8 +472,19 @@ namespace facetPlus
                     }
                     catch (Exception ex)
                     {
-                        myCommand.Transaction.Rollback();
+                        if (myCommand.Transaction != null)
+                        {
+                            myCommand.Transaction.Rollback();
+                        }
                         MessageBox.Show(ex.Message + "\r\n" + ex.StackTrace);
+                    }
+                    finally
+                    {
+                        if (myCommand.Transaction != null)
+                        {
+                            myCommand.Transaction.Dispose();
+                        }
+                        myCommand.Dispose();
                     }
                 }
                 Settings.Default.User[ch] = CamSetting["User", ch].Value.ToString();
@@ -818,13 +830,17 @@ namespace facetPlus
             }
             if (result)
             {
-                FileStream fileStream = new FileStream(pFileName, FileMode.Open, FileAccess.Read);
-                image = Image.FromStream(fileStream);
-                fileStream.Close();
+                using (FileStream fileStream = new FileStream(pFileName, FileMode.Open, FileAccess.Read))
+                using (image = Image.FromStream(fileStream))
+                {
+                    // The picture box gets a copied Bitmap rather than the image read from the
+                    // stream, copied while the stream is still open.
+                    newBitmap = new Bitmap(image);
+                }
                 lastLogoPath = pFileName;
-                // The picture box gets a copied Bitmap rather than the image read from the stream.
-                newBitmap = new Bitmap(image);
+                Image oldLogo = imgLogo.Image;
                 imgLogo.Image = newBitmap;
+                oldLogo?.Dispose();
                 imgLogo.Visible = true;
             }
         }

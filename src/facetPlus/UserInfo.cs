@@ -36,6 +36,7 @@ namespace facetPlus
         /// <param name="faceMode">検温アラームの状態</param>
         public void SetImageFaceMark(NetHandle.TEMP_ALARM faceMode)
         {
+            Image oldMark = pictureBoxFaceMark.Image;
             switch (faceMode)
             {
                 //未検知
@@ -56,6 +57,7 @@ namespace facetPlus
                     pictureBoxFaceMark.Image = new Bitmap(1, 1);
                     break;
             }
+            oldMark?.Dispose();
         }
 
         /// <summary>
@@ -66,6 +68,7 @@ namespace facetPlus
         /// <param name="mask">NetHandle.WEAR_STATUSのマスク着用かどうかの状態</param>
         public void SetImageMask(NetHandle.WEAR_STATUS mask)
         {
+            Image oldMask = pictureBoxMask.Image;
             switch (mask)
             {
                 // There is no default case, so an unlisted value leaves the previous mask icon in
@@ -80,6 +83,10 @@ namespace facetPlus
                     pictureBoxMask.Image = new Bitmap("Image\\mask_on.png");
                     break;
             }
+            if (oldMask != pictureBoxMask.Image)
+            {
+                oldMask?.Dispose();
+            }
         }
 
         /// <summary>
@@ -92,6 +99,7 @@ namespace facetPlus
         public void SetImageGate(int gate)
         {
             // Any value other than 1 or 0 clears the icon. The idle reset passes -1.
+            Image oldGate = pictureBoxGate.Image;
             switch (gate)
             {
                 //OK
@@ -106,6 +114,7 @@ namespace facetPlus
                     pictureBoxGate.Image = new Bitmap(1, 1);
                     break;
             }
+            oldGate?.Dispose();
         }
 
 
@@ -130,6 +139,7 @@ namespace facetPlus
             // This runs after Text is set because the AutoSize label only gets its new width then.
             // For example, a Right of 215 puts the icon at Left 217.
             pictureBoxGender.Left = userName.Right + 2;
+            Image oldGender = pictureBoxGender.Image;
             switch (sexType)
             {
                 case EM_SEX_TYPE.NODEFINE:
@@ -141,6 +151,10 @@ namespace facetPlus
                 case EM_SEX_TYPE.GIRL:
                     pictureBoxGender.Image = new Bitmap("Image\\Female_32.png");
                     break;
+            }
+            if (oldGender != pictureBoxGender.Image)
+            {
+                oldGender?.Dispose();
             }
         }
 
@@ -180,6 +194,7 @@ namespace facetPlus
             }
             else
             {
+                idling = false;
                 pictureBoxReal.Dock = DockStyle.Fill;
                 pictureBoxReal.SizeMode = PictureBoxSizeMode.Zoom;
             }
@@ -196,9 +211,11 @@ namespace facetPlus
             Image img;
             try
             {
-                var stream = new FileStream(imgPath, FileMode.Open, FileAccess.Read);
-                img = Image.FromStream(stream);
-                stream.Close();
+                using (var stream = new FileStream(imgPath, FileMode.Open, FileAccess.Read))
+                using (Image fileImage = Image.FromStream(stream))
+                {
+                    img = new Bitmap(fileImage);
+                }
             }
             catch (Exception)
             {                 
@@ -219,9 +236,11 @@ namespace facetPlus
             {
                 if (!string.IsNullOrWhiteSpace(fileName))
                 {
-                    var stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                    pictureBoxReal.Image = Image.FromStream(stream);
-                    stream.Close();
+                    using (var stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                    using (Image fileImage = Image.FromStream(stream))
+                    {
+                        pictureBoxReal.Image = new Bitmap(fileImage);
+                    }
                     pictureBoxReal.SizeMode = PictureBoxSizeMode.Zoom;                    
                 }
                 else
@@ -282,9 +301,11 @@ namespace facetPlus
                 Image img;
                 try
                 {
-                    var stream = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
-                    img = Image.FromStream(stream);
-                    stream.Close();
+                    using (var stream = new FileStream(imagePath, FileMode.Open, FileAccess.Read))
+                    using (Image fileImage = Image.FromStream(stream))
+                    {
+                        img = new Bitmap(fileImage);
+                    }
                 }
                 catch (Exception)
                 {

@@ -325,6 +325,10 @@ namespace facetPlus.Tests
             Click("btn_outputNow_Click");
             string[] lines = File.ReadAllLines(Path.Combine(dir, "勤怠連携.csv"), Encoding.GetEncoding("shift_jis"));
             Assert.Equal(new[] { "ID,氏名,年月日,時刻,勤務区分,例外コード", "K701,勤怠太郎," + DateTime.Today.ToString("yyyy/MM/dd") + ",08:30:00,01,02" }, lines);
+            // a folder that is gone is refused again after a good save, with nothing reported written
+            Ctl<TextBox>("txt_outputFolder").Text = dir + "_gone";
+            Click("btn_outputNow_Click");
+            Assert.Equal("ファイルの出力先が見つかりません", shown.Last());
         }
 
         [Fact]
@@ -360,6 +364,24 @@ namespace facetPlus.Tests
             Ctl<TextBox>("txt_lightIPAddrr").Text = "127.0.0.1:" + port;
             Click("btn_connectLight_Click");
             Assert.True(Wait(() => Ctl<Label>("label_testResult").Text == "OK"));
+        }
+
+        [Fact]
+        public void CameraPickerFallsBackToTheFirstCameraWhenItsCameraDrops()
+        {
+            Ctl<ComboBox>("cb_TempCamSelect").SelectedIndex = 3;
+            SimTerminal.Get("127.0.7.2").SetOnline(false);
+            try
+            {
+                Assert.True(Wait(() => !form.m_devConnected[1]));
+                Call("cb_TempCamSelect_DropDown", null, EventArgs.Empty);
+                Assert.Equal(3, Ctl<ComboBox>("cb_TempCamSelect").Items.Count);
+                Assert.Equal(0, Ctl<ComboBox>("cb_TempCamSelect").SelectedIndex);
+            }
+            finally
+            {
+                SimTerminal.Get("127.0.7.2").SetOnline(true);
+            }
         }
 
         [Fact]
