@@ -10,6 +10,11 @@ namespace facetPlus
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // the find instance the constructor opened
+                m_netHandle.CloseFindFaceInfo(ref m_faceInfoFindInstance);
+            }
             base.Dispose(disposing);
         }
 

@@ -73,8 +73,8 @@ namespace facetPlus
             comboBox_sex.SelectedIndex = 0;   // default sex, male
             comboBox_type.SelectedIndex = 0; // default name type "normal"
 
-            // This instance is shared by every CheckNameSuffix call and is closed only in the
-            // finalizer below.
+            // This instance is shared by every CheckNameSuffix call and is closed when the form is
+            // disposed, or by the finalizer below when it never is.
             m_netHandle.PreFindFaceInfo(ref m_faceInfoFindInstance);
 
             // 2024-12-23 BEGIN フォームのアイコン変更
@@ -86,8 +86,8 @@ namespace facetPlus
             // 2024-12-23 END
         }
         /// <summary>
-        /// This runs only when the garbage collector finalizes the form, not on Close or Dispose,
-        /// so the find instance stays open until then.
+        /// This runs only for a form that was never disposed (Dispose closes the instance and
+        /// suppresses it), when the garbage collector finalizes the form.
         /// </summary>
         ~FormAddPerson()
         {
@@ -148,16 +148,17 @@ namespace facetPlus
                 {
                     try
                     {
-                        Bitmap bmp = new Bitmap(imgPath);
-                        // JPEGで保存
-                        converted = Path.GetDirectoryName(imgPath) + "\\" + Path.GetFileNameWithoutExtension(imgPath) + ".jpg";
+                        using (Bitmap bmp = new Bitmap(imgPath))
+                        {
+                            // JPEGで保存
+                            // The copy is a new file in the temporary folder, so no file of the
+                            // user's is replaced; the finally block deletes it afterwards.
+                            converted = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
 
-                        // A file with the target name in the source folder is replaced, and the
-                        // finally block deletes the converted copy afterwards.
-                        if (File.Exists(converted)) File.Delete(converted);
+                            if (File.Exists(converted)) File.Delete(converted);
 
-                        bmp.Save(converted, System.Drawing.Imaging.ImageFormat.Jpeg);
-                        bmp.Dispose();
+                            bmp.Save(converted, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        }
 
                         imgPath = converted;
                         imgName = Path.GetFileNameWithoutExtension(imgName) + ".jpg";
@@ -434,14 +435,15 @@ namespace facetPlus
                 {
                     try
                     {
-                        Bitmap bmp = new Bitmap(imgPath);
-                        // JPEGで保存
-                        converted = Path.GetDirectoryName(imgPath) + "\\" + Path.GetFileNameWithoutExtension(imgPath) + ".jpg";
+                        using (Bitmap bmp = new Bitmap(imgPath))
+                        {
+                            // JPEGで保存 (a new file in the temporary folder, as in AddPerson)
+                            converted = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
 
-                        if (File.Exists(converted)) File.Delete(converted);
+                            if (File.Exists(converted)) File.Delete(converted);
 
-                        bmp.Save(converted, System.Drawing.Imaging.ImageFormat.Jpeg);
-                        bmp.Dispose();
+                            bmp.Save(converted, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        }
 
                         imgPath = converted;
                         imgName = Path.GetFileNameWithoutExtension(imgName) + ".jpg";
@@ -451,6 +453,9 @@ namespace facetPlus
                     {
                         imgPath = null;
                         imgName = null;
+                        // No job starts without a photo it can send; the form stays open.
+                        MessageBox.Show("顔の画像をJPEGに変換できません。\r\n" + ex.Message, Text);
+                        return;
                     }
                 }
 
@@ -465,14 +470,12 @@ namespace facetPlus
                                imgName,
                                imgPath);
 
-                // The group rows are written before the job runs, so they are stored even when the
-                // registration is aborted.
-                addPersonDEP();
-
                 // The converted JPEG must still exist while the job dialog runs. It is deleted
                 // only in the finally block after ShowDialog returns.
                 if (job.ShowDialog() == DialogResult.OK)
                 {
+                    // The group rows are written only for a person the job registered.
+                    addPersonDEP();
                     this.DialogResult = DialogResult.OK;
                 }
                 else
@@ -546,11 +549,10 @@ namespace facetPlus
                 m_imgPath = ofdlg.FileName;
                 m_imgName = Path.GetFileName(ofdlg.FileName);
 
-                // Loading through a stream that is closed right away avoids the file lock
-                // Image.FromFile keeps until the image is disposed.
-                FileStream fr = File.OpenRead(m_imgPath);
-                pictureBox_img.Image = Image.FromStream(fr);
-                fr.Close();
+                // The file is copied into memory and closed right away: this avoids the file lock
+                // Image.FromFile keeps until the image is disposed, and the image keeps the
+                // memory stream it reads from for as long as it lives.
+                pictureBox_img.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(m_imgPath)));
             }
         }
 
@@ -572,9 +574,7 @@ namespace facetPlus
         {
             if (imgPath != null)
             {
-                FileStream fr = File.OpenRead(imgPath);
-                pictureBox_img.Image = Image.FromStream(fr);
-                fr.Close();
+                pictureBox_img.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgPath)));
             }
             else
             {
@@ -620,9 +620,7 @@ namespace facetPlus
             m_imgPath = file;
             m_imgName = Path.GetFileName(file);
 
-            FileStream fr = File.OpenRead(m_imgPath);
-            pictureBox_img.Image = Image.FromStream(fr);
-            fr.Close();
+            pictureBox_img.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(m_imgPath)));
         }
 
         // 2024-10-19 

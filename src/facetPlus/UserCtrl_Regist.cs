@@ -146,7 +146,8 @@ namespace facetPlus
 
             addNew.Enabled = enabled;
             modify.Enabled = enabled;
-            delOne.Enabled = enabled;
+            // Deleting needs a selected row: a camera without users leaves the button off.
+            delOne.Enabled = enabled && dgvUsers.SelectedRows.Count > 0;
 
             regUserByCSV.Enabled = enabled;
             saveToCSV.Enabled = enabled;
@@ -475,9 +476,9 @@ namespace facetPlus
                         {
                             return null;
                         }
-                        FileStream fs = new FileStream(faceImageOutData.szImageFile, FileMode.Open, FileAccess.Read);
-                        dispfaceImage = Image.FromStream(fs);
-                        fs.Close();
+                        // The image reads its stream for as long as it lives, so it gets a copy in
+                        // memory and the file is closed (and may be deleted below).
+                        dispfaceImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(faceImageOutData.szImageFile)));
 
                         // Path.GetExtension(null) returns null, which matches no case. A copy is
                         // written only when afile ends in exactly ".jpg". The other listed
@@ -519,10 +520,11 @@ namespace facetPlus
                 // This substitution only changes the value returned at the end. Each earlier
                 // "return null" inside the try has already fixed its result before the finally
                 // runs, so callers still get null on those paths and must handle both null and the
-                // blank image.
+                // blank image. The blank is a copy of the main form's, so the caller owns it and
+                // may dispose it like any other image returned.
                 if (dispfaceImage == null)
                 {
-                    dispfaceImage = m_FaceMainForm.imageBlank;
+                    dispfaceImage = new Bitmap(m_FaceMainForm.imageBlank);
                 }
             }
 
@@ -589,6 +591,13 @@ namespace facetPlus
                     this.dgvUsers.FirstDisplayedScrollingRowIndex = i;
                 }
 
+                dlg.Dispose();
+            }
+            else if (ret == DialogResult.Abort)
+            {
+                // The job failed: the terminal's error is shown, as the log screen's registration does.
+                MessageBox.Show("登録できませんでした。Error=" + FaceRecogMgr.NetHandle.GetErrInfo(dlg.lastError), "ユーザ登録");
+                dlg.Dispose();
             }
             else if (ret != DialogResult.Abort)
             {
@@ -744,12 +753,11 @@ namespace facetPlus
                 "");
 
             string id = row.Cells["ID"].Value.ToString();
-            // The group row is deleted before the job dialog opens, so it is removed whether or
-            // not the deletion completes.
-            deleteDEP(id);
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
+                // The group row goes only with a person the job deleted.
+                deleteDEP(id);
                 ShowPersons();
 
                 //表示位置、削除対象が次の行、で選択状態を再現する
@@ -1140,7 +1148,8 @@ namespace facetPlus
 
             // 項目名の行を調べる
             currentLine = sr.ReadLine();
-            var values = currentLine.Split(',');
+            // An empty file gives no line and is refused below.
+            var values = currentLine?.Split(',');
             if (values == null || values.Length == 0)
             {
                 MessageBox.Show("CSVファイルからユーザ情報を読み込めません。", "一括登録");
@@ -1263,7 +1272,7 @@ namespace facetPlus
             StreamReader sr = new StreamReader(csvfilename, System.Text.Encoding.GetEncoding("shift_jis"));
             // 項目名の行を調べる
             string currentLine = sr.ReadLine();
-            var values = currentLine.Split(',');
+            var values = currentLine?.Split(',');
             // The header must match this text exactly, so no column is ever named "Result".
             // objIndex therefore stays -1, and the copy's header always gets a leading "Result,"
             // column.
@@ -1470,8 +1479,8 @@ namespace facetPlus
                         count++;
                     }
                     // The row is rebuilt from its trimmed fields, one per header column and joined
-                    // by commas.
-                    string strline = "";
+                    // by commas, after its result (OK or NG) under the added "Result" column.
+                    string strline = objIndex < 0 ? (isValid ? "OK," : "NG,") : "";
                     for (int i = 0; i < values.Length; i++)
                     {
                         if (i < line.Length)
@@ -1704,7 +1713,7 @@ namespace facetPlus
                     // Codes are written as display names, the same form the group import looks up.
                     sbRow.Append(getName(m_FaceMainForm.DEPMaster, userList.Rows[index]["DEP_NAME1"].ToString()) + ",");
                     sbRow.Append(getName(m_FaceMainForm.DEPMaster, userList.Rows[index]["DEP_NAME2"].ToString()) + ",");
-                    sbRow.Append(getName(m_FaceMainForm.DEPMaster, userList.Rows[index]["DEP_NAME3"].ToString()) + ",");
+                    sbRow.Append(getName(m_FaceMainForm.DEPMaster, userList.Rows[index]["DEP_NAME3"].ToString()));
 
                     writer_csv.Write(sbRow.ToString());
                     //最後にCSVに書き込む

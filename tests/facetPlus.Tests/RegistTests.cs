@@ -44,6 +44,38 @@ namespace facetPlus.Tests
         }
 
         [Fact]
+        public void AddedPersonKeepsItsGroupAndAFailedAddIsReported()
+        {
+            Group51();
+            string photo = LibraryTests.Jpeg(Path.Combine(folder, "R5013.jpg"));
+            Answer(null, () => Click(regist, "addNew_Click"), dlg => Fill(dlg, "", "自動 花子", photo));
+            DataGridViewRow row = Field<DataGridView>(regist, "dgvUsers").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["UListName"].Value == "自動 花子");
+            Assert.StartsWith("AUTOCODE_", (string)row.Cells["ID"].Value);
+            Assert.Equal("営業部", row.Cells["DEP_NAME1"].Value);
+
+            // the same code again: the terminals refuse it, and the user is told
+            List<string> said = Answer(null, () => Click(regist, "addNew_Click"), dlg => Fill(dlg, (string)row.Cells["ID"].Value, "二重 登録", photo));
+            Assert.Equal(new[] { "登録できませんでした。Error=同じIDのユーザが登録済みです" }, said);
+        }
+
+        [Fact]
+        public void PngPhotoLeavesTheJpegOfTheSameNameAlone()
+        {
+            string png = Path.Combine(folder, "R5012.png");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(64, 64))
+            {
+                bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            // the user's JPEG beside it, named as the program names that place (on Windows: the same folder)
+            string jpeg = LibraryTests.Jpeg(Path.GetDirectoryName(png) + "\\R5012.jpg");
+            byte[] mine = File.ReadAllBytes(jpeg);
+            Assert.Equal(DialogResult.OK, Add("R5012", "変換 写真", png).DialogResult);
+            Assert.Equal("変換 写真", OnTerminal(3, "R5012"));
+            Assert.Equal(mine, File.ReadAllBytes(jpeg));
+            File.Delete(jpeg);
+        }
+
+        [Fact]
         public void AddWithABrokenPhotoLeavesNoPersonBehind()
         {
             string photo = Path.Combine(folder, "broken.jpg");
@@ -84,6 +116,52 @@ namespace facetPlus.Tests
             Click(regist, "modify_Click");
             Assert.Equal("追加 変更", OnTerminal(1, id));
             Assert.Single(grid.SelectedRows);
+        }
+
+        [Fact]
+        public void BlankPictureOfACameraThatCannotSearchStaysUsable()
+        {
+            Add("R5014", "検索 不可", LibraryTests.Jpeg(Path.Combine(folder, "R5014.jpg")));
+            DataGridViewRow row = Row("R5014");
+            uint login = form.m_netHandle[0].LoginID;
+            form.m_netHandle[0].LoginID = 0;
+            // the row chosen twice (the blank picture shown, then replaced), then the list exported with blank photos
+            Select(row);
+            Select(row);
+            Answer(folder, () => Click(regist, "saveToCSV_Click"));
+            form.m_netHandle[0].LoginID = login;
+            Assert.Equal(1, form.imageBlank.Width);
+        }
+
+        [Fact]
+        public void DeleteOnACameraWithoutUsersDoesNothing()
+        {
+            // camera 1 emptied of what earlier tests registered
+            sdk.cs.http.MyHttpClient cli = new sdk.cs.http.MyHttpClient(0);
+            cli.TryDigest("127.0.0.1", 80, "admin", "admin", FaceRecogMgr.SDK.Test.getNewSessionID());
+            regist.ShowPersons();
+            foreach (DataGridViewRow r in Field<DataGridView>(regist, "dgvUsers").Rows)
+            {
+                cli.SendReq_PersonManager_removePerson((string)r.Cells["ID"].Value);
+            }
+            regist.ShowPersons();
+            Assert.Empty(Answer(null, () => Field<Button>(regist, "delOne").PerformClick()));
+        }
+
+        [Fact]
+        public void DeleteThatFailsKeepsTheGroups()
+        {
+            Group51();
+            Add("R5015", "削除 失敗", LibraryTests.Jpeg(Path.Combine(folder, "R5015.jpg")));
+            Select(Row("R5015"));
+            Field<ComboBox>(regist, "DEPcomboBox1").SelectedIndex = 1;
+            Click(regist, "modify_Click");
+            Select(Row("R5015"));
+            // camera 1 refuses the deletion
+            Properties.Settings.Default.Passwd[0] = "wrong";
+            Answer(null, () => Click(regist, "delOne_Click"));
+            Properties.Settings.Default.Passwd[0] = "admin";
+            Assert.Equal("営業部", Row("R5015").Cells["DEP_NAME1"].Value);
         }
 
         [Fact]
@@ -128,10 +206,7 @@ namespace facetPlus.Tests
         public void GroupCsvImportSkipsTheBadRowAndTheGroupIsExported()
         {
             Add("R5006", "グループ 員", LibraryTests.Jpeg(Path.Combine(folder, "R5006.jpg")));
-            File.Delete(DEPAddForm.MasterFile);
-            DEPAddForm dep = new DEPAddForm();
-            Field<DataGridView>(dep, "dgvDEP").Rows.Add("51", "営業部", "東京");
-            Click(dep, "buttonOK_Click");
+            Group51();
             Assert.Equal("営業部", ((DEPMasterVo)form.DEPMaster["51"]).name);
 
             string import = Path.Combine(folder, "groups.csv");
@@ -140,11 +215,15 @@ namespace facetPlus.Tests
             Assert.Equal(import + " から 1 / 2 人登録しました。", said[0]);
             Assert.StartsWith("2行目、ID R5006にて存在しないグループ名", said[1]);
             Assert.Equal("営業部", Row("R5006").Cells["DEP_NAME1"].Value);
+            // each row under its result (the file named as the program names it)
+            string result = Path.GetDirectoryName(import) + "\\groups_Result.csv";
+            Assert.Equal(new[] { "Result,ID,グループ1,グループ2,グループ3", "OK,R5006,営業部,,", "NG,R5006,無い部,," }, File.ReadAllLines(result, System.Text.Encoding.GetEncoding("shift_jis")));
+            File.Delete(result);
 
             said = Answer(folder, () => Click(regist, "GroupCSVOutButton_Click"));
             string export = said.Single().Replace("に保存しました。", "");
             Assert.Equal(folder, Path.GetDirectoryName(export));
-            Assert.Contains("R5006,グループ 員,営業部,,,", File.ReadAllLines(export, System.Text.Encoding.GetEncoding("shift_jis")));
+            Assert.Contains("R5006,グループ 員,営業部,,", File.ReadAllLines(export, System.Text.Encoding.GetEncoding("shift_jis")));
         }
 
         [Fact]
@@ -222,6 +301,29 @@ namespace facetPlus.Tests
             Click(dlg, "button_ok_Click");
             regist.ShowPersons();
             return dlg;
+        }
+
+        /// <summary>
+        /// The add dialog filled as a user fills it, with the first group, then its OK.
+        /// </summary>
+        private static void Fill(FormAddPerson dlg, string code, string name, string photo)
+        {
+            Field<TextBox>(dlg, "textBox_code").Text = code;
+            Field<TextBox>(dlg, "textBox_name").Text = name;
+            dlg.setFaceImage(photo);
+            Field<ComboBox>(dlg, "DEPcomboBox1").SelectedIndex = 1;
+            Click(dlg, "button_ok_Click");
+        }
+
+        /// <summary>
+        /// The group master holds group 51 営業部 only.
+        /// </summary>
+        private void Group51()
+        {
+            File.Delete(DEPAddForm.MasterFile);
+            DEPAddForm dep = new DEPAddForm();
+            Field<DataGridView>(dep, "dgvDEP").Rows.Add("51", "営業部", "東京");
+            Click(dep, "buttonOK_Click");
         }
 
         private DataGridViewRow Row(string id)
