@@ -982,10 +982,11 @@ namespace FaceRecogMgr
             }
 
             byte[] bytesPmt;
-            // The request is copied as ANSI bytes, but its length is passed as request.Length, a
-            // count of UTF-16 chars. The two agree only while every character encodes to a single
-            // ANSI byte.
-            IntPtr requestPtr = Marshal.StringToHGlobalAnsi(request);
+            // The request is copied as UTF-8 bytes with a NUL after them, the same encoding the
+            // reply is read in, and its length is passed as that byte count without the NUL.
+            byte[] requestBytes = Encoding.UTF8.GetBytes(request + "\0");
+            IntPtr requestPtr = Marshal.AllocHGlobal(requestBytes.Length);
+            Marshal.Copy(requestBytes, 0, requestPtr, requestBytes.Length);
             // The caller picks replyLength. This buffer is the only space the reply can land in,
             // so a longer reply cannot fit in it.
             IntPtr replyPtr = Marshal.AllocHGlobal((int)replyLength);
@@ -994,7 +995,7 @@ namespace FaceRecogMgr
                 if (!NetClient.Net_TransJsonByRpc(
                         loginID,
                         requestPtr,
-                        (uint)request.Length,
+                        (uint)(requestBytes.Length - 1),
                         replyPtr,
                         replyLength,
                         IntPtr.Zero,
@@ -1005,8 +1006,7 @@ namespace FaceRecogMgr
                 }
 
                 // The whole buffer is copied, not just the bytes the device wrote. Anything after
-                // the reply is whatever AllocHGlobal left there and is only dealt with by the trim
-                // further down.
+                // the reply's NUL is whatever AllocHGlobal left there and is not decoded below.
                 bytesPmt = new byte[replyLength];
 
                 // Copying byte by byte keeps the managed array exactly replyLength long. That lets
@@ -1031,16 +1031,16 @@ namespace FaceRecogMgr
 
             try
             {
-                // The reply bytes are read as UTF-8 and turned into UTF-16 so they can become a
-                // .NET string. With a zero replyLength, bytesPmt is empty and the reply comes back
-                // as an empty string.
-                byte[] textBytes = Encoding.Convert(Encoding.UTF8, Encoding.Unicode, bytesPmt);
+                // The reply bytes up to the device's NUL terminator are read as UTF-8 and turned
+                // into UTF-16 so they can become a .NET string. With a zero replyLength, bytesPmt
+                // is empty and the reply comes back as an empty string.
+                int replyEnd = Array.IndexOf(bytesPmt, (byte)0);
+                byte[] textBytes = Encoding.Convert(Encoding.UTF8, Encoding.Unicode, bytesPmt, 0, replyEnd < 0 ? bytesPmt.Length : replyEnd);
                 char[] textChar = new char[Encoding.Unicode.GetCharCount(textBytes, 0, textBytes.Length)];
                 Encoding.Unicode.GetChars(textBytes, 0, textBytes.Length, textChar, 0);
 
                 reply = new string(textChar);
-                // Only NUL characters at either end are trimmed off. Any other leftover bytes
-                // after the reply's terminator stay in the returned string.
+                // NUL characters at either end are trimmed off.
                 reply = reply.Trim('\0');
             }
             catch

@@ -261,13 +261,11 @@ namespace FaceRecogMgr
                 for (int i = 0; i < m_Params.face_images.Count; i++)
                 {
                     // The whole file is read into memory first, so no file handle stays open after
-                    // this call.
-                    using (MemoryStream fs = new MemoryStream(File.ReadAllBytes(m_Params.face_images[i])))
-                    {
-                        Image img = Image.FromStream(fs);
+                    // this call. The memory stream is left open, as GDI+ reads it for the image's
+                    // whole life.
+                    Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(m_Params.face_images[i])));
 
-                        imgList.Add(img);
-                    }
+                    imgList.Add(img);
                 }
             }
             return imgList;
@@ -293,16 +291,13 @@ namespace FaceRecogMgr
         {
             lock (m_Params.cloud_bk_image)
             {
-                using (MemoryStream fs = new MemoryStream(File.ReadAllBytes(path)))
+                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+
+                m_Params.cloud_bk_image = img;
+
+                if (null != m_Params.sl_ShowCloudRealLoadBackgroundImageCb)
                 {
-                    Image img = Image.FromStream(fs);
-
-                    m_Params.cloud_bk_image = img;
-
-                    if (null != m_Params.sl_ShowCloudRealLoadBackgroundImageCb)
-                    {
-                        m_Params.sl_ShowCloudRealLoadBackgroundImageCb(m_ch, type, path);
-                    }
+                    m_Params.sl_ShowCloudRealLoadBackgroundImageCb(m_ch, type, path);
                 }
             }
         }
@@ -311,9 +306,9 @@ namespace FaceRecogMgr
         {
             lock (m_Params.face_images_cloud)
             {
-                if (null != m_Params.sl_ShowCloudRealLoadBackgroundImageCb)
+                if (null != m_Params.sl_ShowCloudRealLoadFaceImageCb)
                 {
-                    m_Params.sl_ShowCloudRealLoadBackgroundImageCb(m_ch, type, filename);
+                    m_Params.sl_ShowCloudRealLoadFaceImageCb(m_ch, type, filename, clp);
 
                 }
             }
@@ -343,16 +338,13 @@ namespace FaceRecogMgr
         {
             lock (m_Params.realLoad_bk_image)
             {
-                using (MemoryStream fs = new MemoryStream(File.ReadAllBytes(path)))
+                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+
+                m_Params.realLoad_bk_image = img;
+
+                if (null != m_Params.sl_ShowRealLoadBackgroundImageCb)
                 {
-                    Image img = Image.FromStream(fs);
-
-                    m_Params.realLoad_bk_image = img;
-
-                    if (null != m_Params.sl_ShowRealLoadBackgroundImageCb)
-                    {
-                        m_Params.sl_ShowRealLoadBackgroundImageCb(m_ch, type, path);
-                    }
+                    m_Params.sl_ShowRealLoadBackgroundImageCb(m_ch, type, path);
                 }
             }
         }
@@ -361,16 +353,13 @@ namespace FaceRecogMgr
         {
             lock(m_Params.offline_bk_image)
             {
-                using (MemoryStream fs = new MemoryStream(File.ReadAllBytes(path)))
+                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+
+                m_Params.offline_bk_image = img;
+
+                if (null != m_Params.sl_ShowOfflineLoadBackgroundImageCb)
                 {
-                    Image img = Image.FromStream(fs);
-
-                    m_Params.offline_bk_image = img;
-
-                    if (null != m_Params.sl_ShowOfflineLoadBackgroundImageCb)
-                    {
-                        m_Params.sl_ShowOfflineLoadBackgroundImageCb(m_ch, type, path);
-                    }
+                    m_Params.sl_ShowOfflineLoadBackgroundImageCb(m_ch, type, path);
                 }
             }
         }
@@ -409,12 +398,9 @@ namespace FaceRecogMgr
         {
             lock (m_Params.cloud_bk_image)
             {
-                using (MemoryStream fs = new MemoryStream(File.ReadAllBytes(path)))
-                {
-                    Image img = Image.FromStream(fs);
-                    
-                    m_Params.cloud_bk_image = img;
-                }
+                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                
+                m_Params.cloud_bk_image = img;
             }
         }
 
@@ -432,12 +418,9 @@ namespace FaceRecogMgr
                 for (int i = 0; i < m_Params.face_images_cloud.Capacity; i++)
                {
                     if (i >= m_Params.face_images_cloud.Count) return resultList;
-                    using (MemoryStream fs = new MemoryStream(File.ReadAllBytes(m_Params.face_images_cloud[i])))
-                    {
-                        Image img = Image.FromStream(fs);
+                    Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(m_Params.face_images_cloud[i])));
 
-                        resultList.Add(img);
-                    }
+                    resultList.Add(img);
                 }
             }
 
@@ -658,63 +641,67 @@ namespace FaceRecogMgr
                         Thread.Sleep(20);
                         continue;
                     }
-                }
 
-                // Draining happens outside the lock, unlike the other workers.
-                while (idCardParamList.Count > 0)
-                {
-                    IDCardParam param = idCardParamList[0];
-                    if (param.buffer != null)
+                    // Drains every queued event in one pass under the lock, like the other workers, so
+                    // producers wait until the pass ends.
+                    while (idCardParamList.Count > 0)
                     {
-                        string file;
-                        string file2;
-                        // The card file name is cleaned before it becomes part of a path.
-                        string namePart = ToFileNamePart(param.file_name);
-
-                        // Both names use a timestamp to the second only, and are told apart by the
-                        // _snap_ and _idcard_ tags.
-                        file = string.Format("{0}\\{1}_snap_{2}.jpg", m_Params.idCardRealloadDir,
-                                    DateTime.Now.ToString("yyyyMMddHHmmss"), namePart);
-                        file2 = string.Format("{0}\\{1}_idcard_{2}.jpg", m_Params.idCardRealloadDir,
-                                   DateTime.Now.ToString("yyyyMMddHHmmss"), namePart);
-
-                        try
+                        IDCardParam param = idCardParamList[0];
+                        if (param.buffer != null)
                         {
-                            FileStream fs = File.Create(file, param.size);
-                            fs.Write(param.buffer, 0, param.size);
-                            fs.Close();
-                        }
-                        catch
-                        {
-                            // A failed write leaves file as null instead of stopping the loop.
-                            file = null;
-                        }
+                            string file;
+                            string file2;
+                            // The card file name is cleaned before it becomes part of a path.
+                            string namePart = ToFileNamePart(param.file_name);
 
-                        // The card photo is handled only when its data is present and its size is
-                        // above zero.
-                        if (param.personPic != null && 0 < param.personPicSize)
-                        {
+                            // Both names use a timestamp to the second only, and are told apart by the
+                            // _snap_ and _idcard_ tags.
+                            file = string.Format("{0}\\{1}_snap_{2}.jpg", m_Params.idCardRealloadDir,
+                                        DateTime.Now.ToString("yyyyMMddHHmmss"), namePart);
+                            file2 = string.Format("{0}\\{1}_idcard_{2}.jpg", m_Params.idCardRealloadDir,
+                                       DateTime.Now.ToString("yyyyMMddHHmmss"), namePart);
+
                             try
                             {
-                                // personPic holds Base64 text in the system default encoding. It
-                                // is decoded to raw image bytes before being written.
-                                byte[] pic = Convert.FromBase64String(Encoding.Default.GetString(param.personPic));
-                                if (pic != null)
+                                // The stream is closed on a failed write too.
+                                using (FileStream fs = File.Create(file, param.size))
                                 {
-                                    FileStream fs = File.Create(file2);
-                                    fs.Write(pic, 0, pic.Length);
-                                    fs.Close();
+                                    fs.Write(param.buffer, 0, param.size);
                                 }
                             }
                             catch
                             {
-                                // Bad Base64 or a failed write clears file2. The event is still
-                                // removed from the queue.
-                                file2 = null;
+                                // A failed write leaves file as null instead of stopping the loop.
+                                file = null;
+                            }
+
+                            // The card photo is handled only when its data is present and its size is
+                            // above zero.
+                            if (param.personPic != null && 0 < param.personPicSize)
+                            {
+                                try
+                                {
+                                    // personPic holds Base64 text in the system default encoding. It
+                                    // is decoded to raw image bytes before being written.
+                                    byte[] pic = Convert.FromBase64String(Encoding.Default.GetString(param.personPic));
+                                    if (pic != null)
+                                    {
+                                        using (FileStream fs = File.Create(file2))
+                                        {
+                                            fs.Write(pic, 0, pic.Length);
+                                        }
+                                    }
+                                }
+                                catch
+                                {
+                                    // Bad Base64 or a failed write clears file2. The event is still
+                                    // removed from the queue.
+                                    file2 = null;
+                                }
                             }
                         }
+                        idCardParamList.Remove(param);
                     }
-                    idCardParamList.Remove(param);
                 }
             }
         }

@@ -39,6 +39,7 @@ namespace FaceRecogMgr
         public Action<int, EM_EVENT_SP_TYPE, string> sl_ShowCloudRealLoadBackgroundImageCb;
         public Action<int, EM_EVENT_SP_TYPE, string, OL_PARAMS> sl_ShowOfflineLoadFaceImageCb;
         public Action<int, EM_EVENT_SP_TYPE, string, RL_PARAMS> sl_ShowRealLoadFaceImageCb;
+        public Action<int, EM_EVENT_SP_TYPE, string, CL_PARAMS> sl_ShowCloudRealLoadFaceImageCb;
         public Action<int, DateTime, EM_ALARM_EVENT_TYPE, string, string, string> sl_fAlarmInfoCb;
         public Action<string, int> sl_fDisConnectCb;
         public Action<string, int> sl_fReConnectCb;

@@ -533,12 +533,14 @@ namespace sdk.cs.netmanager
             Session s = S(loginID);
             if (s == null) return false;
             if (request == IntPtr.Zero || reply == IntPtr.Zero) return Fail(BAD_PARAM);
-            string answer = s.T.Rpc(Marshal.PtrToStringAnsi(request));
+            byte[] req = new byte[requestLen];
+            Marshal.Copy(request, req, 0, req.Length); // requestLen UTF-8 bytes, as a device reads them
+            string answer = s.T.Rpc(Encoding.UTF8.GetString(req));
             if (answer == null) return Fail(TIMEOUT);
             byte[] b = Encoding.UTF8.GetBytes(answer);
             if (b.Length + 1 > replyLen) return Fail(BAD_PARAM);
             Marshal.Copy(b, 0, reply, b.Length);
-            Marshal.Copy(new byte[replyLen - b.Length], 0, reply + b.Length, (int)(replyLen - b.Length)); // NUL and zero fill
+            Marshal.WriteByte(reply, b.Length, 0); // NUL; the rest of the buffer is left as it was
             return true;
         }
 

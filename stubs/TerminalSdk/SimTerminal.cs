@@ -266,14 +266,14 @@ namespace sdk.cs.netmanager
             };
         }
 
-        /// <summary>Answers the first JSON object of the request (stray text after it is ignored); null when offline.</summary>
+        /// <summary>Answers the request, one JSON object (anything else, stray text after it too, is a bad request); null when offline.</summary>
         internal string Rpc(string request)
         {
             if (!Online) return null;
             JObject req;
             try
             {
-                using (var r = new JsonTextReader(new StringReader(request ?? ""))) req = JObject.Load(r);
+                req = JObject.Parse(request ?? "");
             }
             catch { return Err(null, E_BADPARAM, "bad request").ToString(Formatting.None); }
             return Call(req).ToString(Formatting.None);
@@ -368,7 +368,7 @@ namespace sdk.cs.netmanager
                 arr.Add(new JObject
                 {
                     ["RecNo"] = r.RecNo, ["Time"] = r.Unix, ["UserID"] = r.Code, ["Name"] = r.Name, ["Pass"] = r.Pass,
-                    ["ErrorCode"] = r.Error, ["Temperature"] = Math.Round(r.Temp, 2), ["Mask"] = r.Mask, ["SearchScore"] = r.Score,
+                    ["ErrorCode"] = r.Error, ["Temperature"] = Math.Round(r.Temp, 2), ["Mask"] = r.Mask,
                     ["AccessInfo"] = new JObject { ["SearchScore"] = r.Score }
                 });
             return Ok(id, new JObject { ["Records"] = arr });

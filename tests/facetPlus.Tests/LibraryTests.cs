@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using FaceRecogMgr;
@@ -118,14 +119,43 @@ namespace facetPlus.Tests
             NetHandle.fr_STU_DOOR_CFG_TEMPERATURE_DETECT td = h.config_GetDoorTemperatureDetect();
             td.nDetectMode = 0;
             td.fNormalMaximum = 37.9f;
+            td.stNormalTips.szShowTips = "体温正常 \\";
             Test t = TestOf(ip, h);
             Assert.True(t.setTempDetectConfig(td));
             Assert.Equal("0", t.TempDetect(0));
+            Assert.Equal("1", t.MaskDetect(0));
+            Assert.Equal("0", t.passStranger(0));
+            Assert.Equal("1", t.AccessType(0));
             string stranger, access, mask, temp;
             t.Detect(0, out stranger, out access, out mask, out temp);
-            Assert.Equal("0", temp);
-            Assert.NotNull(mask);
+            Assert.Equal(new[] { "0", "1", "1", "0" }, new[] { stranger, access, mask, temp });
             Assert.Equal(37.9f, h.config_GetDoorTemperatureDetect().fNormalMaximum, 3);
+            Assert.Equal("体温正常 \\", h.config_GetDoorTemperatureDetect().stNormalTips.szShowTips);
+            // no answer to the first read: false, as for the write
+            Assert.False(new Test(0, h, ip, 37777, 80, "admin", "bad").setTempDetectConfig(td));
+        }
+
+        [Fact]
+        public void JsonRpcSendsJapaneseTextAndGivesBackOnlyTheReply()
+        {
+            string ip = "127.0.1.8";
+            NetHandle h = LoggedIn(ip);
+            string reply;
+            Assert.True(h.Net_SendAndRevceive("{\"method\":\"configCentre.setConfig\",\"params\":{\"name\":\"SaveMessage\",\"content\":{\"Message\":\"氏名=山田太郎\"}},\"id\":1}", out reply, 4096));
+            Assert.Equal("{\"id\":1,\"result\":true,\"params\":{}}", reply);
+            Assert.Equal("山田太郎", TestOf(ip, h).getSavedMessage("氏名"));
+        }
+
+        [Fact]
+        public void CloudFaceCutoutGoesToTheFaceCallback()
+        {
+            PARAMS prm = new PARAMS();
+            string face = null, background = null;
+            prm.sl_ShowCloudRealLoadFaceImageCb = (ch, type, file, clp) => face = file;
+            prm.sl_ShowCloudRealLoadBackgroundImageCb = (ch, type, file) => background = file;
+            new NetHandle(null, prm, 0).ShowCloudRealLoadFaceImage(EM_EVENT_SP_TYPE.FACE_RECOGNIZE_CUTOUT, "cut.jpg", new CL_PARAMS());
+            Assert.Equal("cut.jpg", face);
+            Assert.Null(background);
         }
 
         [Fact]
@@ -158,7 +188,22 @@ namespace facetPlus.Tests
             Assert.True(t.setSaveMessage("b", "x,y"));
             Assert.Equal("1", t.getSavedMessage("a"));
             Assert.Equal("x，y", t.getSavedMessage("b"));
+            Assert.True(t.setSaveMessage("dir", "C:\\写真\\"));
+            Assert.Equal("C:\\写真\\", t.getSavedMessage("dir"));
+            Assert.Equal("1", t.getSavedMessage("a"));
             Assert.Equal("", t.getSavedMessage("none"));
+        }
+
+        [Fact]
+        public void SavedMessagesReadRefusedGiveNoStore()
+        {
+            // a terminal without the SaveMessage config answers the read with an error code
+            string ip = "127.0.1.9";
+            Directory.CreateDirectory(Path.Combine("terminal", ip));
+            File.WriteAllText(Path.Combine("terminal", ip, "state.json"), "{\"Configs\":{\"Locales\":{\"TimeZone\":\"Asia/Tokyo\"}}}");
+            Test t = TestOf(ip, LoggedIn(ip));
+            Assert.Null(t.getSaveMessage());
+            Assert.False(t.setSaveMessage("a", "1"));
         }
 
         [Fact]
@@ -186,7 +231,9 @@ namespace facetPlus.Tests
             int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             var scores = TestOf(ip, h).dicScore2(0, now - 60, now + 60);
             Assert.Single(scores);
-            Assert.Equal(ev.dbSearchScore, System.Linq.Enumerable.First(scores.Values), 3);
+            Assert.Equal(ev.dbSearchScore, scores.Values.First(), 3);
+            // more records asked for than there are
+            Assert.Equal(ev.dbSearchScore, TestOf(ip, h).logScore(0, now - 60, now + 60, 10, DateTime.Parse(scores.Keys.First())), 3);
         }
     }
 }

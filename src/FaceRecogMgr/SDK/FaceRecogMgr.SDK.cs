@@ -24,9 +24,9 @@ namespace FaceRecogMgr.SDK
             // Digest authentication happens once here, and all four Rpc calls below reuse the
             // client it prepared.
             httpCli.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            // Each request string takes two packet IDs from Global.GetPacketID, so one Detect call
-            // uses eight.
-            string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            // Each request string takes one packet ID from Global.GetPacketID, so one Detect call
+            // uses four.
+            string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "}";
 
             string res_str = httpCli.Rpc(req);
             if (string.IsNullOrEmpty(res_str))
@@ -64,7 +64,7 @@ namespace FaceRecogMgr.SDK
             }
             
             //getAccessType
-            req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "}";
 
             // This fetches DoorGlobalTime again, this time reading AccessType from the same
             // PassTimes entry.
@@ -99,7 +99,7 @@ namespace FaceRecogMgr.SDK
             }
             
             //tempDetect
-            req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"TempDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"TempDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "}";
 
             res_str = httpCli.Rpc(req);
             if (string.IsNullOrEmpty(res_str))
@@ -132,7 +132,7 @@ namespace FaceRecogMgr.SDK
             }
 
             //maskDetect
-            req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"MaskDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"MaskDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "}";
 
             res_str = httpCli.Rpc(req);
             if (string.IsNullOrEmpty(res_str))

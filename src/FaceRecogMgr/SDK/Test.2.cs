@@ -59,7 +59,6 @@ namespace FaceRecogMgr.SDK
                 "\"params\":{ "+
                 " \"name\":\"SaveMessage\""+
                 "}," + 
-                "\"id\":" + Global.GetPacketID().ToString() + "},"+
                 "\"id\":" + Global.GetPacketID().ToString() + "}";
 
             string res_str;
@@ -110,6 +109,7 @@ namespace FaceRecogMgr.SDK
                 {
                     string code = res["error"]["code"];
                     //エラー処理
+                    return null;
                 }
                 catch (Exception e) { 
                     //エラー処理 不明なエラー
@@ -144,7 +144,8 @@ namespace FaceRecogMgr.SDK
         public bool setSaveMessage(string key,string value)
         {
             Dictionary<string, string> res = getSaveMessage();
-            if (res == null)
+            // The "999" marker stands for a failed read with no error code, not for the store.
+            if (res == null || (res.Count == 1 && res.ContainsKey("999") && res["999"] == "ds-S-versionErr"))
             {
                 return false;
             }
@@ -170,10 +171,10 @@ namespace FaceRecogMgr.SDK
                 // Commas, equals signs and quotes in keys and values are swapped for their
                 // full-width forms, so they cannot split entries, split a pair or end the JSON
                 // string. For example, a value of a,b is stored as a，b and is not changed back
-                // when read.
-                stb.Append(item.Key.Replace(",", "，").Replace("=", "＝").Replace("\"", "”"));
+                // when read. A backslash is escaped for the JSON string and read back as it was.
+                stb.Append(item.Key.Replace("\\", "\\\\").Replace(",", "，").Replace("=", "＝").Replace("\"", "”"));
                 stb.Append("=");
-                stb.Append(item.Value.Replace(",", "，").Replace("=", "＝").Replace("\"", "”"));
+                stb.Append(item.Value.Replace("\\", "\\\\").Replace(",", "，").Replace("=", "＝").Replace("\"", "”"));
             }
             m_req_str = "{" +
                 "\"method\":\"configCentre.setConfig\"," +
@@ -181,7 +182,6 @@ namespace FaceRecogMgr.SDK
                 " \"name\":\"SaveMessage\", " +
                 " \"content\":{\"Message\":\""+ stb +"\"}" +
                 "}," +
-                "\"id\":" + Global.GetPacketID().ToString() + "}," +
                 "\"id\":" + Global.GetPacketID().ToString() + "}";
 
             string result;

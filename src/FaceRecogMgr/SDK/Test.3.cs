@@ -19,7 +19,7 @@ namespace FaceRecogMgr.SDK
             sdk.cs.http.MyHttpClient m_httpCli = new sdk.cs.http.MyHttpClient(ch);
             m_httpCli.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
             string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"}" +
-             ",\"id\":" + sdk.cs.http.Global.GetPacketID().ToString() + "},\"id\":" + sdk.cs.http.Global.GetPacketID().ToString() + "}";
+             ",\"id\":" + sdk.cs.http.Global.GetPacketID().ToString() + "}";
 
 
             string res_str = m_httpCli.Rpc(req);

@@ -18,7 +18,7 @@ namespace FaceRecogMgr.SDK
       // Digest authentication runs before the RPC call so that the request goes out on an
       // authenticated session.
       client.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-      string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+      string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "}";
       string res_str = client.Rpc(req);
       if (string.IsNullOrEmpty(res_str))
       {

@@ -18,10 +18,14 @@ namespace FaceRecogMgr.SDK
             string req =
                                     "{\"method\":\"configCentre.getConfig\"" +
                                         ",\"params\":{ \"name\":\"TempDetectConfig\"}" +
-                                        ",\"id\":" + sdk.cs.http.Global.GetPacketID().ToString() + "}" +
                                         ",\"id\":" + sdk.cs.http.Global.GetPacketID().ToString() + "}";
             // The reply is parsed only to copy its "params.content" values into the write request.
+            // No answer means the device cannot be written either, so the method returns false.
             string res_str = c.Rpc(req);
+            if (string.IsNullOrEmpty(res_str))
+            {
+                return false;
+            }
             dynamic res = Codeplex.Data.DynamicJson.Parse(res_str);
             // A missing field yields the text "null", so it is written back as a JSON null literal
             // rather than breaking the request.
@@ -63,8 +67,8 @@ namespace FaceRecogMgr.SDK
                 }
             };
             // TempUnit is always sent as 0. VoiceEnable is true only when the device reported
-            // "True"; a missing value becomes false. Double quotes in the tips are replaced with ”
-            // so the text cannot close the JSON string early.
+            // "True"; a missing value becomes false. Backslashes in the tips are escaped and double
+            // quotes replaced with ” so the text cannot close the JSON string early.
             req = "{\"method\":\"configCentre.setConfig\"" +
                                        ",\"params\":{ \"name\":\"TempDetectConfig\""+
                                                     ", \"content\":{\"Enable\":" + (td.bEnable ? "true" : "false") +
@@ -78,8 +82,8 @@ namespace FaceRecogMgr.SDK
                                                                     ",\"SurfaceTempCorrection\": " + getPrimitvie("SurfaceTempCorrection") +
                                                                     ",\"TempPicAreaOffset\": [" + getPrimitvie_Collection("TempPicAreaOffset", 0) + ", " + getPrimitvie_Collection("TempPicAreaOffset", 1) + "]" +
                                                                     ",\"TempUnit\": 0, " +
-                                                                    "\"Normal\":{ \"VoiceEnable\":" + (getPrimitvie_Child("Normal", "VoiceEnable").ToString() == "True" ? "true" : "false") + " , \"ShowEnable\":" + (td.stNormalTips.bShowEnable ? "true" : "false") + ", \"ShowTips\":\"" + td.stNormalTips.szShowTips.Replace("\"", "”") + "\" } " +
-                                                                    ", \"Abnormal\":{ \"VoiceEnable\":" + (getPrimitvie_Child("Abnormal", "VoiceEnable").ToString() == "True" ? "true" : "false") + ", \"ShowEnable\":" + (td.stAbnormalTips.bShowEnable ? "true" : "false") + ", \"ShowTips\":\"" + td.stAbnormalTips.szShowTips.Replace("\"", "”") + "\" } " +
+                                                                    "\"Normal\":{ \"VoiceEnable\":" + (getPrimitvie_Child("Normal", "VoiceEnable").ToString() == "True" ? "true" : "false") + " , \"ShowEnable\":" + (td.stNormalTips.bShowEnable ? "true" : "false") + ", \"ShowTips\":\"" + td.stNormalTips.szShowTips.Replace("\\", "\\\\").Replace("\"", "”") + "\" } " +
+                                                                    ", \"Abnormal\":{ \"VoiceEnable\":" + (getPrimitvie_Child("Abnormal", "VoiceEnable").ToString() == "True" ? "true" : "false") + ", \"ShowEnable\":" + (td.stAbnormalTips.bShowEnable ? "true" : "false") + ", \"ShowTips\":\"" + td.stAbnormalTips.szShowTips.Replace("\\", "\\\\").Replace("\"", "”") + "\" } " +
                                                                     " } " +
                                        "},\"id\":" + sdk.cs.http.Global.GetPacketID().ToString() + "}";
             res_str = c.Rpc(req);

@@ -33,12 +33,22 @@ namespace FaceRecogMgr.SDK
 				for (int i = 0; i < recordCount; i++)
 				{
 					// Record Time is Unix seconds converted to local time, so entry must equal it
-					// to the tick; a later match overwrites an earlier one.
-					if (DateTimeOffset.FromUnixTimeSeconds((int)val["params"]["Records"][i]["Time"]).LocalDateTime == entry)
+					// to the tick; a later match overwrites an earlier one. Past the last record
+					// returned there is no Time to read, and the loop ends.
+					DateTime time;
+					try
+					{
+						time = DateTimeOffset.FromUnixTimeSeconds((int)val["params"]["Records"][i]["Time"]).LocalDateTime;
+					}
+					catch (Exception)
+					{
+						break;
+					}
+					if (time == entry)
 					{
 						try
 						{
-							num = val["params"]["Records"][i]["SearchScore"];
+							num = val["params"]["Records"][i]["AccessInfo"]["SearchScore"];
 						}
 						catch (Exception)
 						{

@@ -82,7 +82,7 @@ namespace FaceRecogMgr.SDK
                                 // The key is the local time in the current culture's default
                                 // format.
                                 Time = t.ToString();
-                                SearchScore = (double)json["params"]["Records"][i]["SearchScore"];
+                                SearchScore = (double)json["params"]["Records"][i]["AccessInfo"]["SearchScore"];
 
                                 }
                             catch (System.Exception ex)

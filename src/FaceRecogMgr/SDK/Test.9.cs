@@ -20,9 +20,7 @@ namespace FaceRecogMgr.SDK
 
             var q = "{\"method\":\"configCentre.getConfig\",\"params\":{" +
             " \"name\":\"MaskDetectConfig\"},\"id\":"
-            + Global.GetPacketID().ToString() + "}," +
-            "\"id\":"
-                           + Global.GetPacketID().ToString() + "}";
+            + Global.GetPacketID().ToString() + "}";
             string res_str = cli.Rpc(q);
 
             if (string.IsNullOrEmpty(res_str))
@@ -60,9 +58,7 @@ namespace FaceRecogMgr.SDK
 
             var q = "{\"method\":\"configCentre.getConfig\",\"params\":{" +
             " \"name\":\"TempDetectConfig\"},\"id\":"
-            + Global.GetPacketID().ToString() + "}," +
-            "\"id\":"
-                           + Global.GetPacketID().ToString() + "}";
+            + Global.GetPacketID().ToString() + "}";
             string res_str = cli.Rpc(q);
 
             if (string.IsNullOrEmpty(res_str))
