@@ -155,8 +155,6 @@ namespace facetPlus
                             // user's is replaced; the finally block deletes it afterwards.
                             converted = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
 
-                            if (File.Exists(converted)) File.Delete(converted);
-
                             bmp.Save(converted, System.Drawing.Imaging.ImageFormat.Jpeg);
                         }
 
@@ -439,8 +437,6 @@ namespace facetPlus
                         {
                             // JPEGで保存 (a new file in the temporary folder, as in AddPerson)
                             converted = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
-
-                            if (File.Exists(converted)) File.Delete(converted);
 
                             bmp.Save(converted, System.Drawing.Imaging.ImageFormat.Jpeg);
                         }

@@ -590,19 +590,13 @@ namespace facetPlus
                 {
                     this.dgvUsers.FirstDisplayedScrollingRowIndex = i;
                 }
-
-                dlg.Dispose();
             }
             else if (ret == DialogResult.Abort)
             {
                 // The job failed: the terminal's error is shown, as the log screen's registration does.
                 MessageBox.Show("登録できませんでした。Error=" + FaceRecogMgr.NetHandle.GetErrInfo(dlg.lastError), "ユーザ登録");
-                dlg.Dispose();
             }
-            else if (ret != DialogResult.Abort)
-            {
-                dlg.Dispose();
-            }
+            dlg.Dispose();
         }
 
 
