@@ -165,7 +165,7 @@ namespace facetPlus
             this.buttonSingle.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.buttonSingle.UseVisualStyleBackColor = false;
             this.buttonSingle.Visible = false;
-            this.buttonSingle.Click += new System.EventHandler(this.button1_Click);
+            this.buttonSingle.Click += new System.EventHandler(this.buttonSingle_Click);
             // 
             // UserCtrl_Menu
             // 

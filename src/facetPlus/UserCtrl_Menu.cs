@@ -61,7 +61,7 @@ namespace facetPlus
         /// Handler of buttonSingle, which is hidden in the designer; it selects DASHBOARD, not
         /// MULTICAM.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonSingle_Click(object sender, EventArgs e)
         {
             menuSelected = FaceMainForm.ControlItems.DASHBOARD;
             m_FaceMainForm.ShowControl(menuSelected);
