@@ -814,8 +814,8 @@ namespace facetPlus
                     }
 
                     int recordId = -1;
-                    string faceFileName = row.Cells["RecordID"].Value.ToString();
-                    if (string.IsNullOrEmpty(faceFileName) || !int.TryParse(faceFileName, out recordId))
+                    string recordIdText = row.Cells["RecordID"].Value.ToString();
+                    if (string.IsNullOrEmpty(recordIdText) || !int.TryParse(recordIdText, out recordId))
                     {
                         recordId = -1;
                     }
@@ -915,11 +915,11 @@ namespace facetPlus
                     Image faceImage = m_FaceMainForm.imageBlank;
                     Image cutImage = m_FaceMainForm.imageBlank;
                     int recordId = -1;
-                    string faceFileName = row.Cells["RecordID"].Value.ToString();
+                    string recordIdText = row.Cells["RecordID"].Value.ToString();
                     // Only a parsable RecordID selects an image source. Above zero uses the device
                     // record for camNo, zero or below uses the FACEFILE path, and an unparsable
                     // value leaves the blank image.
-                    if (string.IsNullOrEmpty(faceFileName) || !int.TryParse(faceFileName, out recordId))
+                    if (string.IsNullOrEmpty(recordIdText) || !int.TryParse(recordIdText, out recordId))
                     {
                         recordId = -1;
                     }
