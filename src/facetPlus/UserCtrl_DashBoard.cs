@@ -466,7 +466,7 @@ namespace facetPlus
             }
             dgvGateReal.Rows.Clear();
 
-            string strConn = @"select distinct "
+            string query = @"select distinct "
                              + @"DETECTION.PASS as PASS,"
                              + @"DETECTION.BODYTEMP as BODYTEMP,"
                              + @"DETECTION.MASKDETECT as MASKDETECT,"
@@ -497,7 +497,7 @@ namespace facetPlus
             {
                 // The query, the fill and the row conversion share one try block, so a failure on
                 // any row stops the loading of the rest.
-                var command = new SQLiteCommand(strConn, m_FaceMainForm.m_Sql.m_SqlConn);
+                var command = new SQLiteCommand(query, m_FaceMainForm.m_Sql.m_SqlConn);
                 command.Parameters.AddWithValue("@ch", m_activeCamNo);
                 // ENTRY is compared as text, so these bounds only work if stored values use the
                 // "yyyy/MM/dd HH:mm:ss" layout. The substr(ENTRY,1,10) and substr(ENTRY,12,8)
