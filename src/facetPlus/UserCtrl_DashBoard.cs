@@ -866,17 +866,17 @@ namespace facetPlus
             catch (Exception ex)
             {
                 Console.WriteLine("####catch selectEventWithCh " + ex);
-                string str = NetClient.Net_LastError().ToString();
-                Console.WriteLine("####catch selectEvent 捕捉到的异常errorCode " + str);
-                if (!str.Equals("0"))
+                string errorCode = NetClient.Net_LastError().ToString();
+                Console.WriteLine("####catch selectEvent 捕捉到的异常errorCode " + errorCode);
+                if (!errorCode.Equals("0"))
                 {
-                    if (str.Equals("3959424161"))
+                    if (errorCode.Equals("3959424161"))
                     {
-                        Console.WriteLine("####UserCtrl_DashBoard 初期化の時errorCodeは　-- timeout " + str);
+                        Console.WriteLine("####UserCtrl_DashBoard 初期化の時errorCodeは　-- timeout " + errorCode);
                     }
                     else
                     {
-                        Console.WriteLine("####UserCtrl_DashBoard 初期化の時errorCodeは　" + str);
+                        Console.WriteLine("####UserCtrl_DashBoard 初期化の時errorCodeは　" + errorCode);
                     }
                 }
             }
