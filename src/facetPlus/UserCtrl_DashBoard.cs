@@ -996,7 +996,6 @@ namespace facetPlus
             if (m_realPlayStarted)
             {
                 Console.WriteLine("#####monthCalendar1_DateChanged############画像が流れ始めるフラグ " + m_realPlayStarted.ToString());
-                MonthCalendar cal = (MonthCalendar)sender;
                 GetLog();
                 if (dgvGateReal.Rows.Count > 0)
                 {
