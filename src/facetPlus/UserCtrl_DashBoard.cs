@@ -804,7 +804,6 @@ namespace facetPlus
                         // untouched. The cut image has already been cleared above.
                         if (camNo != activeCamNo)
                         {
-                            row = null;
                             return;
                         }
                     }
