@@ -109,8 +109,8 @@ namespace facetPlus
         /// <summary>
         /// This has the same parameters as AddDataRow, so it can be bound to that method.
         /// </summary>
-        public delegate void AddDataRowCB(int pass, FaceRecogMgr.NetHandle.DOOR_ACCESS gateCtrl, FaceRecogMgr.NetHandle.TEMP_ALARM faceMode, double temp, FaceRecogMgr.NetHandle.WEAR_STATUS maskStyle, DateTime dateTime, string id, string name, EM_SEX_TYPE sexType, int RecordID, string faceFile, string cmnt, string score, string serialNo, int camNo, string camName);
-        public void AddDataRow(int gate, FaceRecogMgr.NetHandle.DOOR_ACCESS gateCtrl, FaceRecogMgr.NetHandle.TEMP_ALARM faceMode, double temp, FaceRecogMgr.NetHandle.WEAR_STATUS maskStyle, DateTime dateTime, string id, string name, EM_SEX_TYPE sexType, int RecordID, string faceFile, string cmnt, string score, string serialNo, int camNo, string camName)
+        public delegate void AddDataRowCB(int pass, FaceRecogMgr.NetHandle.DOOR_ACCESS gateCtrl, FaceRecogMgr.NetHandle.TEMP_ALARM faceMode, double temp, FaceRecogMgr.NetHandle.WEAR_STATUS maskStyle, DateTime dateTime, string id, string name, EM_SEX_TYPE sexType, int recordId, string faceFile, string cmnt, string score, string serialNo, int camNo, string camName);
+        public void AddDataRow(int gate, FaceRecogMgr.NetHandle.DOOR_ACCESS gateCtrl, FaceRecogMgr.NetHandle.TEMP_ALARM faceMode, double temp, FaceRecogMgr.NetHandle.WEAR_STATUS maskStyle, DateTime dateTime, string id, string name, EM_SEX_TYPE sexType, int recordId, string faceFile, string cmnt, string score, string serialNo, int camNo, string camName)
         {
             // camNo is 1-based (GetLog selects CAMMAP.CH + 1) while m_activeCamNo is a 0-based
             // channel, so active channel 0 accepts only camNo 1. Rows for any other camera are
@@ -228,7 +228,7 @@ namespace facetPlus
             dgvGateReal["Gender", rowIndex].Value = sex;
             dgvGateReal["Gender", rowIndex].Tag = sexType;
 
-            dgvGateReal["RecordID", rowIndex].Value = RecordID;
+            dgvGateReal["RecordID", rowIndex].Value = recordId;
             dgvGateReal["FaceFILE", rowIndex].Value = faceFile;
             dgvGateReal["comment", rowIndex].Value = cmnt;
             if (isAlertChanged)
@@ -672,11 +672,11 @@ namespace facetPlus
 
                         // RecordID stays -1 when empty or unparsable. The detail panel then falls
                         // back to the FACEFILE path.
-                        Int32 RecordID = -1;
+                        Int32 recordId = -1;
                         if (!string.IsNullOrEmpty(row["RecordID"].ToString())
-                            && !Int32.TryParse(row["RecordID"].ToString(), out RecordID))
+                            && !Int32.TryParse(row["RecordID"].ToString(), out recordId))
                         {
-                            RecordID = -1;
+                            recordId = -1;
                         }
 
                         string FaceFile = row["FACEFILE"].ToString();
@@ -688,17 +688,17 @@ namespace facetPlus
                             camNo = int.Parse(camNoText);
                         }
                         string camName = row["CamName"].ToString();
-                        string SCORE = row["SCORE"].ToString();
+                        string score = row["SCORE"].ToString();
                         // The score is cut to at most five characters, for example "0.987654"
                         // becomes "0.987".
-                        if (SCORE.Length > 5)
+                        if (score.Length > 5)
                         {
-                            SCORE = SCORE.Substring(0, 5);
+                            score = score.Substring(0, 5);
                         }
 
                         // The comment is passed empty because AddDataRow rebuilds it from the gate
                         // value. The stored DETAIL text itself is not shown.
-                        AddDataRow(pass, gate, faceMode, temp, maskStyle, dateTime, id, name, sexType, RecordID, FaceFile, "", SCORE, serialNo, camNo, camName);
+                        AddDataRow(pass, gate, faceMode, temp, maskStyle, dateTime, id, name, sexType, recordId, FaceFile, "", score, serialNo, camNo, camName);
                     }
                 }
             }
