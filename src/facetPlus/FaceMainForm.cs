@@ -304,7 +304,7 @@ namespace facetPlus
             m_ctrlMultiCam.SetLogoImageIfIdle(ch, image, true);
             if (!m_devConnected[ch] && m_ctrlDashBoard.m_activeCamNo == ch)
             {
-                m_ctrlDashBoard.SetLogImageDisconnected(image);
+                m_ctrlDashBoard.SetLogoImageDisconnected(image);
             }
         }
 

@@ -1057,7 +1057,7 @@ namespace facetPlus
             userInfo1.SetLogoImageIfIdle(imgPath, idle);
         }
 
-        public void SetLogImageDisconnected(string imagePath)
+        public void SetLogoImageDisconnected(string imagePath)
         {
             pictureBoxLogo.Visible = true;
             pictureBoxThroughImage.Visible = false;
