@@ -406,8 +406,7 @@ namespace facetPlus
                         // 検索結果を取得
 
                         int face_count = -1;    // 画像数
-                        bool getCount = m_FaceMainForm.m_netHandle[ch].GetFaceCount(m_findInstance[ch], ref face_count);
-                        if (!getCount)
+                        if (!m_FaceMainForm.m_netHandle[ch].GetFaceCount(m_findInstance[ch], ref face_count))
                         {
                             return null;
                         }
@@ -434,8 +433,7 @@ namespace facetPlus
                         Marshal.StructureToPtr(findResultOutputData, outFaceInfoPtr, true);
 
 
-                        bool find = m_FaceMainForm.m_netHandle[ch].GetFaceInfoFindResult(ref findResultInputData, outFaceInfoPtr);
-                        if (!find)
+                        if (!m_FaceMainForm.m_netHandle[ch].GetFaceInfoFindResult(ref findResultInputData, outFaceInfoPtr))
                         {
                             return null;
                         }
@@ -874,7 +872,7 @@ namespace facetPlus
             // The serial number comes from m_ch, the camera last chosen in the drop-down, not from
             // the user's own row. Callers must set m_ch to the camera the user belongs to before
             // calling this.
-            serialno = serialno = m_FaceMainForm.m_ssi[ch].stuDeviceInfo.szSerialNumber;
+            serialno = m_FaceMainForm.m_ssi[ch].stuDeviceInfo.szSerialNumber;
 
             bool existsUSERDEP = false;
 
@@ -1019,10 +1017,8 @@ namespace facetPlus
                 //CSV保存先のファイルのパス
                 StreamWriter writer_csv;
 
-                string appPath = filePath;
-
                 //CSV保存する際の文字タイプの指定
-                writer_csv = new StreamWriter(appPath, false, System.Text.Encoding.GetEncoding("shift_jis"));
+                writer_csv = new StreamWriter(filePath, false, System.Text.Encoding.GetEncoding("shift_jis"));
 
                 //CSVに書き込む処理
 
@@ -1677,10 +1673,8 @@ namespace facetPlus
                 //CSV保存先のファイルのパス
                 StreamWriter writer_csv;
 
-                string appPath = filePath;
-
                 //CSV保存する際の文字タイプの指定
-                writer_csv = new StreamWriter(appPath, false, System.Text.Encoding.GetEncoding("shift_jis"));
+                writer_csv = new StreamWriter(filePath, false, System.Text.Encoding.GetEncoding("shift_jis"));
 
                 //CSVに書き込む処理
 
