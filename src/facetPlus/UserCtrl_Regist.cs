@@ -627,9 +627,9 @@ namespace facetPlus
                 // The photo is exported to this fixed path so the batch job can read it.
                 // GetFaceImage saves it only because the name ends in ".jpg". The file is deleted
                 // after the dialog whatever its result.
-                string saveDEP = @"C:\D-Scope";
+                string saveDir = @"C:\D-Scope";
                 string saveFile = "userFace.jpg";
-                string path = saveDEP + "\\" + saveFile;
+                string path = saveDir + "\\" + saveFile;
 
                 string serialno = row.Cells["SERIALNO"].Value.ToString();
                 int ch = m_FaceMainForm.serialNo2ch(serialno);
@@ -1242,7 +1242,7 @@ namespace facetPlus
         // グループをCSVより一括登録
         private void AddGroupByCSV_Click(object sender, EventArgs e)
         {
-            List<string> runTime = new List<string>();
+            List<string> errors = new List<string>();
             OpenFileDialog ofd = new OpenFileDialog();
 
             // [ファイルの種類] ボックスに表示される選択肢を指定する
@@ -1333,7 +1333,7 @@ namespace facetPlus
                 // This counts data lines by reading the file a second time. An 11-line file gives
                 // 10, and with 2 rows rejected the summary reads "8 / 10".
                 totalCount = File.ReadLines(csvfilename).Count() - 1;
-                int _no = 0;
+                int lineNo = 0;
                 if (sr.EndOfStream)
                 {
                     MessageBox.Show("CSVファイルの書式が間違っているため、取り込みに失敗しました。");
@@ -1347,7 +1347,7 @@ namespace facetPlus
 
                     string sl = sr.ReadLine();
                     var line = sl.Split(',');
-                    _no++;
+                    lineNo++;
                     // A row without exactly four fields stops the whole import. Rows already
                     // applied stay applied, no result file is produced, and the finally block
                     // still closes the streams and refreshes the list.
@@ -1375,7 +1375,7 @@ namespace facetPlus
                             case "ID":
                                 if (string.IsNullOrEmpty(line[0]))
                                 {
-                                    runTime.Add(_no + "行目のIDが指定されていないため、取り込みに失敗しました。\n");
+                                    errors.Add(lineNo + "行目のIDが指定されていないため、取り込みに失敗しました。\n");
                                     isValid = false;
                                     break;
                                 }
@@ -1389,7 +1389,7 @@ namespace facetPlus
                                 else
                                 {
                                     //識別IDはあるけど実際ユーザー登録されていなかったらスキップします
-                                    runTime.Add(_no + "行目のIDが指定されていないため、取り込みに失敗しました。\n");
+                                    errors.Add(lineNo + "行目のIDが指定されていないため、取り込みに失敗しました。\n");
                                     isValid = false;
                                     break;
                                 }
@@ -1405,7 +1405,7 @@ namespace facetPlus
                                     no = getNo(m_FaceMainForm.DEPMaster, line[1]);
                                     if (no == "")
                                     {
-                                        runTime.Add(_no + "行目、ID " + line[0] + "にて存在しないグループ名が指定されているため、取り込みに失敗しました。\n");
+                                        errors.Add(lineNo + "行目、ID " + line[0] + "にて存在しないグループ名が指定されているため、取り込みに失敗しました。\n");
                                         isValid = false;
                                         break;
                                     }
@@ -1423,7 +1423,7 @@ namespace facetPlus
                                     no = getNo(m_FaceMainForm.DEPMaster, line[2]);
                                     if (no == "")
                                     {
-                                        runTime.Add(_no + "行目、ID" + line[0] + "にて存在しないグループ名が指定されているため、取り込みに失敗しました。\n");
+                                        errors.Add(lineNo + "行目、ID" + line[0] + "にて存在しないグループ名が指定されているため、取り込みに失敗しました。\n");
                                         isValid = false;
                                         break;
                                     }
@@ -1441,7 +1441,7 @@ namespace facetPlus
                                     no = getNo(m_FaceMainForm.DEPMaster, line[3]);
                                     if (no == "")
                                     {
-                                        runTime.Add(_no + "行目、ID" + line[0] + "にて存在しないグループ名が指定されているため、取り込みに失敗しました。\n");
+                                        errors.Add(lineNo + "行目、ID" + line[0] + "にて存在しないグループ名が指定されているため、取り込みに失敗しました。\n");
                                         isValid = false;
                                         break;
                                     }
@@ -1501,9 +1501,9 @@ namespace facetPlus
                 Cursor.Current = Cursors.Default;
             }
             MessageBox.Show(csvfilename + " から " + count + " / " + totalCount + " 人登録しました。", "一括登録");
-            if (runTime.Count != 0)
+            if (errors.Count != 0)
             {
-                MessageBox.Show(string.Join(Environment.NewLine, runTime));
+                MessageBox.Show(string.Join(Environment.NewLine, errors));
             }
         }
 
