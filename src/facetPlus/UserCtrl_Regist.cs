@@ -1540,7 +1540,7 @@ namespace facetPlus
 
 
         //ユーザとグループを取得するSQLコマンドを作るメソッド
-        public void saveToDEPCSV(StringBuilder cmd)
+        public void buildUserDEPQuery(StringBuilder cmd)
         {
             // The caller's builder is cleared first and then holds only this query.
             cmd.Clear();
@@ -1739,7 +1739,7 @@ namespace facetPlus
         }
 
         //グループマスタの変更をコンボに反映させる処理
-        public void updateDEPMasterCsv()
+        public void refreshDEPCombos()
         {
 
             initComboBox(true);
