@@ -176,23 +176,23 @@ namespace facetPlus
 
                 // ユーザを新規作成する
 
-                dynamic ret_obj1 = client.SendReq_PersonManager_InsertPerson(code, name, (int)type, sex, birth, groupName);
-                if (ret_obj1 == null)
+                dynamic insertResult = client.SendReq_PersonManager_InsertPerson(code, name, (int)type, sex, birth, groupName);
+                if (insertResult == null)
                 {
                     // エラー処理
                     return false;
                 }
-                if (ret_obj1["result"] == false)
+                if (insertResult["result"] == false)
                 {
-                    lastError = (uint)ret_obj1["error"]["code"];
+                    lastError = (uint)insertResult["error"]["code"];
 
                     return false;
                 }
 
                 int _registQuality = 1;
-                dynamic ret_obj2 = client.SendReq_FaceInfoUpdate_AddFace(code, name, sex, birth, imgName, imgPath, _registQuality);
+                dynamic addFaceResult = client.SendReq_FaceInfoUpdate_AddFace(code, name, sex, birth, imgName, imgPath, _registQuality);
 
-                if (ret_obj2 == null)
+                if (addFaceResult == null)
                 {
                     // エラー処理
                     return false;
@@ -201,9 +201,9 @@ namespace facetPlus
                 // The person record already exists at this point. To undo it, the person is looked
                 // up by code, its face data is deleted by person ID, and then the record is
                 // removed. lastError keeps the code from the face upload.
-                if (ret_obj2["result"] == false)
+                if (addFaceResult["result"] == false)
                 {
-                    lastError = (uint)ret_obj2["error"]["code"];
+                    lastError = (uint)addFaceResult["error"]["code"];
 
                     STU_FACE_INFO_FIND_RESULT_OUT_PARAM get_result = GetPersonID(code);
                     int totalCnt = get_result.nPersonFaceInfoArrSize;
@@ -363,21 +363,21 @@ namespace facetPlus
             {
                 m_devSerialNo = "";
             }
-            String s = m_FaceMainForm.m_ctrlRegist.getSelectedDEPNo(DEPcomboBox1);
-            String m = m_FaceMainForm.m_ctrlRegist.getSelectedDEPNo(DEPcomboBox2);
-            String l = m_FaceMainForm.m_ctrlRegist.getSelectedDEPNo(DEPcomboBox3);
+            String DEPCode1 = m_FaceMainForm.m_ctrlRegist.getSelectedDEPNo(DEPcomboBox1);
+            String DEPCode2 = m_FaceMainForm.m_ctrlRegist.getSelectedDEPNo(DEPcomboBox2);
+            String DEPCode3 = m_FaceMainForm.m_ctrlRegist.getSelectedDEPNo(DEPcomboBox3);
             //2024.10.23 add 一つ目の配属先を空白の場合、二つ目と三つ目も空白（登録しない）
             if (DEPcomboBox1.Text == "" || (DEPcomboBox2.Text == "" && DEPcomboBox3.Text != ""))
             {
-                s = "";
-                m = "";
-                l = "";
+                DEPCode1 = "";
+                DEPCode2 = "";
+                DEPCode3 = "";
             }
             param.Add(new SQLiteParameter("@SERIALNO", m_devSerialNo));
             param.Add(new SQLiteParameter("@USER_ID", textBox_code.Text));
-            param.Add(new SQLiteParameter("@DEP_NAME1", s));
-            param.Add(new SQLiteParameter("@DEP_NAME2", m));
-            param.Add(new SQLiteParameter("@DEP_NAME3", l));
+            param.Add(new SQLiteParameter("@DEP_NAME1", DEPCode1));
+            param.Add(new SQLiteParameter("@DEP_NAME2", DEPCode2));
+            param.Add(new SQLiteParameter("@DEP_NAME3", DEPCode3));
             m_FaceMainForm.m_ctrlRegist.registUserDEP(textBox_code.Text, param);
         }
 
