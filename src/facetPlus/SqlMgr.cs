@@ -24,10 +24,10 @@ namespace facetPlus
 
                 m_SqlConn.Open(); //初始化数据库连接对象并打开数据库。
 
-                using (SQLiteCommand cmdTd = new SQLiteCommand(m_SqlConn))
+                using (SQLiteCommand cmd = new SQLiteCommand(m_SqlConn))
                 {
-                    cmdTd.CommandText = "select sqlite_version()";
-                    Console.WriteLine(cmdTd.ExecuteScalar());
+                    cmd.CommandText = "select sqlite_version()";
+                    Console.WriteLine(cmd.ExecuteScalar());
                 }
                 result = true;
             }
