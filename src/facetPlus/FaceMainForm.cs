@@ -607,7 +607,7 @@ namespace facetPlus
         /// <summary>
         /// 映像がまだ出ていないときは、画面を止めないよう別スレッドで止める。
         /// </summary>
-        public void stopRealPlayByThread2(int ch)
+        public void stopRealPlayByThread(int ch)
         {
             Thread stop = new Thread(() => stopRealPlay(ch));
             stop.IsBackground = true;

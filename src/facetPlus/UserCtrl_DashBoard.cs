@@ -1357,10 +1357,10 @@ namespace facetPlus
                 if (m_FaceMainForm.m_devConnected[m_activeCamNo])
                 {
                     // A play port that is open while the video has not yet been fitted is stopped
-                    // through stopRealPlayByThread2. Every other connected case uses stopRealPlay.
+                    // through stopRealPlayByThread. Every other connected case uses stopRealPlay.
                     if ((m_FaceMainForm.m_netHandle[m_activeCamNo].playPort_realplay != 0) && (m_realPlayStarted == false))
                     {
-                        m_FaceMainForm.stopRealPlayByThread2(m_activeCamNo);
+                        m_FaceMainForm.stopRealPlayByThread(m_activeCamNo);
                     }
                     else
                     {
