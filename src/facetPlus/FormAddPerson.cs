@@ -252,7 +252,7 @@ namespace facetPlus
                 if (!m_netHandle.PreFindFaceInfo(ref faceFindInstance)) return outparam;
 
                 STU_FACE_INFO_FIND_IN_PARAM inparam = new STU_FACE_INFO_FIND_IN_PARAM();
-                STU_FACE_INFO_FIND_OUT_PARAM outparam2 = new STU_FACE_INFO_FIND_OUT_PARAM();
+                STU_FACE_INFO_FIND_OUT_PARAM findOutParam = new STU_FACE_INFO_FIND_OUT_PARAM();
 
                 inparam.nFindInstance = faceFindInstance;
                 inparam.nGroupID = 1;
@@ -265,7 +265,7 @@ namespace facetPlus
                 inparam.condition.emSexType = EM_SEX_TYPE.ALL;
                 // 2023-12-18 add END
 
-                if (!m_netHandle.StartFindFaceInfo(ref inparam, ref outparam2)) return outparam;
+                if (!m_netHandle.StartFindFaceInfo(ref inparam, ref findOutParam)) return outparam;
 
                 UInt32 totalCnt = 0;
                 if (!m_netHandle.GetPersonCount(faceFindInstance, ref totalCnt)) return outparam;
