@@ -544,7 +544,7 @@ namespace FaceRecogMgr
 			// A downLoadSize of uint.MaxValue marks the end of the whole download rather than a
 			// byte count, so it must be checked before the ratio is taken. Otherwise the position
 			// is a fraction, e.g. 512 of 2048 bytes gives 0.25.
-			if (uint.MaxValue == (uint)downLoadSize)
+			if (uint.MaxValue == downLoadSize)
 			{
 				MessageBox.Show("下载文件完成！");
 				StopDownloadMultiFiles();
@@ -558,7 +558,7 @@ namespace FaceRecogMgr
 		/// </summary>
 		public void MultiFileDownLoadPosCallBack(long downLoadHandle, uint fileID, uint fileTotalSize, uint downLoadSize, int nError, System.IntPtr user, System.IntPtr reserved)
 		{
-			if (uint.MaxValue == (uint)downLoadSize)
+			if (uint.MaxValue == downLoadSize)
 			{
 				MessageBox.Show("下载文件完成！");
 				StopDownloadMultiFiles();
@@ -689,7 +689,7 @@ namespace FaceRecogMgr
 
 			if (0 != loginID)
 			{
-				NetClient.Net_LogoutDevice((uint)loginID);
+				NetClient.Net_LogoutDevice(loginID);
 				loginID = 0;
 			}
 
@@ -738,7 +738,7 @@ namespace FaceRecogMgr
 
 				// The play port is opened and playing before the network stream starts, so the
 				// first packets already have a decoder.
-				realplayID = NetClient.Net_RealPlay((uint)loginID, 0, IntPtr.Zero, emRealStreamType);
+				realplayID = NetClient.Net_RealPlay(loginID, 0, IntPtr.Zero, emRealStreamType);
 				var errCode = NetClient.Net_LastError();
 				Console.WriteLine("##############Net_RealPlay失敗"+errCode);
 				// If the network stream fails, the play port opened above is released again.
@@ -753,12 +753,12 @@ namespace FaceRecogMgr
 				// windows gets a stream with no data callback, so nothing reaches a decoder.
 				if (handle == PlayHwnd)
 				{
-					NetClient.Net_SetRealDataCallBack((uint)realplayID, _realDataCallBack, IntPtr.Zero);
+					NetClient.Net_SetRealDataCallBack(realplayID, _realDataCallBack, IntPtr.Zero);
 			
 				}
 				else if (handle == PtzPlayHwnd)
 				{
-					NetClient.Net_SetRealDataCallBack((uint)realplayID, _realDataCallBackPtz, IntPtr.Zero);
+					NetClient.Net_SetRealDataCallBack(realplayID, _realDataCallBackPtz, IntPtr.Zero);
 			
 				}
 			Console.WriteLine("##############延迟时间 200ms開始播放, 到达阈值 480ms开始稍微快放");
@@ -831,7 +831,7 @@ namespace FaceRecogMgr
 				return false;
 			}
 
-			return NetClient.Net_SetTalkBackCallBack((uint)TalkBackID, _realAudioCallBack, IntPtr.Zero);
+			return NetClient.Net_SetTalkBackCallBack(TalkBackID, _realAudioCallBack, IntPtr.Zero);
 		}
 	}
 }

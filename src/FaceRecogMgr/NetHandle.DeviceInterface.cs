@@ -489,7 +489,7 @@ namespace FaceRecogMgr
 
             // The raw event code is cast straight to the enum. A code the enum does not know falls
             // to the default branch, which leaves every output at its initial value.
-            EM_ALARM_EVENT_TYPE dwAlarmEvent = (EM_ALARM_EVENT_TYPE)(int)_dwAlarmEvent;
+            EM_ALARM_EVENT_TYPE dwAlarmEvent = (EM_ALARM_EVENT_TYPE)_dwAlarmEvent;
 
             switch (dwAlarmEvent)
             {
