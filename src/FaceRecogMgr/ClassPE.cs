@@ -152,9 +152,6 @@ namespace FaceRecogMgr
             // the unmanaged buffer below.
             findResultOutParam.stPersonFaceInfoArr = new STU_PERSON_FACE_INFO[64];
 
-            int size = System.Runtime.InteropServices.Marshal.SizeOf(new STU_PERSON_FACE_INFO());
-            int len = findResultOutParam.stPersonFaceInfoArr.Length;
-
             //总的size ,一块连续堆内存
             IntPtr buffer = Marshal.AllocHGlobal
                 (Marshal.SizeOf(findResultOutParam));  //作为输出

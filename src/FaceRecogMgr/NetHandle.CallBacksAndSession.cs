@@ -26,8 +26,7 @@ namespace FaceRecogMgr
 				param.size = bufSize;
 
 				// ファイル名 氏名_文号
-				string fileName = string.Format("{0}_{1}", stuEvent.stuIDCardInfo.szName, stuEvent.stuIDCardInfo.szCode);
-				param.file_name = fileName;
+				param.file_name = string.Format("{0}_{1}", stuEvent.stuIDCardInfo.szName, stuEvent.stuIDCardInfo.szCode);
 
 				param.name = stuEvent.stuIDCardInfo.szName;
 				param.code = stuEvent.stuIDCardInfo.szCode;
@@ -69,8 +68,7 @@ namespace FaceRecogMgr
 				Marshal.Copy(buffer, param.buffer, 0, bufSize);
 
 				// ファイル名 氏名_文号
-				string fileName = string.Format("{0}_{1}", cmpData.stuCardInfo.szName, cmpData.stuCardInfo.szCode);
-				param.file_name = fileName;
+				param.file_name = string.Format("{0}_{1}", cmpData.stuCardInfo.szName, cmpData.stuCardInfo.szCode);
 
 				param.name = cmpData.stuCardInfo.szName;
 				param.code = cmpData.stuCardInfo.szCode;
@@ -609,7 +607,7 @@ namespace FaceRecogMgr
 			double totalSeconds = endTime.Subtract(startTime).TotalSeconds * fpos;
 			DateTime midSeconds = startTime.AddSeconds(totalSeconds);
 
-			STU_TIME midTime = new STU_TIME()
+			return new STU_TIME()
 			{
 				year = (uint)midSeconds.Year,
 				month = (uint)midSeconds.Month,
@@ -618,7 +616,6 @@ namespace FaceRecogMgr
 				minute = (uint)midSeconds.Minute,
 				second = (uint)midSeconds.Second,
 			};
-			return midTime;
 		}
 
 		/// <summary>
@@ -801,10 +798,9 @@ namespace FaceRecogMgr
 				return false;
 			}
 
-			IntPtr ptrUser = IntPtr.Zero;
 			// Talkback uses the audio callback stored in _realAudioCallBack, and the call is given
 			// 5000u. A returned ID of zero means the start failed.
-			TalkBackID = NetClient.Net_StartTalkBack(loginID, 0, EM_REALAUDIO_STREAM_TYPE.NORMAL, _realAudioCallBack, ptrUser, 5000u, 0);
+			TalkBackID = NetClient.Net_StartTalkBack(loginID, 0, EM_REALAUDIO_STREAM_TYPE.NORMAL, _realAudioCallBack, IntPtr.Zero, 5000u, 0);
 			return (0 != TalkBackID);
 		}
 		

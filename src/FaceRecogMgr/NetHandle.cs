@@ -263,9 +263,7 @@ namespace FaceRecogMgr
                     // The whole file is read into memory first, so no file handle stays open after
                     // this call. The memory stream is left open, as GDI+ reads it for the image's
                     // whole life.
-                    Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(m_Params.face_images[i])));
-
-                    imgList.Add(img);
+                    imgList.Add(Image.FromStream(new MemoryStream(File.ReadAllBytes(m_Params.face_images[i]))));
                 }
             }
             return imgList;
@@ -291,9 +289,7 @@ namespace FaceRecogMgr
         {
             lock (m_Params.cloud_bk_image)
             {
-                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
-
-                m_Params.cloud_bk_image = img;
+                m_Params.cloud_bk_image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
 
                 if (null != m_Params.sl_ShowCloudRealLoadBackgroundImageCb)
                 {
@@ -338,9 +334,7 @@ namespace FaceRecogMgr
         {
             lock (m_Params.realLoad_bk_image)
             {
-                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
-
-                m_Params.realLoad_bk_image = img;
+                m_Params.realLoad_bk_image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
 
                 if (null != m_Params.sl_ShowRealLoadBackgroundImageCb)
                 {
@@ -353,9 +347,7 @@ namespace FaceRecogMgr
         {
             lock(m_Params.offline_bk_image)
             {
-                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
-
-                m_Params.offline_bk_image = img;
+                m_Params.offline_bk_image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
 
                 if (null != m_Params.sl_ShowOfflineLoadBackgroundImageCb)
                 {
@@ -398,9 +390,7 @@ namespace FaceRecogMgr
         {
             lock (m_Params.cloud_bk_image)
             {
-                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
-                
-                m_Params.cloud_bk_image = img;
+                m_Params.cloud_bk_image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
             }
         }
 
@@ -418,9 +408,7 @@ namespace FaceRecogMgr
                 for (int i = 0; i < m_Params.face_images_cloud.Capacity; i++)
                {
                     if (i >= m_Params.face_images_cloud.Count) return resultList;
-                    Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(m_Params.face_images_cloud[i])));
-
-                    resultList.Add(img);
+                    resultList.Add(Image.FromStream(new MemoryStream(File.ReadAllBytes(m_Params.face_images_cloud[i]))));
                 }
             }
 

@@ -30,8 +30,7 @@ namespace FaceRecogMgr.SDK
       if (res["result"])
       {
         // Only the first element is read at each level of content and PassTimes.
-        var configData = res["params"]["content"][0][0]["PassTimes"][0]["AccessType"];
-        sResult = configData.ToString();
+        sResult = res["params"]["content"][0][0]["PassTimes"][0]["AccessType"].ToString();
       }
       else
       {

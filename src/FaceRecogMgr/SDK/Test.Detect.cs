@@ -49,8 +49,7 @@ namespace FaceRecogMgr.SDK
                 {
                     // The stranger setting is read from AccessTypeNew in the first PassTimes entry
                     // of the DoorGlobalTime config.
-                    dynamic permitStranger = parsedJSON["params"]["content"][0][0]["PassTimes"][0]["AccessTypeNew"];
-                    getPermitStranger = permitStranger.ToString();
+                    getPermitStranger = parsedJSON["params"]["content"][0][0]["PassTimes"][0]["AccessTypeNew"].ToString();
                 }
                 else
                 {
@@ -84,8 +83,7 @@ namespace FaceRecogMgr.SDK
                 parsedJSON = DynamicJson.Parse(res_str);
                 if (parsedJSON["result"])
                 {
-                    dynamic getAccessType1 = parsedJSON["params"]["content"][0][0]["PassTimes"][0]["AccessType"];
-                    getAccessType = getAccessType1.ToString();
+                    getAccessType = parsedJSON["params"]["content"][0][0]["PassTimes"][0]["AccessType"].ToString();
                 }
                 else
                 {
@@ -117,8 +115,7 @@ namespace FaceRecogMgr.SDK
                 {
                     // For TempDetectConfig, content is an object rather than a nested array, so
                     // DetectMode is read directly.
-                    dynamic tempResultInt = parsedJSON["params"]["content"]["DetectMode"];
-                    tempDetect = tempResultInt.ToString();
+                    tempDetect = parsedJSON["params"]["content"]["DetectMode"].ToString();
                 }
                 else
                 {
@@ -149,8 +146,7 @@ namespace FaceRecogMgr.SDK
                 if (parsedJSON["result"])
                 {
                     // The mask setting uses the same DetectMode key, but under MaskDetectConfig.
-                    dynamic maskResultInt = parsedJSON["params"]["content"]["DetectMode"];
-                    maskDetect = maskResultInt.ToString();
+                    maskDetect = parsedJSON["params"]["content"]["DetectMode"].ToString();
                 }
                 else
                 {

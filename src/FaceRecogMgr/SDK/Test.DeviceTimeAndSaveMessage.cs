@@ -78,8 +78,7 @@ namespace FaceRecogMgr.SDK
             {
                 try
                 {
-                    dynamic content = res["params"]["content"]["Message"];
-                    string contentStr = content.ToString();
+                    string contentStr = res["params"]["content"]["Message"].ToString();
                     if(!string.IsNullOrWhiteSpace(contentStr))
                     {
                         // The store is one string of key=value pairs joined by commas. A repeated

@@ -36,8 +36,7 @@ namespace FaceRecogMgr.SDK
             {
                 // On success the value is read from params.content.DetectMode, so that path must
                 // be present in the reply.
-                var ppp = json["params"]["content"]["DetectMode"];
-                ret = ppp.ToString();
+                ret = json["params"]["content"]["DetectMode"].ToString();
             }
             else
             {
@@ -70,8 +69,7 @@ namespace FaceRecogMgr.SDK
             dynamic json = DynamicJson.Parse(res_str);
             if ((bool)json["result"])
             {
-                var ppp = json["params"]["content"]["DetectMode"];
-                ret = ppp.ToString();
+                ret = json["params"]["content"]["DetectMode"].ToString();
             }
             else
             {

@@ -38,8 +38,7 @@ namespace FaceRecogMgr.SDK
             // read; its AccessTypeNew value is returned as a string.
             if ((bool)rp["result"])
             {
-                var passTimes = rp["params"]["content"][0][0]["PassTimes"][0]["AccessTypeNew"];
-                passType = passTimes.ToString();
+                passType = rp["params"]["content"][0][0]["PassTimes"][0]["AccessTypeNew"].ToString();
 
             }
             else
