@@ -604,17 +604,17 @@ namespace FaceRecogMgr
 			DateTime startTime = new DateTime((int)start.year, (int)start.month, (int)start.day, (int)start.hour, (int)start.minute, (int)start.second);
 			DateTime endTime = new DateTime((int)end.year, (int)end.month, (int)end.day, (int)end.hour, (int)end.minute, (int)end.second);
 
-			double totalSeconds = endTime.Subtract(startTime).TotalSeconds * fpos;
-			DateTime midSeconds = startTime.AddSeconds(totalSeconds);
+			double secondsFromStart = endTime.Subtract(startTime).TotalSeconds * fpos;
+			DateTime midDateTime = startTime.AddSeconds(secondsFromStart);
 
 			return new STU_TIME()
 			{
-				year = (uint)midSeconds.Year,
-				month = (uint)midSeconds.Month,
-				day = (uint)midSeconds.Day,
-				hour = (uint)midSeconds.Hour,
-				minute = (uint)midSeconds.Minute,
-				second = (uint)midSeconds.Second,
+				year = (uint)midDateTime.Year,
+				month = (uint)midDateTime.Month,
+				day = (uint)midDateTime.Day,
+				hour = (uint)midDateTime.Hour,
+				minute = (uint)midDateTime.Minute,
+				second = (uint)midDateTime.Second,
 			};
 		}
 

@@ -981,7 +981,7 @@ namespace FaceRecogMgr
                 return false;
             }
 
-            byte[] bytesPmt;
+            byte[] replyBytes;
             // The request is copied as UTF-8 bytes with a NUL after them, the same encoding the
             // reply is read in, and its length is passed as that byte count without the NUL.
             byte[] requestBytes = Encoding.UTF8.GetBytes(request + "\0");
@@ -1007,13 +1007,13 @@ namespace FaceRecogMgr
 
                 // The whole buffer is copied, not just the bytes the device wrote. Anything after
                 // the reply's NUL is whatever AllocHGlobal left there and is not decoded below.
-                bytesPmt = new byte[replyLength];
+                replyBytes = new byte[replyLength];
 
                 // Copying byte by byte keeps the managed array exactly replyLength long. That lets
                 // the native memory be freed in the finally block before any decoding starts.
                 for (int i = 0; i < replyLength; i++)
                 {
-                    bytesPmt[i] = Marshal.ReadByte(replyPtr, i);
+                    replyBytes[i] = Marshal.ReadByte(replyPtr, i);
                 }
             }
             catch
@@ -1032,10 +1032,10 @@ namespace FaceRecogMgr
             try
             {
                 // The reply bytes up to the device's NUL terminator are read as UTF-8 and turned
-                // into UTF-16 so they can become a .NET string. With a zero replyLength, bytesPmt
+                // into UTF-16 so they can become a .NET string. With a zero replyLength, replyBytes
                 // is empty and the reply comes back as an empty string.
-                int replyEnd = Array.IndexOf(bytesPmt, (byte)0);
-                byte[] textBytes = Encoding.Convert(Encoding.UTF8, Encoding.Unicode, bytesPmt, 0, replyEnd < 0 ? bytesPmt.Length : replyEnd);
+                int replyEnd = Array.IndexOf(replyBytes, (byte)0);
+                byte[] textBytes = Encoding.Convert(Encoding.UTF8, Encoding.Unicode, replyBytes, 0, replyEnd < 0 ? replyBytes.Length : replyEnd);
                 char[] textChar = new char[Encoding.Unicode.GetCharCount(textBytes, 0, textBytes.Length)];
                 Encoding.Unicode.GetChars(textBytes, 0, textBytes.Length, textChar, 0);
 

@@ -18,14 +18,14 @@ namespace FaceRecogMgr.SDK
             // session is kept between calls.
             httpCli.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
 
-            string m_req_str;
+            string req;
             // Both calls go in one multicall, with the time zone set before the clock. Each inner
             // call and the outer call take their own packet ID. The time is sent as local
             // wall-clock text with no offset.
-            m_req_str = "{\"method\":\"specific.multicall\",\"params\":[{\"method\":\"configCentre.setConfig\",\"params\":{\"name\":\"Locales\",\"content\":{\"TimeZone\":\"" + tmzone + "\"},\"execute\":[\"delaySave\"]},\"id\":" + Global.GetPacketID().ToString() + "},{\"method\":\"global.setTime\",\"params\":{\"time\":\"" + tm.ToString("yyyy-MM-dd HH:mm:ss") + "\"},\"id\":" + Global.GetPacketID().ToString() + "}],\"id\":" + Global.GetPacketID().ToString() + "}";
+            req = "{\"method\":\"specific.multicall\",\"params\":[{\"method\":\"configCentre.setConfig\",\"params\":{\"name\":\"Locales\",\"content\":{\"TimeZone\":\"" + tmzone + "\"},\"execute\":[\"delaySave\"]},\"id\":" + Global.GetPacketID().ToString() + "},{\"method\":\"global.setTime\",\"params\":{\"time\":\"" + tm.ToString("yyyy-MM-dd HH:mm:ss") + "\"},\"id\":" + Global.GetPacketID().ToString() + "}],\"id\":" + Global.GetPacketID().ToString() + "}";
 
             string res_str;
-            res_str = httpCli.Rpc(m_req_str);
+            res_str = httpCli.Rpc(req);
             if (string.IsNullOrEmpty(res_str))
             {
                 Console.WriteLine("##########fail m_httpCli.Rpc(req) IsNullOrEmpty(res_str)");
@@ -53,8 +53,8 @@ namespace FaceRecogMgr.SDK
             MyHttpClient httpCli = new MyHttpClient(m_ch);
             httpCli.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
             //params->content->Message
-            string m_req_str;
-            m_req_str = "{"+
+            string req;
+            req = "{"+
                 "\"method\":\"configCentre.getConfig\","+
                 "\"params\":{ "+
                 " \"name\":\"SaveMessage\""+
@@ -62,7 +62,7 @@ namespace FaceRecogMgr.SDK
                 "\"id\":" + Global.GetPacketID().ToString() + "}";
 
             string res_str;
-            res_str = httpCli.Rpc(m_req_str);
+            res_str = httpCli.Rpc(req);
             if (string.IsNullOrEmpty(res_str))
             {
                 Console.WriteLine("##########fail m_httpCli.Rpc(req) IsNullOrEmpty(res_str)");
@@ -159,7 +159,7 @@ namespace FaceRecogMgr.SDK
             MyHttpClient httpCli = new MyHttpClient(m_ch);
             httpCli.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
 
-            string m_req_str;
+            string req;
             StringBuilder stb = new StringBuilder();
             foreach (var item in res)
             {
@@ -175,7 +175,7 @@ namespace FaceRecogMgr.SDK
                 stb.Append("=");
                 stb.Append(item.Value.Replace("\\", "\\\\").Replace(",", "，").Replace("=", "＝").Replace("\"", "”"));
             }
-            m_req_str = "{" +
+            req = "{" +
                 "\"method\":\"configCentre.setConfig\"," +
                 "\"params\":{ " +
                 " \"name\":\"SaveMessage\", " +
@@ -184,7 +184,7 @@ namespace FaceRecogMgr.SDK
                 "\"id\":" + Global.GetPacketID().ToString() + "}";
 
             string result;
-            result = httpCli.Rpc(m_req_str);
+            result = httpCli.Rpc(req);
             if (string.IsNullOrEmpty(result))
             {
                 Console.WriteLine("##########fail m_httpCli.Rpc(req) IsNullOrEmpty(res_str)");

@@ -30,12 +30,12 @@ namespace FaceRecogMgr.SDK
             int rem;
             // Pages of 1000 are rounded up: recordCount 2500 gives 2 full pages with remainder
             // 500, so 3 requests, and the last one reads only 500 records.
-            int result = Math.DivRem(recordCount, 1000, out rem);//remainder
+            int pageCount = Math.DivRem(recordCount, 1000, out rem);//remainder
             if (rem != 0)
             {
-                result = result + 1;
+                pageCount = pageCount + 1;
             }
-            for (int i = 0; i < result; i++)
+            for (int i = 0; i < pageCount; i++)
             {
                 req = @"{""method"":""accessRecord.find"",""params"":{""Condition"":{""AccessType"":""Face"",""StartTime"":" + startDateTime.ToString() + @",""EndTime"":" + endDateTime.ToString() + @",""Offset"":" + offset.ToString() + @",""Limit"":" + 1000 + @"}},""id"":" + sdk.cs.http.Global.GetPacketID() + @"}";
                 res_str = cli.Rpc(req);
@@ -53,11 +53,11 @@ namespace FaceRecogMgr.SDK
                 if (isSuccess && records != null)//Records[]不在結果も想定内
                 {
                     // With a single page, exactly recordCount entries are read.
-                    if (result == 1)
+                    if (pageCount == 1)
                     {
                         resulitRecordCount = recordCount;
                     }
-                    else if (result - (i + 1) == 0 && rem != 0)//last
+                    else if (pageCount - (i + 1) == 0 && rem != 0)//last
                     {
                         resulitRecordCount = rem;
                     }
@@ -96,7 +96,7 @@ namespace FaceRecogMgr.SDK
                         // requested.
                         break;
                     }
-                    string dyna = j["error"]["code"];//期間分終わったか、期間内に履歴がまったくない場合はrecodeCountが1000未満でもerrorが返る
+                    string errorCode = j["error"]["code"];//期間分終わったか、期間内に履歴がまったくない場合はrecodeCountが1000未満でもerrorが返る
                 }
                 offset = offset + 1000;
             }

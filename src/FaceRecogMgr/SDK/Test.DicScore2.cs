@@ -28,9 +28,9 @@ namespace FaceRecogMgr.SDK
             {
             Console.WriteLine("参照");
             Dictionary<String, double> dicScore2 = new Dictionary<string, double>(); ;
-            MyHttpClient m_httpCli = new MyHttpClient(ch);
+            MyHttpClient httpCli = new MyHttpClient(ch);
 
-            m_httpCli.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
+            httpCli.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
 
             int Offset = 0;
             int max = 0;
@@ -48,7 +48,7 @@ namespace FaceRecogMgr.SDK
 
 
                 req = "{\"method\":\"accessRecord.find\",\"params\":{\"Condition\":{\"AccessType\":\"Face\",\"StartTime\":" + startDateTime.ToString() + ",\"EndTime\":" + endDateTime.ToString() + ",\"Offset\":" + Offset.ToString() + ",\"Limit\":1000}},\"id\":" + sdk.cs.http.Global.GetPacketID() + "}";
-                res_str = m_httpCli.Rpc(req);
+                res_str = httpCli.Rpc(req);
 
                 if (string.IsNullOrEmpty(res_str))
                     {
@@ -60,25 +60,25 @@ namespace FaceRecogMgr.SDK
                 dynamic json = DynamicJson.Parse(res_str);//json文字列
                 bool result = (bool)json["result"];
 
-                var aa = json["params"]["Records"];
+                var records = json["params"]["Records"];
 
                 Double SearchScore = -1;
                 string Time = "";
-                if (aa == null)
+                if (records == null)
                     {
                     break;
                     }
                 else
                     {
-                    if (result == true && aa != null)
+                    if (result == true && records != null)
                         {
 
                         for (int i = 0; i < 1000; i++)
                             {
                             try
                                 {
-                                int dd = (int)json["params"]["Records"][i]["Time"];
-                                DateTime t = DateTimeOffset.FromUnixTimeSeconds(dd).LocalDateTime;
+                                int unixTime = (int)json["params"]["Records"][i]["Time"];
+                                DateTime t = DateTimeOffset.FromUnixTimeSeconds(unixTime).LocalDateTime;
                                 // The key is the local time in the current culture's default
                                 // format.
                                 Time = t.ToString();

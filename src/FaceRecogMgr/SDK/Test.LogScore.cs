@@ -16,19 +16,19 @@ namespace FaceRecogMgr.SDK
 			MyHttpClient httpClient = new MyHttpClient(ch);
 			httpClient.TryDigest(this.m_ip, this.m_httpPort, this.m_userName, this.m_password, getNewSessionID());
 
-			string text = "{\"method\":\"accessRecord.find\",\"params\":{\"Condition\":{\"AccessType\":\"Face\",\"StartTime\":" + startDateTime.ToString() + ",\"EndTime\":" + endDateTime.ToString() + ",\"Offset\":0,\"Limit\":1000}},\"id\":" + Global.GetPacketID().ToString() + "}";
-			string text2 = httpClient.Rpc(text);
+			string req = "{\"method\":\"accessRecord.find\",\"params\":{\"Condition\":{\"AccessType\":\"Face\",\"StartTime\":" + startDateTime.ToString() + ",\"EndTime\":" + endDateTime.ToString() + ",\"Offset\":0,\"Limit\":1000}},\"id\":" + Global.GetPacketID().ToString() + "}";
+			string res_str = httpClient.Rpc(req);
 
-			if (string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(res_str))
 			{
 				Console.WriteLine("##########fail m_httpCli.Rpc(req) IsNullOrEmpty(res_str) :logScore : ");
 				return -1.0;
 			}
-			var val = DynamicJson.Parse(text2);
-			bool flag = val["result"];
-			var obj = val["params"]["Records"];
-			double num = -1.0;
-			if (flag && obj != null)
+			var res = DynamicJson.Parse(res_str);
+			bool isSuccess = res["result"];
+			var records = res["params"]["Records"];
+			double score = -1.0;
+			if (isSuccess && records != null)
 			{
 				for (int i = 0; i < recordCount; i++)
 				{
@@ -38,7 +38,7 @@ namespace FaceRecogMgr.SDK
 					DateTime time;
 					try
 					{
-						time = DateTimeOffset.FromUnixTimeSeconds((int)val["params"]["Records"][i]["Time"]).LocalDateTime;
+						time = DateTimeOffset.FromUnixTimeSeconds((int)res["params"]["Records"][i]["Time"]).LocalDateTime;
 					}
 					catch (Exception)
 					{
@@ -48,7 +48,7 @@ namespace FaceRecogMgr.SDK
 					{
 						try
 						{
-							num = val["params"]["Records"][i]["AccessInfo"]["SearchScore"];
+							score = res["params"]["Records"][i]["AccessInfo"]["SearchScore"];
 						}
 						catch (Exception)
 						{
@@ -56,11 +56,11 @@ namespace FaceRecogMgr.SDK
 					}
 				}
 			}
-			else if (obj != null)
+			else if (records != null)
 			{
-				string text3 = val["error"]["code"];
+				string code = res["error"]["code"];
 			}
-			return num;
+			return score;
 		}
 	}
 }

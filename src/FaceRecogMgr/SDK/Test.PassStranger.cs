@@ -16,13 +16,13 @@ namespace FaceRecogMgr.SDK
 
             // Each call builds a new client for channel ch and re-authenticates with a fresh
             // session id from getNewSessionID, so no session state carries over between queries.
-            sdk.cs.http.MyHttpClient m_httpCli = new sdk.cs.http.MyHttpClient(ch);
-            m_httpCli.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
+            sdk.cs.http.MyHttpClient httpCli = new sdk.cs.http.MyHttpClient(ch);
+            httpCli.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
             string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"}" +
              ",\"id\":" + sdk.cs.http.Global.GetPacketID().ToString() + "}";
 
 
-            string res_str = m_httpCli.Rpc(req);
+            string res_str = httpCli.Rpc(req);
 
             // An empty or null reply means the terminal did not answer; null is returned so
             // callers can tell it apart from a real access type.

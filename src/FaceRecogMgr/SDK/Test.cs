@@ -106,8 +106,8 @@ namespace FaceRecogMgr.SDK
             // Batches the time read and the Locales config read into one specific.multicall, so
             // both come over a single digest session. Each inner call and the outer call draw
             // their own packet id.
-            string req2 = "{\"method\":\"specific.multicall\",\"params\":[{\"method\":\"global.getTime\",\"params\":null,\"id\":" + sdk.cs.http.Global.GetPacketID() + "},{\"method\":\"configCentre.getConfig\",\"params\":{\"name\":\"Locales\"},\"id\":" + sdk.cs.http.Global.GetPacketID() + "}],\"id\":" + sdk.cs.http.Global.GetPacketID() + "}";
-            var res_str = httpCli.Rpc(req2);
+            string req = "{\"method\":\"specific.multicall\",\"params\":[{\"method\":\"global.getTime\",\"params\":null,\"id\":" + sdk.cs.http.Global.GetPacketID() + "},{\"method\":\"configCentre.getConfig\",\"params\":{\"name\":\"Locales\"},\"id\":" + sdk.cs.http.Global.GetPacketID() + "}],\"id\":" + sdk.cs.http.Global.GetPacketID() + "}";
+            var res_str = httpCli.Rpc(req);
             if (string.IsNullOrEmpty(res_str))
             {
                 tmz = "";
