@@ -26,8 +26,7 @@ namespace FaceRecogMgr
 				param.size = bufSize;
 
 				// ファイル名 氏名_文号
-				string fileName = string.Format("{0}_{1}", stuEvent.stuIDCardInfo.szName, stuEvent.stuIDCardInfo.szCode);
-				param.file_name = fileName;
+				param.file_name = string.Format("{0}_{1}", stuEvent.stuIDCardInfo.szName, stuEvent.stuIDCardInfo.szCode);
 
 				param.name = stuEvent.stuIDCardInfo.szName;
 				param.code = stuEvent.stuIDCardInfo.szCode;
@@ -69,8 +68,7 @@ namespace FaceRecogMgr
 				Marshal.Copy(buffer, param.buffer, 0, bufSize);
 
 				// ファイル名 氏名_文号
-				string fileName = string.Format("{0}_{1}", cmpData.stuCardInfo.szName, cmpData.stuCardInfo.szCode);
-				param.file_name = fileName;
+				param.file_name = string.Format("{0}_{1}", cmpData.stuCardInfo.szName, cmpData.stuCardInfo.szCode);
 
 				param.name = cmpData.stuCardInfo.szName;
 				param.code = cmpData.stuCardInfo.szCode;
@@ -544,7 +542,7 @@ namespace FaceRecogMgr
 			// A downLoadSize of uint.MaxValue marks the end of the whole download rather than a
 			// byte count, so it must be checked before the ratio is taken. Otherwise the position
 			// is a fraction, e.g. 512 of 2048 bytes gives 0.25.
-			if (uint.MaxValue == (uint)downLoadSize)
+			if (uint.MaxValue == downLoadSize)
 			{
 				MessageBox.Show("下载文件完成！");
 				StopDownloadMultiFiles();
@@ -558,7 +556,7 @@ namespace FaceRecogMgr
 		/// </summary>
 		public void MultiFileDownLoadPosCallBack(long downLoadHandle, uint fileID, uint fileTotalSize, uint downLoadSize, int nError, System.IntPtr user, System.IntPtr reserved)
 		{
-			if (uint.MaxValue == (uint)downLoadSize)
+			if (uint.MaxValue == downLoadSize)
 			{
 				MessageBox.Show("下载文件完成！");
 				StopDownloadMultiFiles();
@@ -606,19 +604,18 @@ namespace FaceRecogMgr
 			DateTime startTime = new DateTime((int)start.year, (int)start.month, (int)start.day, (int)start.hour, (int)start.minute, (int)start.second);
 			DateTime endTime = new DateTime((int)end.year, (int)end.month, (int)end.day, (int)end.hour, (int)end.minute, (int)end.second);
 
-			double totalSeconds = endTime.Subtract(startTime).TotalSeconds * fpos;
-			DateTime midSeconds = startTime.AddSeconds(totalSeconds);
+			double secondsFromStart = endTime.Subtract(startTime).TotalSeconds * fpos;
+			DateTime midDateTime = startTime.AddSeconds(secondsFromStart);
 
-			STU_TIME midTime = new STU_TIME()
+			return new STU_TIME()
 			{
-				year = (uint)midSeconds.Year,
-				month = (uint)midSeconds.Month,
-				day = (uint)midSeconds.Day,
-				hour = (uint)midSeconds.Hour,
-				minute = (uint)midSeconds.Minute,
-				second = (uint)midSeconds.Second,
+				year = (uint)midDateTime.Year,
+				month = (uint)midDateTime.Month,
+				day = (uint)midDateTime.Day,
+				hour = (uint)midDateTime.Hour,
+				minute = (uint)midDateTime.Minute,
+				second = (uint)midDateTime.Second,
 			};
-			return midTime;
 		}
 
 		/// <summary>
@@ -689,7 +686,7 @@ namespace FaceRecogMgr
 
 			if (0 != loginID)
 			{
-				NetClient.Net_LogoutDevice((uint)loginID);
+				NetClient.Net_LogoutDevice(loginID);
 				loginID = 0;
 			}
 
@@ -738,7 +735,7 @@ namespace FaceRecogMgr
 
 				// The play port is opened and playing before the network stream starts, so the
 				// first packets already have a decoder.
-				realplayID = NetClient.Net_RealPlay((uint)loginID, 0, IntPtr.Zero, emRealStreamType);
+				realplayID = NetClient.Net_RealPlay(loginID, 0, IntPtr.Zero, emRealStreamType);
 				var errCode = NetClient.Net_LastError();
 				Console.WriteLine("##############Net_RealPlay失敗"+errCode);
 				// If the network stream fails, the play port opened above is released again.
@@ -753,12 +750,12 @@ namespace FaceRecogMgr
 				// windows gets a stream with no data callback, so nothing reaches a decoder.
 				if (handle == PlayHwnd)
 				{
-					NetClient.Net_SetRealDataCallBack((uint)realplayID, _realDataCallBack, IntPtr.Zero);
+					NetClient.Net_SetRealDataCallBack(realplayID, _realDataCallBack, IntPtr.Zero);
 			
 				}
 				else if (handle == PtzPlayHwnd)
 				{
-					NetClient.Net_SetRealDataCallBack((uint)realplayID, _realDataCallBackPtz, IntPtr.Zero);
+					NetClient.Net_SetRealDataCallBack(realplayID, _realDataCallBackPtz, IntPtr.Zero);
 			
 				}
 			Console.WriteLine("##############延迟时间 200ms開始播放, 到达阈值 480ms开始稍微快放");
@@ -801,10 +798,9 @@ namespace FaceRecogMgr
 				return false;
 			}
 
-			IntPtr ptrUser = IntPtr.Zero;
 			// Talkback uses the audio callback stored in _realAudioCallBack, and the call is given
 			// 5000u. A returned ID of zero means the start failed.
-			TalkBackID = NetClient.Net_StartTalkBack(loginID, 0, EM_REALAUDIO_STREAM_TYPE.NORMAL, _realAudioCallBack, ptrUser, 5000u, 0);
+			TalkBackID = NetClient.Net_StartTalkBack(loginID, 0, EM_REALAUDIO_STREAM_TYPE.NORMAL, _realAudioCallBack, IntPtr.Zero, 5000u, 0);
 			return (0 != TalkBackID);
 		}
 		
@@ -831,7 +827,7 @@ namespace FaceRecogMgr
 				return false;
 			}
 
-			return NetClient.Net_SetTalkBackCallBack((uint)TalkBackID, _realAudioCallBack, IntPtr.Zero);
+			return NetClient.Net_SetTalkBackCallBack(TalkBackID, _realAudioCallBack, IntPtr.Zero);
 		}
 	}
 }
