@@ -62,69 +62,69 @@ namespace facetPlus
 
             // Creates the b-PAC document through COM late binding by ProgID, so every member call
             // below is resolved at run time with dynamic.
-            object doc = Activator.CreateInstance(Type.GetTypeFromProgID("bpac.Document"));
+            dynamic doc = Activator.CreateInstance(Type.GetTypeFromProgID("bpac.Document"));
             try
             {
 
                 //テンプレートファイルを開く
-                if (((((dynamic)doc).Open(print_path))) != false)
+                if (doc.Open(print_path) != false)
                 {
 
                     //日時をテンプレートに送る（存在を確認してから):date(日時)
-                    if (((dynamic)doc).GetObject("entryDate") != null)
+                    if (doc.GetObject("entryDate") != null)
                     {
-                        ((dynamic)doc).GetObject("entryDate").Text = date;
+                        doc.GetObject("entryDate").Text = date;
                     }
 
                     //IDをテンプレートに送る（存在を確認してから):
-                    if (((dynamic)doc).GetObject("id") != null)
+                    if (doc.GetObject("id") != null)
                     {
-                        ((dynamic)doc).GetObject("id").Text = id;
+                        doc.GetObject("id").Text = id;
                     }
 
                     //氏名をテンプレートに送る（存在を確認してから):
-                    if (((dynamic)doc).GetObject("name") != null)
+                    if (doc.GetObject("name") != null)
                     {
-                        ((dynamic)doc).GetObject("name").Text = Name;
+                        doc.GetObject("name").Text = Name;
                     }
 
                     //マスク着用をテンプレートに送る（存在を確認してから):
-                    if (((dynamic)doc).GetObject("mask") != null)
+                    if (doc.GetObject("mask") != null)
                     {
-                        ((dynamic)doc).GetObject("mask").Text = mask;
+                        doc.GetObject("mask").Text = mask;
                     }
 
                     //温度をテンプレートに送る（存在を確認してから):
-                    if (((dynamic)doc).GetObject("temp") != null)
+                    if (doc.GetObject("temp") != null)
                     {
-                        ((dynamic)doc).GetObject("temp").Text = ondo;
+                        doc.GetObject("temp").Text = ondo;
                     }
 
                     //ターミナル番号をテンプレートに送る（存在を確認してから):
-                    if (((dynamic)doc).GetObject("TerminalNum") != null)
+                    if (doc.GetObject("TerminalNum") != null)
                     {
-                        ((dynamic)doc).GetObject("TerminalNum").Text = terminalNum;
+                        doc.GetObject("TerminalNum").Text = terminalNum;
                     }
 
                     /*
                      * sign項目にpermit変数で入室許可/入室不可を振り分けてテンプレートに送る
                      * */
-                    if (((dynamic)doc).GetObject("sign") != null)
+                    if (doc.GetObject("sign") != null)
                     {
                         if (permit == true)
                         {
-                            ((dynamic)doc).GetObject("sign").Text = sign_permit;
+                            doc.GetObject("sign").Text = sign_permit;
                         }
                         else
                         {
-                            ((dynamic)doc).GetObject("sign").Text =sign_Notpermit;
+                            doc.GetObject("sign").Text =sign_Notpermit;
                         }
                     }
 
-                    ((dynamic)doc).StartPrint("", 0);       //プリント開始
-                    ((dynamic)doc).PrintOut(1, 0);          //プリント
-                    ((dynamic)doc).EndPrint();              //プリント終了
-                    ((dynamic)doc).Close();                 //テンプレートファイルを閉じる
+                    doc.StartPrint("", 0);       //プリント開始
+                    doc.PrintOut(1, 0);          //プリント
+                    doc.EndPrint();              //プリント終了
+                    doc.Close();                 //テンプレートファイルを閉じる
                 }
                 else
                 {
