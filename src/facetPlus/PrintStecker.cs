@@ -8,7 +8,7 @@ namespace facetPlus
         /// Empty or null ID and name print as unregistered; the sign field gets the admit or refuse
         /// text from settings according to permit.
         /// </summary>
-        public void print(string entry, string ID, string name, double temp, string chkMask, string num, Boolean permit)
+        public void print(string entry, string ID, string name, double temp, string chkMask, string terminalNum, Boolean permit)
         {
             string path = Properties.Settings.Default.print_directry;
             // Assumes entry holds at least 19 characters and keeps only the first 19; a shorter
@@ -56,9 +56,6 @@ namespace facetPlus
             {
                 mask = "無";
             }
-
-            string terminalNum = num;
-
 
             // Creates the b-PAC document through COM late binding by ProgID, so every member call
             // below is resolved at run time with dynamic.
