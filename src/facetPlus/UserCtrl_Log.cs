@@ -356,7 +356,7 @@ namespace facetPlus
             }
             else
             {
-                SetFataFilter();
+                SetDataFilter();
             }
 
             this.dgvGateLog.EnableHeadersVisualStyles = false;      // ヘッダーうえの文字色
@@ -387,7 +387,7 @@ namespace facetPlus
         /// Builds a DataView row-filter expression, not SQL, over the query aliases. Each checked
         /// condition is joined with AND.
         /// </summary>
-        private void SetFataFilter()
+        private void SetDataFilter()
         {
             string filter__ = "";
 
@@ -603,7 +603,7 @@ namespace facetPlus
         //
         private void SetLogCSVFilter()
         {
-            // Same period test as SetFataFilter, with no other conditions.
+            // Same period test as SetDataFilter, with no other conditions.
             string filter__ = "";
 
             // 期間検索の条件式を作成
@@ -619,7 +619,7 @@ namespace facetPlus
         private void buttonSelect_Click(object sender, EventArgs e)
         {
             // Reapplies the filter over the rows already loaded; no new query runs.
-            this.SetFataFilter();
+            this.SetDataFilter();
             this.dgvGateLog.ClearSelection();
             if (this.dgvGateLog.Rows.Count > 0)
             {
@@ -1667,7 +1667,7 @@ namespace facetPlus
 
             // Data GridViewのフィルター
 
-            SetFataFilter();
+            SetDataFilter();
 
 
             // Newest rows come first, so one new detection pushes the old selection down by one
@@ -2078,7 +2078,7 @@ namespace facetPlus
                 this.resetBindings();
             }
 
-            SetFataFilter();
+            SetDataFilter();
 
             this.dgvGateLog.ClearSelection();
             if (this.dgvGateLog.Rows.Count > 0)
