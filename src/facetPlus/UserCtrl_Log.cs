@@ -698,7 +698,7 @@ namespace facetPlus
                 }
 
                 // データ
-                string departmentName;
+                string id;
                 uint faceStatus;
                 double bodyTemp = 0;
                 DateTime dt = DateTime.Now;
@@ -721,14 +721,13 @@ namespace facetPlus
                     file.Write(bodyTemp.ToString("F1") + ",");
                     file.Write(dgvGateLog["MASKDETECT", i].FormattedValue.ToString() + ",");
                     file.Write(dgvGateLog["DATE", i].Value.ToString() + "," + dgvGateLog["TIME", i].Value.ToString() + ",");
-                    // This variable holds the ID. IDs containing AUTOCODE_ are written blank, as
-                    // in the grid.
-                    departmentName = dgvGateLog["ID", i].Value.ToString();
-                    if (departmentName.IndexOf("AUTOCODE_") >= 0)
+                    // IDs containing AUTOCODE_ are written blank, as in the grid.
+                    id = dgvGateLog["ID", i].Value.ToString();
+                    if (id.IndexOf("AUTOCODE_") >= 0)
                     {
-                        departmentName = "";
+                        id = "";
                     }
-                    file.Write(departmentName + ",");
+                    file.Write(id + ",");
                     file.Write(dgvGateLog["NAME", i].Value.ToString() + ",");
                     file.Write(dgvGateLog["SEX", i].FormattedValue.ToString() + ",");
                     file.Write(dgvGateLog["DEP_NAME1", i].FormattedValue.ToString() + ",");
