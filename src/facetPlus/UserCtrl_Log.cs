@@ -2108,8 +2108,8 @@ namespace facetPlus
         /// </summary>
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 0;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 0;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2117,8 +2117,8 @@ namespace facetPlus
 
         private void contextMenuStrip2_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 1;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 1;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2126,8 +2126,8 @@ namespace facetPlus
 
         private void contextMenuStrip3_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 2;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 2;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2135,8 +2135,8 @@ namespace facetPlus
 
         private void contextMenuStrip4_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 3;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 3;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2144,8 +2144,8 @@ namespace facetPlus
 
         private void contextMenuStrip5_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 4;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 4;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2153,8 +2153,8 @@ namespace facetPlus
 
         private void contextMenuStrip6_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 5;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 5;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2162,8 +2162,8 @@ namespace facetPlus
 
         private void contextMenuStrip7_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 6;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 6;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
