@@ -1026,7 +1026,7 @@ namespace facetPlus
             pictureBoxLargeSize = new Size(lw, lh);
 
             // 縮小時サイズ
-            lh = (areaSize.Height - ((margin_top + margin_bottom) * 7) - lh) / 6;
+            lh = (areaSize.Height - ((margin_top + margin_bottom) * MAX_PICTURE_BOX) - lh) / 6;
             // Width is derived from height so the small boxes keep the default ratio.
             lw = (int)(lh / soudai);
             pictureBoxSmallSize = new Size(lw, lh);
