@@ -343,8 +343,7 @@ namespace facetPlus
             bindingSource1.DataSource = this.GetData(sqlCommand);
 
             // Data GridViewのフィルター
-            string filter__ = "";
-            bindingSource1.Filter = filter__;
+            bindingSource1.Filter = "";
 
             // Binding Source
             this.dgvGateLog.DataSource = this.bindingSource1;
@@ -524,7 +523,7 @@ namespace facetPlus
                     var distinctList1 = depNoList.Distinct();
                     System.Console.WriteLine(depNoList);
                     if (filter__ != "") filter__ += " AND ";
-                    string r1 = search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup1.Text);
+                    search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup1.Text);
                     // Example: numbers 3 and 5 give "'3' OR DEP_NAME1 = '5'", and the line below
                     // puts "(DEP_NAME1 = " in front and ")" after, so the ORs stay inside the AND. The
                     // column holds DEPMaster keys, not names (CellFormatting translates them), so it
@@ -548,7 +547,7 @@ namespace facetPlus
                     System.Console.WriteLine(depNoList);
                     if (filter__ != "") filter__ += " AND ";
                     depNoList.Clear();
-                    string r2 = search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup2.Text);
+                    search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup2.Text);
                     string j2 = string.Join(" OR DEP_NAME2 = ", distinctList2);
                     if (!string.IsNullOrEmpty(this.textBoxGroup2.Text) && j2 != "")
                     {
@@ -568,7 +567,7 @@ namespace facetPlus
                     System.Console.WriteLine(depNoList);
                     if (filter__ != "") filter__ += " AND ";
                     depNoList.Clear();
-                    string r3 = search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup3.Text);
+                    search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup3.Text);
                     string j3 = string.Join(" OR DEP_NAME3 = ", distinctList3);
                     if (!string.IsNullOrEmpty(this.textBoxGroup3.Text) && j3 != "")
                     {
@@ -868,7 +867,6 @@ namespace facetPlus
 
         private void dgvGateLog_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView dgv = (DataGridView)sender;
         }
 
         /// <summary>
@@ -878,7 +876,6 @@ namespace facetPlus
         private void SetImagePictureBox(int rowIndex, DISP_REFR isFocused)
         {
             int top = -1;
-            int displayLines = this.flowLayoutPanel1.Height;
 
             // Slots past the last row are cleared. With seven or more rows this loop does nothing.
             for (int i = this.dgvGateLog.RowCount; i < MAX_PICTURE_BOX; i++)
@@ -1039,8 +1036,6 @@ namespace facetPlus
         private void resizePictureBox(int rowIndex)
         {
             int selectedIndex = -1;
-
-            int displayLines = this.flowLayoutPanel1.Height;
 
             if (this.dgvGateLog.RowCount <= 0)
             {
