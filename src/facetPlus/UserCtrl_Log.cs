@@ -698,7 +698,7 @@ namespace facetPlus
 
                 // データ
                 string id;
-                uint faceStatus;
+                uint recordid;
                 double bodyTemp = 0;
                 DateTime dt = DateTime.Now;
                 string serialno = "";
@@ -739,8 +739,8 @@ namespace facetPlus
                     {
                         // RECORDID 0 means the face image is a local file named in FaceFile;
                         // otherwise it is fetched from the camera found by serial number.
-                        faceStatus = UInt32.Parse(dgvGateLog["RECORDID", i].Value.ToString());
-                        if (faceStatus <= 0)
+                        recordid = UInt32.Parse(dgvGateLog["RECORDID", i].Value.ToString());
+                        if (recordid <= 0)
                         {
                             // 撮影前
                             string wk;
@@ -765,7 +765,7 @@ namespace facetPlus
                                 int ch = this.m_FaceMainForm.serialNo2ch(serialno);
                                 if (ch >= 0)
                                 {
-                                    img = this.m_FaceMainForm.GetCutImage(ch, faceStatus);
+                                    img = this.m_FaceMainForm.GetCutImage(ch, recordid);
                                 }
                                 else
                                 {
@@ -927,8 +927,8 @@ namespace facetPlus
                             this.cutImagePics[i].Image = null;
                         }
 
-                        object faceStatus = this.dgvGateLog.Rows[top + i].Cells["RECORDID"].Value;
-                        if (faceStatus != null && !String.IsNullOrWhiteSpace(faceStatus.ToString()))
+                        object recordidValue = this.dgvGateLog.Rows[top + i].Cells["RECORDID"].Value;
+                        if (recordidValue != null && !String.IsNullOrWhiteSpace(recordidValue.ToString()))
                         {
                             uint recordid = UInt32.Parse(this.dgvGateLog.Rows[top + i].Cells["RECORDID"].Value.ToString());
 
@@ -1882,8 +1882,8 @@ namespace facetPlus
                         }
                         string serialNo = dgvGateLog["SERIALNO", nDone].Value.ToString();
                         Bitmap dp;
-                        uint faceStatus = UInt32.Parse(dgvGateLog["RECORDID", nDone].Value.ToString());
-                        if (faceStatus <= 0)
+                        uint recordid = UInt32.Parse(dgvGateLog["RECORDID", nDone].Value.ToString());
+                        if (recordid <= 0)
                         {
                             // 撮影前
                             string wk;
@@ -1908,7 +1908,7 @@ namespace facetPlus
                             // camera now points at another terminal) has no CamNo and prints
                             // without its image.
                             int ch;
-                            dp = int.TryParse(dgvGateLog["CamNo", nDone].Value.ToString(), out ch) ? this.m_FaceMainForm.GetCutImage(ch - 1, faceStatus) : null;
+                            dp = int.TryParse(dgvGateLog["CamNo", nDone].Value.ToString(), out ch) ? this.m_FaceMainForm.GetCutImage(ch - 1, recordid) : null;
                         }
                         // Name goes on the bottom caption line with the ID above it; the third
                         // line is empty.
@@ -2215,8 +2215,8 @@ namespace facetPlus
                 FormAddPerson frm = new FormAddPerson(this.m_FaceMainForm, ch, 1u, m_FaceMainForm.m_netHandle[ch], FormAddPerson.ADD_MODE.ADD_SINGLE);
                 string faceFile = null;
                 DialogResult ans;
-                object faceStatus = this.dgvGateLog.Rows[firstIndex].Cells["RECORDID"].Value;
-                if (faceStatus != null && !String.IsNullOrWhiteSpace(faceStatus.ToString()))
+                object recordidValue = this.dgvGateLog.Rows[firstIndex].Cells["RECORDID"].Value;
+                if (recordidValue != null && !String.IsNullOrWhiteSpace(recordidValue.ToString()))
                 {
                     uint recordid = UInt32.Parse(this.dgvGateLog.Rows[firstIndex].Cells["RECORDID"].Value.ToString());
                     if (recordid <= 0)
