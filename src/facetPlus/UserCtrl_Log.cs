@@ -343,8 +343,7 @@ namespace facetPlus
             bindingSource1.DataSource = this.GetData(sqlCommand);
 
             // Data GridViewのフィルター
-            string filter__ = "";
-            bindingSource1.Filter = filter__;
+            bindingSource1.Filter = "";
 
             // Binding Source
             this.dgvGateLog.DataSource = this.bindingSource1;
@@ -356,7 +355,7 @@ namespace facetPlus
             }
             else
             {
-                SetFataFilter();
+                SetDataFilter();
             }
 
             this.dgvGateLog.EnableHeadersVisualStyles = false;      // ヘッダーうえの文字色
@@ -387,7 +386,7 @@ namespace facetPlus
         /// Builds a DataView row-filter expression, not SQL, over the query aliases. Each checked
         /// condition is joined with AND.
         /// </summary>
-        private void SetFataFilter()
+        private void SetDataFilter()
         {
             string filter__ = "";
 
@@ -524,7 +523,7 @@ namespace facetPlus
                     var distinctList1 = depNoList.Distinct();
                     System.Console.WriteLine(depNoList);
                     if (filter__ != "") filter__ += " AND ";
-                    string r1 = search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup1.Text);
+                    search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup1.Text);
                     // Example: numbers 3 and 5 give "'3' OR DEP_NAME1 = '5'", and the line below
                     // puts "(DEP_NAME1 = " in front and ")" after, so the ORs stay inside the AND. The
                     // column holds DEPMaster keys, not names (CellFormatting translates them), so it
@@ -548,7 +547,7 @@ namespace facetPlus
                     System.Console.WriteLine(depNoList);
                     if (filter__ != "") filter__ += " AND ";
                     depNoList.Clear();
-                    string r2 = search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup2.Text);
+                    search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup2.Text);
                     string j2 = string.Join(" OR DEP_NAME2 = ", distinctList2);
                     if (!string.IsNullOrEmpty(this.textBoxGroup2.Text) && j2 != "")
                     {
@@ -568,7 +567,7 @@ namespace facetPlus
                     System.Console.WriteLine(depNoList);
                     if (filter__ != "") filter__ += " AND ";
                     depNoList.Clear();
-                    string r3 = search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup3.Text);
+                    search.Invoke(this.m_FaceMainForm.DEPMaster, this.textBoxGroup3.Text);
                     string j3 = string.Join(" OR DEP_NAME3 = ", distinctList3);
                     if (!string.IsNullOrEmpty(this.textBoxGroup3.Text) && j3 != "")
                     {
@@ -603,7 +602,7 @@ namespace facetPlus
         //
         private void SetLogCSVFilter()
         {
-            // Same period test as SetFataFilter, with no other conditions.
+            // Same period test as SetDataFilter, with no other conditions.
             string filter__ = "";
 
             // 期間検索の条件式を作成
@@ -619,7 +618,7 @@ namespace facetPlus
         private void buttonSelect_Click(object sender, EventArgs e)
         {
             // Reapplies the filter over the rows already loaded; no new query runs.
-            this.SetFataFilter();
+            this.SetDataFilter();
             this.dgvGateLog.ClearSelection();
             if (this.dgvGateLog.Rows.Count > 0)
             {
@@ -698,8 +697,8 @@ namespace facetPlus
                 }
 
                 // データ
-                string departmentName;
-                uint faceStatus;
+                string id;
+                uint recordid;
                 double bodyTemp = 0;
                 DateTime dt = DateTime.Now;
                 string serialno = "";
@@ -721,14 +720,13 @@ namespace facetPlus
                     file.Write(bodyTemp.ToString("F1") + ",");
                     file.Write(dgvGateLog["MASKDETECT", i].FormattedValue.ToString() + ",");
                     file.Write(dgvGateLog["DATE", i].Value.ToString() + "," + dgvGateLog["TIME", i].Value.ToString() + ",");
-                    // This variable holds the ID. IDs containing AUTOCODE_ are written blank, as
-                    // in the grid.
-                    departmentName = dgvGateLog["ID", i].Value.ToString();
-                    if (departmentName.IndexOf("AUTOCODE_") >= 0)
+                    // IDs containing AUTOCODE_ are written blank, as in the grid.
+                    id = dgvGateLog["ID", i].Value.ToString();
+                    if (id.IndexOf("AUTOCODE_") >= 0)
                     {
-                        departmentName = "";
+                        id = "";
                     }
-                    file.Write(departmentName + ",");
+                    file.Write(id + ",");
                     file.Write(dgvGateLog["NAME", i].Value.ToString() + ",");
                     file.Write(dgvGateLog["SEX", i].FormattedValue.ToString() + ",");
                     file.Write(dgvGateLog["DEP_NAME1", i].FormattedValue.ToString() + ",");
@@ -741,8 +739,8 @@ namespace facetPlus
                     {
                         // RECORDID 0 means the face image is a local file named in FaceFile;
                         // otherwise it is fetched from the camera found by serial number.
-                        faceStatus = UInt32.Parse(dgvGateLog["RECORDID", i].Value.ToString());
-                        if (faceStatus <= 0)
+                        recordid = UInt32.Parse(dgvGateLog["RECORDID", i].Value.ToString());
+                        if (recordid <= 0)
                         {
                             // 撮影前
                             string wk;
@@ -767,7 +765,7 @@ namespace facetPlus
                                 int ch = this.m_FaceMainForm.serialNo2ch(serialno);
                                 if (ch >= 0)
                                 {
-                                    img = this.m_FaceMainForm.GetCutImage(ch, faceStatus);
+                                    img = this.m_FaceMainForm.GetCutImage(ch, recordid);
                                 }
                                 else
                                 {
@@ -869,7 +867,6 @@ namespace facetPlus
 
         private void dgvGateLog_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView dgv = (DataGridView)sender;
         }
 
         /// <summary>
@@ -879,7 +876,6 @@ namespace facetPlus
         private void SetImagePictureBox(int rowIndex, DISP_REFR isFocused)
         {
             int top = -1;
-            int displayLines = this.flowLayoutPanel1.Height;
 
             // Slots past the last row are cleared. With seven or more rows this loop does nothing.
             for (int i = this.dgvGateLog.RowCount; i < MAX_PICTURE_BOX; i++)
@@ -931,8 +927,8 @@ namespace facetPlus
                             this.cutImagePics[i].Image = null;
                         }
 
-                        object faceStatus = this.dgvGateLog.Rows[top + i].Cells["RECORDID"].Value;
-                        if (faceStatus != null && !String.IsNullOrWhiteSpace(faceStatus.ToString()))
+                        object recordidValue = this.dgvGateLog.Rows[top + i].Cells["RECORDID"].Value;
+                        if (recordidValue != null && !String.IsNullOrWhiteSpace(recordidValue.ToString()))
                         {
                             uint recordid = UInt32.Parse(this.dgvGateLog.Rows[top + i].Cells["RECORDID"].Value.ToString());
 
@@ -1027,7 +1023,7 @@ namespace facetPlus
             pictureBoxLargeSize = new Size(lw, lh);
 
             // 縮小時サイズ
-            lh = (areaSize.Height - ((margin_top + margin_bottom) * 7) - lh) / 6;
+            lh = (areaSize.Height - ((margin_top + margin_bottom) * MAX_PICTURE_BOX) - lh) / 6;
             // Width is derived from height so the small boxes keep the default ratio.
             lw = (int)(lh / soudai);
             pictureBoxSmallSize = new Size(lw, lh);
@@ -1040,8 +1036,6 @@ namespace facetPlus
         private void resizePictureBox(int rowIndex)
         {
             int selectedIndex = -1;
-
-            int displayLines = this.flowLayoutPanel1.Height;
 
             if (this.dgvGateLog.RowCount <= 0)
             {
@@ -1667,7 +1661,7 @@ namespace facetPlus
 
             // Data GridViewのフィルター
 
-            SetFataFilter();
+            SetDataFilter();
 
 
             // Newest rows come first, so one new detection pushes the old selection down by one
@@ -1888,8 +1882,8 @@ namespace facetPlus
                         }
                         string serialNo = dgvGateLog["SERIALNO", nDone].Value.ToString();
                         Bitmap dp;
-                        uint faceStatus = UInt32.Parse(dgvGateLog["RECORDID", nDone].Value.ToString());
-                        if (faceStatus <= 0)
+                        uint recordid = UInt32.Parse(dgvGateLog["RECORDID", nDone].Value.ToString());
+                        if (recordid <= 0)
                         {
                             // 撮影前
                             string wk;
@@ -1914,7 +1908,7 @@ namespace facetPlus
                             // camera now points at another terminal) has no CamNo and prints
                             // without its image.
                             int ch;
-                            dp = int.TryParse(dgvGateLog["CamNo", nDone].Value.ToString(), out ch) ? this.m_FaceMainForm.GetCutImage(ch - 1, faceStatus) : null;
+                            dp = int.TryParse(dgvGateLog["CamNo", nDone].Value.ToString(), out ch) ? this.m_FaceMainForm.GetCutImage(ch - 1, recordid) : null;
                         }
                         // Name goes on the bottom caption line with the ID above it; the third
                         // line is empty.
@@ -2078,7 +2072,7 @@ namespace facetPlus
                 this.resetBindings();
             }
 
-            SetFataFilter();
+            SetDataFilter();
 
             this.dgvGateLog.ClearSelection();
             if (this.dgvGateLog.Rows.Count > 0)
@@ -2109,8 +2103,8 @@ namespace facetPlus
         /// </summary>
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 0;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 0;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2118,8 +2112,8 @@ namespace facetPlus
 
         private void contextMenuStrip2_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 1;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 1;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2127,8 +2121,8 @@ namespace facetPlus
 
         private void contextMenuStrip3_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 2;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 2;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2136,8 +2130,8 @@ namespace facetPlus
 
         private void contextMenuStrip4_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 3;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 3;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2145,8 +2139,8 @@ namespace facetPlus
 
         private void contextMenuStrip5_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 4;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 4;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2154,8 +2148,8 @@ namespace facetPlus
 
         private void contextMenuStrip6_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 5;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 5;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2163,8 +2157,8 @@ namespace facetPlus
 
         private void contextMenuStrip7_Opening(object sender, CancelEventArgs e)
         {
-            int ndlp = 6;
-            if (this.cutImagePics[ndlp].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[ndlp].Tag].Cells["NAME"].Value.ToString())))
+            int slot = 6;
+            if (this.cutImagePics[slot].Tag == null || (!string.IsNullOrEmpty(this.dgvGateLog.Rows[(int)this.cutImagePics[slot].Tag].Cells["NAME"].Value.ToString())))
             {
                 e.Cancel = true;
             }
@@ -2221,8 +2215,8 @@ namespace facetPlus
                 FormAddPerson frm = new FormAddPerson(this.m_FaceMainForm, ch, 1u, m_FaceMainForm.m_netHandle[ch], FormAddPerson.ADD_MODE.ADD_SINGLE);
                 string faceFile = null;
                 DialogResult ans;
-                object faceStatus = this.dgvGateLog.Rows[firstIndex].Cells["RECORDID"].Value;
-                if (faceStatus != null && !String.IsNullOrWhiteSpace(faceStatus.ToString()))
+                object recordidValue = this.dgvGateLog.Rows[firstIndex].Cells["RECORDID"].Value;
+                if (recordidValue != null && !String.IsNullOrWhiteSpace(recordidValue.ToString()))
                 {
                     uint recordid = UInt32.Parse(this.dgvGateLog.Rows[firstIndex].Cells["RECORDID"].Value.ToString());
                     if (recordid <= 0)
