@@ -613,8 +613,8 @@ namespace facetPlus
             this.tabPage_UpFirm.TabIndex = 1;
             this.tabPage_UpFirm.Text = "デバイス・システム管理";
             this.tabPage_UpFirm.UseVisualStyleBackColor = true;
-            this.tabPage_UpFirm.DragDrop += new System.Windows.Forms.DragEventHandler(this.tabPage2_DragDrop);
-            this.tabPage_UpFirm.DragEnter += new System.Windows.Forms.DragEventHandler(this.tabPage2_DragEnter);
+            this.tabPage_UpFirm.DragDrop += new System.Windows.Forms.DragEventHandler(this.tabPage_UpFirm_DragDrop);
+            this.tabPage_UpFirm.DragEnter += new System.Windows.Forms.DragEventHandler(this.tabPage_UpFirm_DragEnter);
             // 
             // devSys
             // 

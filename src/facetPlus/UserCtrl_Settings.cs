@@ -602,7 +602,7 @@ namespace facetPlus
             upFirmSel_SelectedIndexChanged(sender, e);
         }
 
-        private void tabPage2_DragEnter(object sender, DragEventArgs e)
+        private void tabPage_UpFirm_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
@@ -612,7 +612,7 @@ namespace facetPlus
             e.Effect = DragDropEffects.None;
         }
 
-        private void tabPage2_DragDrop(object sender, DragEventArgs e)
+        private void tabPage_UpFirm_DragDrop(object sender, DragEventArgs e)
         {
             // Only the first dropped file is used.
             string[] array = (string[])e.Data.GetData(DataFormats.FileDrop, false);
