@@ -560,7 +560,6 @@ namespace facetPlus
             }
             if (chkSpeech.Checked)
             {
-                // #67
                 m_FaceMainForm.speechOnDemand(Settings.Default.speech_use, true, "");
             }
             m_FaceMainForm.useSpeech = chkSpeech.Checked;
@@ -594,7 +593,6 @@ namespace facetPlus
                 return;
             }
             textFirmPath.Text = desktopBrowseDialog.FileName;
-            //#85 HV_TEST
             BatchJob BatchJob1 = new BatchJob(m_FaceMainForm);
             BatchJob1.InitJob(BatchJob.EXEC_JOB.FIRM_UPGRADE, "ファームウェアの一括アップグレード");
             BatchJob1.Firm_Upgrade_Params(desktopBrowseDialog.FileName);
