@@ -31,14 +31,6 @@ namespace facetPlus
             // is refused like non-numeric text.
             bool isNumWorkClass = int.TryParse(workClass, out int num1);
             bool isNumExCode = int.TryParse(exCode, out int num2);
-            if (rdo_ytd)
-            {
-                string selectYtd = rdobtn_ytd.Text;
-            }
-            if (rdo_today)
-            {
-                string selectToday = rdobtn_today.Text;
-            }
             // The padded values go back into the boxes before validation, so the user sees them
             // even when the save is refused.
             txt_workClass.Text = workClass;
@@ -151,7 +143,6 @@ namespace facetPlus
             // path is kept, e.g. C:\out\フォルダ選択 gives C:\out.
             using (OpenFileDialog folder = new OpenFileDialog())
             {
-                string defaultFileName = Settings.Default.ExcAttend_fileName.Replace(@"\\", @"");
                 folder.Title = "フォルダを選択してください";
                 folder.FileName = "フォルダ選択";
                 folder.InitialDirectory = @"C:";
@@ -403,12 +394,12 @@ namespace facetPlus
 
                 // Success is recognised only by the exact returned text "テスト成功". Any other text is
                 // shown to the user as the failure reason.
-                if (judge.ToString() == "テスト成功")
+                if (judge == "テスト成功")
                 {
                     System.Windows.Forms.MessageBox.Show("テスト成功");
                 } else
                 {
-                    System.Windows.Forms.MessageBox.Show(judge.ToString());
+                    System.Windows.Forms.MessageBox.Show(judge);
                 }
             }
             else
@@ -846,7 +837,6 @@ namespace facetPlus
             // export box.
             using (OpenFileDialog folder = new OpenFileDialog())
             {
-                string defaultFileName = Settings.Default.ExcAttend_fileName.Replace(@"\\", @"");
                 folder.Title = "フォルダを選択してください";
                 folder.FileName = "フォルダ選択";
                 folder.InitialDirectory = @"C:";
