@@ -260,23 +260,23 @@ namespace facetPlus
         }
         private void portTextBox_TextChanged(object sender, EventArgs e)
         {
-            String IP_Judge = "[^0-9]";
+            String nonDigit = "[^0-9]";
 
             // Strips every non-digit character. Assigning Text raises TextChanged again, but the
             // stripped text no longer matches, so the handler runs at most one extra time. An
             // empty box passes.
-            if (Regex.IsMatch(portTextBox.Text, IP_Judge))
+            if (Regex.IsMatch(portTextBox.Text, nonDigit))
             {
                 System.Windows.Forms.MessageBox.Show("半角数字以外は入力できません。");
-                string str = Regex.Replace(portTextBox.Text, IP_Judge, "");
+                string str = Regex.Replace(portTextBox.Text, nonDigit, "");
                 portTextBox.Text = str;
             }
         }
         private void saveMailSetting_Click(object sender, EventArgs e)
         {
-            DialogResult chk_licenseUpdate = System.Windows.Forms.MessageBox.Show("メール設定を変更します。よろしいですか？", "メール設定の更新",
+            DialogResult chk_mailUpdate = System.Windows.Forms.MessageBox.Show("メール設定を変更します。よろしいですか？", "メール設定の更新",
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
-            if (chk_licenseUpdate == DialogResult.Cancel) { return; }
+            if (chk_mailUpdate == DialogResult.Cancel) { return; }
 
             // The required fields are enforced only when mail is enabled. With mail off, blank
             // values are saved as they are.
@@ -686,25 +686,25 @@ namespace facetPlus
             bool bolVoiceBlackList = chkBox_voiceBlackList.Checked;
             // Counts the ticked triggers out of the twelve buzzer and voice checkboxes. Every rule
             // below depends on this count.
-            int judge = 0;
-            if (bobBuzzerGateOpen) { judge++; }
-            if (bobBuzzerGateClose) { judge++; }
-            if (bobBuzzerStranger) { judge++; }
-            if (bobBuzzerNoMask) { judge++; }
-            if (bobBuzzerFever) { judge++; }
-            if (bobBuzzerBlackList) { judge++; }
-            if (bolVoiceGateOpen) { judge++; }
-            if (bolVoiceGateClose) { judge++; }
-            if (bolVoiceStranger) { judge++; }
-            if (bolVoiceNoMask) { judge++; }
-            if (bolVoiceFever) { judge++; }
-            if (bolVoiceBlackList) { judge++; }
+            int triggerCount = 0;
+            if (bobBuzzerGateOpen) { triggerCount++; }
+            if (bobBuzzerGateClose) { triggerCount++; }
+            if (bobBuzzerStranger) { triggerCount++; }
+            if (bobBuzzerNoMask) { triggerCount++; }
+            if (bobBuzzerFever) { triggerCount++; }
+            if (bobBuzzerBlackList) { triggerCount++; }
+            if (bolVoiceGateOpen) { triggerCount++; }
+            if (bolVoiceGateClose) { triggerCount++; }
+            if (bolVoiceStranger) { triggerCount++; }
+            if (bolVoiceNoMask) { triggerCount++; }
+            if (bolVoiceFever) { triggerCount++; }
+            if (bolVoiceBlackList) { triggerCount++; }
             string text_AlertOrder = txt_alertOrder.Text;
             bool samePairOnly = false;
             // Exactly two triggers that are the buzzer and the voice of the same event, e.g.
             // buzzerFever with voiceFever, count as one alert. No priority order is needed then,
             // and a filled order box is refused.
-            if (bolLightStandBy && judge == 2)
+            if (bolLightStandBy && triggerCount == 2)
             {
                 if((bobBuzzerGateOpen && bolVoiceGateOpen) ||
                     (bobBuzzerGateClose && bolVoiceGateClose) ||
@@ -725,7 +725,7 @@ namespace facetPlus
             // voiceNoMask, needs a priority order made only of the digits 0 to 6, at least one
             // digit long. With the light off the order box is not checked here and is saved as
             // typed.
-            if(bolLightStandBy && judge > 1 && !samePairOnly)
+            if(bolLightStandBy && triggerCount > 1 && !samePairOnly)
             {
                 if (string.IsNullOrWhiteSpace(text_AlertOrder))
                 {
@@ -746,14 +746,14 @@ namespace facetPlus
             }
             // A single trigger needs no priority order. This check runs whether or not the light
             // is enabled.
-            if(judge == 1 && !string.IsNullOrWhiteSpace(text_AlertOrder))
+            if(triggerCount == 1 && !string.IsNullOrWhiteSpace(text_AlertOrder))
             {
                 System.Windows.Forms.MessageBox.Show("優先順位を指定する必要はありません");
                 return;
             }
             // With the light enabled, at least one trigger must be ticked before anything is
             // saved.
-            if(bolLightStandBy && judge == 0)
+            if(bolLightStandBy && triggerCount == 0)
             {
                 System.Windows.Forms.MessageBox.Show("発報条件を選択してください");
                 return;
@@ -797,7 +797,7 @@ namespace facetPlus
         {
             string light_IPAddr = txt_lightIPAddrr.Text;
             label_testResult.Text = "接続中";
-            string strJson = null;
+            string url = null;
             // An empty address stops here, before any request is sent.
             if (light_IPAddr == "")
             {
@@ -809,10 +809,10 @@ namespace facetPlus
                 // Fixed control codes sent by the test request, passed to the light unchanged.
                 string strLightWaitControl = "22201xx0";
                 string strLightAlertControl = "100100";
-                strJson = "http://" + light_IPAddr + "/api/control?" + "acop=" + strLightWaitControl + "&" + "spop=" + strLightAlertControl;
+                url = "http://" + light_IPAddr + "/api/control?" + "acop=" + strLightWaitControl + "&" + "spop=" + strLightAlertControl;
             }
             FaceRecogMgr.LightAlertHttpClient LightAlertHttpClient = new FaceRecogMgr.LightAlertHttpClient();
-            string result = await LightAlertHttpClient.htmlGet(strJson);
+            string result = await LightAlertHttpClient.htmlGet(url);
             // Only the exact reply "Success." counts as OK. Any other reply, including an error
             // text, shows NG.
             if (result == "Success.")
