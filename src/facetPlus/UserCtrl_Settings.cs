@@ -400,11 +400,11 @@ namespace facetPlus
         /// </summary>
         private void btn_UpdateBasic_Click(object sender, EventArgs e)
         {
-            string[] tmpIpAddr = new string[Settings.Default.MaxCam];
-            string[] tmpUserAddr = new string[Settings.Default.MaxCam];
-            string[] tmpPassAddr = new string[Settings.Default.MaxCam];
-            string[] tmpPortAddr = new string[Settings.Default.MaxCam];
-            string[] tmpHttpPortAddr = new string[Settings.Default.MaxCam];
+            string[] oldIpAddr = new string[Settings.Default.MaxCam];
+            string[] oldUser = new string[Settings.Default.MaxCam];
+            string[] oldPasswd = new string[Settings.Default.MaxCam];
+            string[] oldPort = new string[Settings.Default.MaxCam];
+            string[] oldHttpPort = new string[Settings.Default.MaxCam];
 
             m_FaceMainForm.succesedIps.Clear();
 
@@ -442,11 +442,11 @@ namespace facetPlus
             // compares them with the new values to decide whether a re-login is needed.
             for (int ch = 0; ch < Settings.Default.MaxCam; ch++)
             {
-                tmpIpAddr[ch] = Settings.Default.IPaddr[ch];
-                tmpUserAddr[ch] = Settings.Default.User[ch];
-                tmpPassAddr[ch] = Settings.Default.Passwd[ch];
-                tmpPortAddr[ch] = Settings.Default.Port[ch];
-                tmpHttpPortAddr[ch] = Settings.Default.httpPort[ch];
+                oldIpAddr[ch] = Settings.Default.IPaddr[ch];
+                oldUser[ch] = Settings.Default.User[ch];
+                oldPasswd[ch] = Settings.Default.Passwd[ch];
+                oldPort[ch] = Settings.Default.Port[ch];
+                oldHttpPort[ch] = Settings.Default.httpPort[ch];
             }
 
             int CamUse = Settings.Default.MaxCam;
@@ -516,11 +516,11 @@ namespace facetPlus
                     // The session is kept when the camera is logged in and all five connection
                     // fields are unchanged.
                     if (m_FaceMainForm.m_netHandle[ch].LoginID > 0U
-                        && tmpIpAddr[ch] == Settings.Default.IPaddr[ch]
-                        && tmpUserAddr[ch] == Settings.Default.User[ch]
-                        && tmpPassAddr[ch] == Settings.Default.Passwd[ch]
-                        && tmpPortAddr[ch] == Settings.Default.Port[ch]
-                        && tmpHttpPortAddr[ch] == Settings.Default.httpPort[ch])
+                        && oldIpAddr[ch] == Settings.Default.IPaddr[ch]
+                        && oldUser[ch] == Settings.Default.User[ch]
+                        && oldPasswd[ch] == Settings.Default.Passwd[ch]
+                        && oldPort[ch] == Settings.Default.Port[ch]
+                        && oldHttpPort[ch] == Settings.Default.httpPort[ch])
                     {
                         CamSetting["Login", ch].Value = "OK";
                         CamSetting.Refresh();
