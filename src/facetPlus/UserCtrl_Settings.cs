@@ -145,7 +145,7 @@ namespace facetPlus
             {
                 template.Text = Settings.Default.mailTemplate;
             }
-            tabpageVisible();
+            fillGuideAndLightTabs();
             setYesterday = Settings.Default.rdobtn_ytd;
             setToday = Settings.Default.rdobtn_today;
             setWorkAttendance();
@@ -1263,7 +1263,7 @@ namespace facetPlus
         /// 読み込みで埋まらないタブ(音声ガイド、警告灯)に保存した内容を出す。
         /// 警告灯のコマンドと優先順位は、一度保存されるまで画面の既定値のまま。
         /// </summary>
-        private void tabpageVisible()
+        private void fillGuideAndLightTabs()
         {
             FillSpeaking();
 
