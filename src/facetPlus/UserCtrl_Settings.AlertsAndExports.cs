@@ -179,8 +179,8 @@ namespace facetPlus
                 if (!string.IsNullOrEmpty(pritingFileName))
                 {
                     int indexNo = pritingFileName.LastIndexOf("\\");
-                    string file = pritingFileName.Substring(0, indexNo);
-                    printDirectry.InitialDirectory = file;
+                    string folder = pritingFileName.Substring(0, indexNo);
+                    printDirectry.InitialDirectory = folder;
                 }
 
                 if (printDirectry.ShowDialog() == DialogResult.OK)
