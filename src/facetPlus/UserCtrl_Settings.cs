@@ -145,7 +145,7 @@ namespace facetPlus
             {
                 template.Text = Settings.Default.mailTemplate;
             }
-            tabpageVisible();
+            fillGuideAndLightTabs();
             setYesterday = Settings.Default.rdobtn_ytd;
             setToday = Settings.Default.rdobtn_today;
             setWorkAttendance();
@@ -400,11 +400,11 @@ namespace facetPlus
         /// </summary>
         private void btn_UpdateBasic_Click(object sender, EventArgs e)
         {
-            string[] tmpIpAddr = new string[Settings.Default.MaxCam];
-            string[] tmpUserAddr = new string[Settings.Default.MaxCam];
-            string[] tmpPassAddr = new string[Settings.Default.MaxCam];
-            string[] tmpPortAddr = new string[Settings.Default.MaxCam];
-            string[] tmpHttpPortAddr = new string[Settings.Default.MaxCam];
+            string[] oldIpAddr = new string[Settings.Default.MaxCam];
+            string[] oldUser = new string[Settings.Default.MaxCam];
+            string[] oldPasswd = new string[Settings.Default.MaxCam];
+            string[] oldPort = new string[Settings.Default.MaxCam];
+            string[] oldHttpPort = new string[Settings.Default.MaxCam];
 
             m_FaceMainForm.succesedIps.Clear();
 
@@ -442,11 +442,11 @@ namespace facetPlus
             // compares them with the new values to decide whether a re-login is needed.
             for (int ch = 0; ch < Settings.Default.MaxCam; ch++)
             {
-                tmpIpAddr[ch] = Settings.Default.IPaddr[ch];
-                tmpUserAddr[ch] = Settings.Default.User[ch];
-                tmpPassAddr[ch] = Settings.Default.Passwd[ch];
-                tmpPortAddr[ch] = Settings.Default.Port[ch];
-                tmpHttpPortAddr[ch] = Settings.Default.httpPort[ch];
+                oldIpAddr[ch] = Settings.Default.IPaddr[ch];
+                oldUser[ch] = Settings.Default.User[ch];
+                oldPasswd[ch] = Settings.Default.Passwd[ch];
+                oldPort[ch] = Settings.Default.Port[ch];
+                oldHttpPort[ch] = Settings.Default.httpPort[ch];
             }
 
             int CamUse = Settings.Default.MaxCam;
@@ -516,11 +516,11 @@ namespace facetPlus
                     // The session is kept when the camera is logged in and all five connection
                     // fields are unchanged.
                     if (m_FaceMainForm.m_netHandle[ch].LoginID > 0U
-                        && tmpIpAddr[ch] == Settings.Default.IPaddr[ch]
-                        && tmpUserAddr[ch] == Settings.Default.User[ch]
-                        && tmpPassAddr[ch] == Settings.Default.Passwd[ch]
-                        && tmpPortAddr[ch] == Settings.Default.Port[ch]
-                        && tmpHttpPortAddr[ch] == Settings.Default.httpPort[ch])
+                        && oldIpAddr[ch] == Settings.Default.IPaddr[ch]
+                        && oldUser[ch] == Settings.Default.User[ch]
+                        && oldPasswd[ch] == Settings.Default.Passwd[ch]
+                        && oldPort[ch] == Settings.Default.Port[ch]
+                        && oldHttpPort[ch] == Settings.Default.httpPort[ch])
                     {
                         CamSetting["Login", ch].Value = "OK";
                         CamSetting.Refresh();
@@ -560,7 +560,6 @@ namespace facetPlus
             }
             if (chkSpeech.Checked)
             {
-                // #67
                 m_FaceMainForm.speechOnDemand(Settings.Default.speech_use, true, "");
             }
             m_FaceMainForm.useSpeech = chkSpeech.Checked;
@@ -594,7 +593,6 @@ namespace facetPlus
                 return;
             }
             textFirmPath.Text = desktopBrowseDialog.FileName;
-            //#85 HV_TEST
             BatchJob BatchJob1 = new BatchJob(m_FaceMainForm);
             BatchJob1.InitJob(BatchJob.EXEC_JOB.FIRM_UPGRADE, "ファームウェアの一括アップグレード");
             BatchJob1.Firm_Upgrade_Params(desktopBrowseDialog.FileName);
@@ -602,7 +600,7 @@ namespace facetPlus
             upFirmSel_SelectedIndexChanged(sender, e);
         }
 
-        private void tabPage2_DragEnter(object sender, DragEventArgs e)
+        private void tabPage_UpFirm_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
@@ -612,7 +610,7 @@ namespace facetPlus
             e.Effect = DragDropEffects.None;
         }
 
-        private void tabPage2_DragDrop(object sender, DragEventArgs e)
+        private void tabPage_UpFirm_DragDrop(object sender, DragEventArgs e)
         {
             // Only the first dropped file is used.
             string[] array = (string[])e.Data.GetData(DataFormats.FileDrop, false);
@@ -1265,7 +1263,7 @@ namespace facetPlus
         /// 読み込みで埋まらないタブ(音声ガイド、警告灯)に保存した内容を出す。
         /// 警告灯のコマンドと優先順位は、一度保存されるまで画面の既定値のまま。
         /// </summary>
-        private void tabpageVisible()
+        private void fillGuideAndLightTabs()
         {
             FillSpeaking();
 
