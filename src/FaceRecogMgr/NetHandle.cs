@@ -738,7 +738,7 @@ namespace FaceRecogMgr
                             #region Parse
                             if (EM_EVENT_SP_TYPE.EM_EVENT_SPEC_4K_SNAP_FACE_SNAP_WHOLE_PIC == param.type)
                             {
-                                file = string.Format("{0}\\FaceSnapWhole_{1}.jpg", m_Params.realLoadPicDir,
+                                file = string.Format("{0}\\FaceSnapWhole_{2}_{1}.jpg", m_Params.realLoadPicDir, m_ch,
                                         DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 FileStream fs = File.Create(file, param.size, FileOptions.None);
                                 fs.Write(param.buffer, 0, param.size);
@@ -748,7 +748,7 @@ namespace FaceRecogMgr
                             }
                             else if (EM_EVENT_SP_TYPE.EM_EVENT_SPEC_4K_SNAP_FACE_SNAP_IMG == param.type)
                             {
-                                file = string.Format("{0}\\FaceSnapCutout_{1}.jpg", m_Params.realLoadPicDir,
+                                file = string.Format("{0}\\FaceSnapCutout_{2}_{1}.jpg", m_Params.realLoadPicDir, m_ch,
                                         DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 FileStream fs = File.Create(file, param.size, FileOptions.None);
                                 fs.Write(param.buffer, 0, param.size);
@@ -761,7 +761,7 @@ namespace FaceRecogMgr
                             }
                             else if (EM_EVENT_SP_TYPE.EM_EVENT_SPEC_4K_SNAP_FACE_RECONGNIZE_WHOLE_PIC == param.type)
                             {
-                                file = string.Format("{0}\\FaceRecgWhole_{1}.jpg", m_Params.realLoadPicDir,
+                                file = string.Format("{0}\\FaceRecgWhole_{2}_{1}.jpg", m_Params.realLoadPicDir, m_ch,
                                         DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 FileStream fs = File.Create(file, param.size, FileOptions.None);
                                 fs.Write(param.buffer, 0, param.size);
@@ -771,7 +771,7 @@ namespace FaceRecogMgr
                             }
                             else if (EM_EVENT_SP_TYPE.EM_EVENT_SPEC_4K_SNAP_FACE_RECONGNIZE_IMG == param.type)
                             {
-                                file = string.Format("{0}\\FaceRecgCutout_{1}.jpg", m_Params.realLoadPicDir,
+                                file = string.Format("{0}\\FaceRecgCutout_{2}_{1}.jpg", m_Params.realLoadPicDir, m_ch,
                                         DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 FileStream fs = File.Create(file, param.size, FileOptions.None);
                                 fs.Write(param.buffer, 0, param.size);
@@ -782,7 +782,7 @@ namespace FaceRecogMgr
                             }
                             else if (EM_EVENT_SP_TYPE.EM_EVENT_SPEC_TRAFFIC_PASS_WHOLE_PIC == param.type)
                             {
-                                file = string.Format("{0}\\TrafficPassWhole_{1}.jpg", m_Params.realLoadPicDir,
+                                file = string.Format("{0}\\TrafficPassWhole_{2}_{1}.jpg", m_Params.realLoadPicDir, m_ch,
                                         DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 FileStream fs = File.Create(file, param.size, FileOptions.None);
                                 fs.Write(param.buffer, 0, param.size);
@@ -792,7 +792,7 @@ namespace FaceRecogMgr
                             }
                             else if (EM_EVENT_SP_TYPE.EM_EVENT_SPEC_TRAFFIC_PASS_IMG == param.type)
                             {
-                                file = string.Format("{0}\\TrafficPassCutout_{1}.jpg", m_Params.realLoadPicDir,
+                                file = string.Format("{0}\\TrafficPassCutout_{2}_{1}.jpg", m_Params.realLoadPicDir, m_ch,
                                         DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 FileStream fs = File.Create(file, param.size, FileOptions.None);
                                 fs.Write(param.buffer, 0, param.size);
